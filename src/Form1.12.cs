@@ -42,7 +42,7 @@ namespace WindowsFormsApplication1
             // out of the method before any validation message appears.
             float Diameter = float.Parse(textBoxDiameter.Text);
             float minDst = 0;
-            Boolean skipFlag = false;
+            bool skipFlag = false;
             float dstNear = 0;
             float dstS = 0;
             float dstE = 0;

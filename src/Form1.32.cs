@@ -366,6 +366,127 @@ namespace WindowsFormsApplication1
             {checkBoxFormatFANUC.Text = "OSP";}
         }
 
+
+        // 各チェック欄の表示を切り替える
+        private void F1t6checkBoxCool_CheckedChanged(object sender, EventArgs e)
+        {
+            if (F1t6checkBoxCool.Checked == true)
+            { F1t6checkBoxCool.Text = "M08"; }
+            else
+            { F1t6checkBoxCool.Text = "M09"; }
+        }
+
+        private void F1t6_checkBox_ABS_CheckedChanged(object sender, EventArgs e)
+        {
+            if (F1t6_checkBox_ABS.Checked == true)
+            { F1t6_checkBox_ABS.Text = "INC-"; }
+            else
+            { F1t6_checkBox_ABS.Text = "ABS-"; }
+        }
+
+        private void F1t6_checkBox_CCW_CheckedChanged(object sender, EventArgs e)
+        {
+            if (F1t6_checkBox_CCW.Checked == true)
+            { F1t6_checkBox_CCW.Text = "左回り(CCW)"; }
+            else
+            { F1t6_checkBox_CCW.Text = "右回り(CW)"; }
+        }
+
+        private void F1t6_checkBox_FANUC_CheckedChanged(object sender, EventArgs e)
+        {
+            if (F1t6_checkBox_FANUC.Checked == true)
+            { F1t6_checkBox_FANUC.Text = "FANUC系"; }
+            else
+            { F1t6_checkBox_FANUC.Text = "OSP系"; }
+        }
+
+        private void F1t6_checkBox_G90Z_CheckedChanged(object sender, EventArgs e)
+        {
+            if (F1t6_checkBox_G90Z.Checked == true)
+            { F1t6_checkBox_G90Z.Text = "G90Z"; }
+            else
+            { F1t6_checkBox_G90Z.Text = "G91Z"; }
+        }
+
+        private void F1t6_checkBox_SubMain_CheckedChanged(object sender, EventArgs e)
+        {
+            if (F1t6_checkBox_SubMain.Checked == true)
+            { F1t6_checkBox_SubMain.Text = "サブプロ"; }
+            else
+            { F1t6_checkBox_SubMain.Text = "メインプロ"; }
+        }
+
+        private void F18checkBoxCool_CheckedChanged(object sender, EventArgs e)
+        {
+            if (F18checkBoxCool.Checked == true)
+            { F18checkBoxCool.Text = "M8"; }
+            else
+            { F18checkBoxCool.Text = "M9"; }
+        }
+
+        private void F18checkBoxDH_CheckedChanged(object sender, EventArgs e)
+        {
+            if (F18checkBoxDH.Checked == true)
+            { F18checkBoxDH.Text = "G40～G42"; }
+            else
+            { F18checkBoxDH.Text = "径オフセット"; }
+        }
+
+        private void F18checkBoxEN_CheckedChanged(object sender, EventArgs e)
+        {
+            if (F18checkBoxEN.Checked == true)
+            { F18checkBoxEN.Text = "円形 Circle"; }
+            else
+            { F18checkBoxEN.Text = "四角 Box"; }
+        }
+
+        private void F18checkBox_ABS_CheckedChanged(object sender, EventArgs e)
+        {
+            if (F18checkBox_ABS.Checked == true)
+            { F18checkBox_ABS.Text = "INC"; }
+            else
+            { F18checkBox_ABS.Text = "ABS"; }
+        }
+
+        private void F18_checkBox_CCW_CheckedChanged(object sender, EventArgs e)
+        {
+            if (F18_checkBox_CCW.Checked == true)
+            { F18_checkBox_CCW.Text = "左回り(CCW)"; }
+            else
+            { F18_checkBox_CCW.Text = "右回り(CW)"; }
+        }
+
+        private void F18_checkBox_FANUC_CheckedChanged(object sender, EventArgs e)
+        {
+            if (F18_checkBox_FANUC.Checked == true)
+            { F18_checkBox_FANUC.Text = "FANUC系"; }
+            else
+            { F18_checkBox_FANUC.Text = "OSP系"; }
+        }
+
+        private void F18_checkBox_SubMain_CheckedChanged(object sender, EventArgs e)
+        {
+            if (F18_checkBox_SubMain.Checked == true)
+            { F18_checkBox_SubMain.Text = "サブプロ"; }
+            else
+            { F18_checkBox_SubMain.Text = "メインプロ"; }
+        }
+
+        private void checkBoxCool2_CheckedChanged(object sender, EventArgs e)
+        {
+            if (checkBoxCool2.Checked == true)
+            { checkBoxCool2.Text = "M08(ON)"; }
+            else
+            { checkBoxCool2.Text = "M08(OFF)"; }
+        }
+
+        private void checkBox_OSPxFANUC_CheckedChanged(object sender, EventArgs e)
+        {
+            if (checkBox_OSPxFANUC.Checked == true)
+            { checkBox_OSPxFANUC.Text = "FANUC系"; }
+            else
+            { checkBox_OSPxFANUC.Text = "OSP系"; }
+        }
     }
 
 }

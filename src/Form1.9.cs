@@ -5,7 +5,6 @@ using WindowsFormsApplication1;
 using OpenTK;
 using OpenTK.Graphics.OpenGL;
 using OpenTK.Graphics;
-using System.Windows.Media.Media3D;
 using static System.Console;
 using System.Linq;
 using static WindowsFormsApplication1.Form1;

@@ -8,6 +8,37 @@ using Properties = NCx2.Properties;
 
 namespace WindowsFormsApplication1 {
     public partial class Form1 : Form {
+        private static Form1 _form1Instance;
+        private Form2 form2;
+        private Form3 form3;
+        private NCx2.Form4 form4;
+        private Form5 form5;
+        private NCx2.Form7 form7;
+        private NCx2.Form8 form8;
+
+        private string CAM_text = "";       //変換元のテキスト
+        private int countGyou;              //行数
+        private string pro_num;             //数値の文字列
+        private float fTextSize;            //テキストの倍率
+        private bool isSyncing1, isSyncing2;
+        private bool ContrlButton, MouseEnt;
+        private float wheelPrevious = 0;
+
+        public Form1() {
+            InitializeComponent();
+        }
+
+        //文字列中の文字の数
+        private int CountChar(string s, char c) {
+            return s.Length - s.Replace(c.ToString(), "").Length;
+        }
+
+        //右のテキストを左へ移動
+        private void f17button_Move2_Click(object sender, EventArgs e) {
+            richTextBox1.Text = richTextBox2.Text;
+            richTextBox2.Text = "";
+        }
+
         // フォーム起動時
         private void Form1_Load(object sender, EventArgs e) {
 
@@ -32,13 +63,13 @@ namespace WindowsFormsApplication1 {
             richTextBox1.AllowDrop = true;
             // Both rich text boxes share one DragEnter and one DragDrop handler, so a file dropped
             // on either goes through the same code path.
-            richTextBox1.DragEnter += new DragEventHandler(richTextBox1_DragEnter);
-            richTextBox1.DragDrop += new DragEventHandler(richTextBox1_DragDrop);
+            richTextBox1.DragEnter += new DragEventHandler(Form1_DragEnter);
+            richTextBox1.DragDrop += new DragEventHandler(Form1_DragDrop);
             richTextBox2.AllowDrop = true;
             // Any handler that must tell the two boxes apart has to check the sender, since
             // richTextBox2 reuses richTextBox1's handlers.
-            richTextBox2.DragEnter += new DragEventHandler(richTextBox1_DragEnter);
-            richTextBox2.DragDrop += new DragEventHandler(richTextBox1_DragDrop);
+            richTextBox2.DragEnter += new DragEventHandler(Form1_DragEnter);
+            richTextBox2.DragDrop += new DragEventHandler(Form1_DragDrop);
             #endregion
 
             #region 設定ファイル読み込み処理  
