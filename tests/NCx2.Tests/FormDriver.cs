@@ -1,0 +1,53 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using WindowsFormsApplication1;
+
+namespace NCx2.Tests
+{
+    /// <summary>Drives a form's controls as a user would: the handlers that the designer wired run.</summary>
+    public static class FormDriver
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        /// <summary>Builds and shows the main window as Program.Main does.</summary>
+        public static Form1 StartMain()
+        {
+            var form = new Form1();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static T Get<T>(Form form, string name) where T : class
+        {
+            return (T)form.GetType().GetField(name, Any).GetValue(form);
+        }
+
+        public static void Click(Form form, string name)
+        {
+            Raise(Get<Control>(form, name), "OnClick", EventArgs.Empty);
+        }
+
+        public static void Raise(Control control, string onEvent, EventArgs args)
+        {
+            typeof(Control).GetMethod(onEvent, Any).Invoke(control, new object[] { args });
+            Application.DoEvents();
+        }
+
+        /// <summary>Sets a user setting of the program by name.</summary>
+        public static void Setting(string name, object value)
+        {
+            var settings = typeof(Form1).Assembly.GetType("NCx2.Properties.Settings");
+            var instance = settings.GetProperty("Default").GetValue(null);
+            settings.GetProperty(name).SetValue(instance, value);
+        }
+
+        public static void ResetSettings()
+        {
+            var settings = typeof(Form1).Assembly.GetType("NCx2.Properties.Settings");
+            var instance = (System.Configuration.ApplicationSettingsBase)settings.GetProperty("Default").GetValue(null);
+            instance.Reset();
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+using static NCx2.Tests.FormDriver;
+
+namespace NCx2.Tests
+{
+    public class MainWindowTests
+    {
+        [Fact]
+        public void DroppedProgramLoadsAndButton14DropsSequenceNumbers()
+        {
+            ResetSettings();
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, "%\r\nO1000\r\nN10 G00 X10. Y20.\r\nN20 G01 Z-1. F100\r\nN30 M30\r\n%\r\n");
+            var form = StartMain();
+            try
+            {
+                var left = Get<RichTextBox>(form, "richTextBox1");
+                var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { path }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+                Raise(left, "OnDragDrop", drop);
+                Assert.Contains("N10 G00 X10. Y20.", left.Text);
+
+                Click(form, "button14");
+
+                string right = Get<RichTextBox>(form, "richTextBox2").Text;
+                Assert.Contains("G00 X10. Y20.", right);
+                Assert.Contains("M30", right);
+                Assert.DoesNotContain("N10", right);
+                Assert.DoesNotContain("N30", right);
+            }
+            finally
+            {
+                form.Close();
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void SettingsComeBackAfterRestart()
+        {
+            ResetSettings();
+            var form = StartMain();
+            Get<TextBox>(form, "textBoxCh1").Text = "G99";
+            Get<CheckBox>(form, "F18checkBoxCool").Checked = false;
+            form.Close();
+
+            form = StartMain();
+            try
+            {
+                Assert.Equal("G99", Get<TextBox>(form, "textBoxCh1").Text);
+                Assert.False(Get<CheckBox>(form, "F18checkBoxCool").Checked);
+                Assert.Equal("M9", Get<CheckBox>(form, "F18checkBoxCool").Text);
+            }
+            finally
+            {
+                form.Close();
+                ResetSettings();
+            }
+        }
+    }
+}
