@@ -20,6 +20,7 @@ namespace NCx2.Tests
                 var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { path }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
                 Raise(left, "OnDragDrop", drop);
                 Assert.Contains("N10 G00 X10. Y20.", left.Text);
+                Assert.Contains("N10 G00 X10. Y20.", Get<TextBox>(form, "TextBox1").Lines);
 
                 Click(form, "button14");
 
