@@ -5,7 +5,6 @@ namespace WindowsFormsApplication1
 {
     public partial class Form1 : Form
     {
-        private string Offset_kakou(string program, float amount, bool milling) { throw new NotImplementedException(); }
         private void strINC_Chenge() { throw new NotImplementedException(); }
         private void strINC_Chenge_G90Z() { throw new NotImplementedException(); }
         private void DxfDataChenge_Drill() { throw new NotImplementedException(); }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using WindowsFormsApplication1;
@@ -33,6 +35,26 @@ namespace NCx2.Tests
         {
             typeof(Control).GetMethod(onEvent, Any).Invoke(control, new object[] { args });
             Application.DoEvents();
+        }
+
+        /// <summary>Runs a user's action and closes each message box it shows; returns their texts.</summary>
+        public static List<string> Messages(Action action)
+        {
+            var seen = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        seen.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
+                        f.Close();
+                    }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return seen;
         }
 
         /// <summary>Sets a user setting of the program by name.</summary>
