@@ -1694,9 +1694,9 @@ namespace WindowsFormsApplication1
                 }
             }
 
-            // Replace is ordinal and case-sensitive. It removes only uppercase "G91", so the
-            // lowercase "g91" tags written after Z moves are not touched by this line.
-            richTextBox2.Text = richTextBox2.Text.Replace("G91", "");
+            // The lowercase "g91" tags written after Z moves have done their work; they are removed
+            // here. Replace is case-sensitive, so a real "G91" stays.
+            richTextBox2.Text = richTextBox2.Text.Replace("g91", "");
 
             return;
         }

@@ -260,6 +260,8 @@ namespace WindowsFormsApplication1
             // 
             this.comboBoxINC.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxINC.FormattingEnabled = true;
+            this.comboBoxINC.Items.AddRange(new object[] {
+            "X", "Y", "Z", "C", "XY", "XZ", "XC", "YZ", "YC", "ZC", "XYZ", "XYC", "XZC", "YZC", "XYZC"});
             this.comboBoxINC.Location = new System.Drawing.Point(70, 12);
             this.comboBoxINC.MaxDropDownItems = 15;
             this.comboBoxINC.Name = "comboBoxINC";
