@@ -37,8 +37,8 @@ namespace NCx2.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Runs a user's action and closes each message box it shows; returns their texts.</summary>
-        public static List<string> Messages(Action action)
+        /// <summary>Runs a user's action and answers each message box it shows; returns their texts.</summary>
+        public static List<string> Messages(Action action, DialogResult answer = DialogResult.OK)
         {
             var seen = new List<string>();
             var timer = new Timer { Interval = 50 };
@@ -48,7 +48,7 @@ namespace NCx2.Tests
                     if (f.GetType().Name == "MessageBoxForm")
                     {
                         seen.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
-                        f.Close();
+                        f.DialogResult = answer;
                     }
             };
             timer.Start();
