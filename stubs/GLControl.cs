@@ -23,6 +23,13 @@ namespace OpenTK
             get { return ClientSize.Width / (float)Math.Max(ClientSize.Height, 1); }
         }
 
+        // The context is made with the control, so GL calls work before the first MakeCurrent.
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            MakeCurrent();
+        }
+
         public void MakeCurrent()
         {
             int width = Math.Max(ClientSize.Width, 1), height = Math.Max(ClientSize.Height, 1);
