@@ -811,6 +811,8 @@ namespace WindowsFormsApplication1
             this.comboBoxABS.FormattingEnabled = true;
             this.comboBoxABS.Location = new System.Drawing.Point(62, 12);
             this.comboBoxABS.MaxDropDownItems = 14;
+            this.comboBoxABS.Items.AddRange(new object[] {
+            "X", "Y", "Z", "XY", "XZ", "YZ", "XYZ", "X(U)", "Y(V)", "Z(W)", "XY(UV)", "XZ(UW)", "YZ(VW)", "XYZ(UVW)"});
             this.comboBoxABS.Name = "comboBoxABS";
             this.comboBoxABS.Size = new System.Drawing.Size(67, 20);
             this.comboBoxABS.TabIndex = 2;

@@ -287,6 +287,8 @@ namespace WindowsFormsApplication1
             this.comboBoxUVWH.FormattingEnabled = true;
             this.comboBoxUVWH.Location = new System.Drawing.Point(27, 14);
             this.comboBoxUVWH.MaxDropDownItems = 15;
+            this.comboBoxUVWH.Items.AddRange(new object[] {
+            "U", "V", "W", "H", "UV", "UW", "UH", "VW", "VH", "WH", "UVW", "UVH", "UWH", "VWH", "UVWH"});
             this.comboBoxUVWH.Name = "comboBoxUVWH";
             this.comboBoxUVWH.Size = new System.Drawing.Size(63, 20);
             this.comboBoxUVWH.TabIndex = 46;
@@ -374,6 +376,8 @@ namespace WindowsFormsApplication1
             this.comboBoxPlus1.FormattingEnabled = true;
             this.comboBoxPlus1.Location = new System.Drawing.Point(70, 13);
             this.comboBoxPlus1.MaxDropDownItems = 16;
+            this.comboBoxPlus1.Items.AddRange(new object[] {
+            "X", "Y", "Z", "C", "XY", "XZ", "XC", "YZ", "YC", "ZC", "XYZ", "XYC", "XZC", "YZC", "XYZC", "R"});
             this.comboBoxPlus1.Name = "comboBoxPlus1";
             this.comboBoxPlus1.Size = new System.Drawing.Size(52, 20);
             this.comboBoxPlus1.TabIndex = 45;
@@ -523,6 +527,8 @@ namespace WindowsFormsApplication1
             this.comboBox1.FormattingEnabled = true;
             this.comboBox1.Location = new System.Drawing.Point(27, 15);
             this.comboBox1.MaxDropDownItems = 2;
+            this.comboBox1.Items.AddRange(new object[] {
+            "X", "Y"});
             this.comboBox1.Name = "comboBox1";
             this.comboBox1.Size = new System.Drawing.Size(52, 20);
             this.comboBox1.TabIndex = 3;
@@ -534,6 +540,8 @@ namespace WindowsFormsApplication1
             this.comboBox2.FormattingEnabled = true;
             this.comboBox2.Location = new System.Drawing.Point(36, 15);
             this.comboBox2.MaxDropDownItems = 3;
+            this.comboBox2.Items.AddRange(new object[] {
+            "90°", "180°", "270°"});
             this.comboBox2.Name = "comboBox2";
             this.comboBox2.Size = new System.Drawing.Size(52, 20);
             this.comboBox2.TabIndex = 37;
@@ -594,6 +602,8 @@ namespace WindowsFormsApplication1
             this.comboBox3.FormattingEnabled = true;
             this.comboBox3.Location = new System.Drawing.Point(75, 36);
             this.comboBox3.MaxDropDownItems = 3;
+            this.comboBox3.Items.AddRange(new object[] {
+            "F", "S"});
             this.comboBox3.Name = "comboBox3";
             this.comboBox3.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.comboBox3.Size = new System.Drawing.Size(52, 20);

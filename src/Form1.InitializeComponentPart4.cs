@@ -69,6 +69,8 @@ F1t6_textBox_sizeX.TabIndex = 6;
 				this.F1t6comboBoxGenten.IntegralHeight = false;
 				this.F1t6comboBoxGenten.Location = new System.Drawing.Point(98, 15);
 				this.F1t6comboBoxGenten.MaxDropDownItems = 10;
+				this.F1t6comboBoxGenten.Items.AddRange(new object[] {
+				"54", "55", "56", "57", "58", "59"});
 				this.F1t6comboBoxGenten.Name = "F1t6comboBoxGenten";
 				this.F1t6comboBoxGenten.Size = new System.Drawing.Size(40, 20);
 				this.F1t6comboBoxGenten.TabIndex = 20;
@@ -262,42 +264,56 @@ F1t6_textBox_sizeX.TabIndex = 6;
 				this.f17button_send.Click += new System.EventHandler(this.f17button_send_Click);
 				this.f17comboBox_Parsent.FormattingEnabled = true;
 				this.f17comboBox_Parsent.Location = new System.Drawing.Point(217, 80);
+				this.f17comboBox_Parsent.Items.AddRange(new object[] {
+				"付ける", "付けない"});
 				this.f17comboBox_Parsent.Name = "f17comboBox_Parsent";
 				this.f17comboBox_Parsent.Size = new System.Drawing.Size(125, 20);
 				this.f17comboBox_Parsent.TabIndex = 9;
 				this.toolTip1.SetToolTip(this.f17comboBox_Parsent, "送信データに ％ を付けるか否かを選択します。");
 				this.f17comboBox_StopBit.FormattingEnabled = true;
 				this.f17comboBox_StopBit.Location = new System.Drawing.Point(262, 57);
+				this.f17comboBox_StopBit.Items.AddRange(new object[] {
+				"1", "2"});
 				this.f17comboBox_StopBit.Name = "f17comboBox_StopBit";
 				this.f17comboBox_StopBit.Size = new System.Drawing.Size(80, 20);
 				this.f17comboBox_StopBit.TabIndex = 8;
 				this.toolTip1.SetToolTip(this.f17comboBox_StopBit, "データの終端を表すビットの長さを設定します。\r\n（変更する必要はないかと思われます。）");
 				this.f17comboBox_Pality.FormattingEnabled = true;
 				this.f17comboBox_Pality.Location = new System.Drawing.Point(262, 13);
+				this.f17comboBox_Pality.Items.AddRange(new object[] {
+				"なし", "奇数", "偶数"});
 				this.f17comboBox_Pality.Name = "f17comboBox_Pality";
 				this.f17comboBox_Pality.Size = new System.Drawing.Size(80, 20);
 				this.f17comboBox_Pality.TabIndex = 7;
 				this.toolTip1.SetToolTip(this.f17comboBox_Pality, "データの受け渡しの誤り検出の方法を設定します。\r\n（変更する必要はないかと思われます。）");
 				this.f17comboBox_DataBit.FormattingEnabled = true;
 				this.f17comboBox_DataBit.Location = new System.Drawing.Point(262, 35);
+				this.f17comboBox_DataBit.Items.AddRange(new object[] {
+				"7", "8"});
 				this.f17comboBox_DataBit.Name = "f17comboBox_DataBit";
 				this.f17comboBox_DataBit.Size = new System.Drawing.Size(80, 20);
 				this.f17comboBox_DataBit.TabIndex = 6;
 				this.toolTip1.SetToolTip(this.f17comboBox_DataBit, "送受信時のデータが何ビットで構成されているかを指定します。\r\n（変更する必要はないかと思われます。）");
 				this.f17comboBox_Panch.FormattingEnabled = true;
 				this.f17comboBox_Panch.Location = new System.Drawing.Point(76, 57);
+				this.f17comboBox_Panch.Items.AddRange(new object[] {
+				"ISO", "EIA"});
 				this.f17comboBox_Panch.Name = "f17comboBox_Panch";
 				this.f17comboBox_Panch.Size = new System.Drawing.Size(80, 20);
 				this.f17comboBox_Panch.TabIndex = 5;
 				this.toolTip1.SetToolTip(this.f17comboBox_Panch, "NC工作機械との通信コードを設定します。\r\n（大抵の場合はISOで大丈夫かと思います。）");
 				this.f17comboBox_Speed.FormattingEnabled = true;
 				this.f17comboBox_Speed.Location = new System.Drawing.Point(76, 35);
+				this.f17comboBox_Speed.Items.AddRange(new object[] {
+				"1200", "2400", "4800", "9600", "19200"});
 				this.f17comboBox_Speed.Name = "f17comboBox_Speed";
 				this.f17comboBox_Speed.Size = new System.Drawing.Size(80, 20);
 				this.f17comboBox_Speed.TabIndex = 3;
 				this.toolTip1.SetToolTip(this.f17comboBox_Speed, "NC工作機械との通信速度を設定します。");
 				this.f17comboBox_Port.FormattingEnabled = true;
 				this.f17comboBox_Port.Location = new System.Drawing.Point(76, 13);
+				this.f17comboBox_Port.Items.AddRange(new object[] {
+				"COM1", "COM2", "COM3", "COM4"});
 				this.f17comboBox_Port.Name = "f17comboBox_Port";
 				this.f17comboBox_Port.Size = new System.Drawing.Size(80, 20);
 				this.f17comboBox_Port.TabIndex = 2;
@@ -536,6 +552,8 @@ F1t6_textBox_sizeX.TabIndex = 6;
 				this.F18comboBoxGenten.IntegralHeight = false;
 				this.F18comboBoxGenten.Location = new System.Drawing.Point(93, 16);
 				this.F18comboBoxGenten.MaxDropDownItems = 6;
+				this.F18comboBoxGenten.Items.AddRange(new object[] {
+				"54", "55", "56", "57", "58", "59"});
 				this.F18comboBoxGenten.Name = "F18comboBoxGenten";
 				this.F18comboBoxGenten.Size = new System.Drawing.Size(47, 20);
 				this.F18comboBoxGenten.TabIndex = 49;
@@ -617,6 +635,8 @@ F1t6_textBox_sizeX.TabIndex = 6;
 				this.F17comboBox_Port_PNC25_30.DropDownWidth = 68;
 				this.F17comboBox_Port_PNC25_30.FormattingEnabled = true;
 				this.F17comboBox_Port_PNC25_30.Location = new System.Drawing.Point(169, 11);
+				this.F17comboBox_Port_PNC25_30.Items.AddRange(new object[] {
+				"COM1", "COM2", "COM3", "COM4"});
 				this.F17comboBox_Port_PNC25_30.Name = "F17comboBox_Port_PNC25_30";
 				this.F17comboBox_Port_PNC25_30.Size = new System.Drawing.Size(68, 20);
 				this.F17comboBox_Port_PNC25_30.TabIndex = 6;
@@ -624,6 +644,8 @@ F1t6_textBox_sizeX.TabIndex = 6;
 				this.F17comboBox_Speed_PNC25_30.DropDownWidth = 60;
 				this.F17comboBox_Speed_PNC25_30.FormattingEnabled = true;
 				this.F17comboBox_Speed_PNC25_30.Location = new System.Drawing.Point(299, 11);
+				this.F17comboBox_Speed_PNC25_30.Items.AddRange(new object[] {
+				"1200", "2400", "4800", "9600", "19200"});
 				this.F17comboBox_Speed_PNC25_30.Name = "F17comboBox_Speed_PNC25_30";
 				this.F17comboBox_Speed_PNC25_30.Size = new System.Drawing.Size(60, 20);
 				this.F17comboBox_Speed_PNC25_30.TabIndex = 7;
@@ -631,18 +653,24 @@ F1t6_textBox_sizeX.TabIndex = 6;
 				this.F17comboBox_Pality_PNC25_30.DropDownWidth = 65;
 				this.F17comboBox_Pality_PNC25_30.FormattingEnabled = true;
 				this.F17comboBox_Pality_PNC25_30.Location = new System.Drawing.Point(58, 33);
+				this.F17comboBox_Pality_PNC25_30.Items.AddRange(new object[] {
+				"なし", "奇数", "偶数"});
 				this.F17comboBox_Pality_PNC25_30.Name = "F17comboBox_Pality_PNC25_30";
 				this.F17comboBox_Pality_PNC25_30.Size = new System.Drawing.Size(65, 20);
 				this.F17comboBox_Pality_PNC25_30.TabIndex = 8;
 				this.toolTip1.SetToolTip(this.F17comboBox_Pality_PNC25_30, "データの受け渡しの誤り検出の方法を設定します。\r\n（変更する必要はないかと思われます。）");
 				this.F17comboBox_DataBit_PNC25_30.FormattingEnabled = true;
 				this.F17comboBox_DataBit_PNC25_30.Location = new System.Drawing.Point(192, 33);
+				this.F17comboBox_DataBit_PNC25_30.Items.AddRange(new object[] {
+				"7", "8"});
 				this.F17comboBox_DataBit_PNC25_30.Name = "F17comboBox_DataBit_PNC25_30";
 				this.F17comboBox_DataBit_PNC25_30.Size = new System.Drawing.Size(45, 20);
 				this.F17comboBox_DataBit_PNC25_30.TabIndex = 9;
 				this.toolTip1.SetToolTip(this.F17comboBox_DataBit_PNC25_30, "送受信時のデータが何ビットで構成されているかを指定します。\r\n（変更する必要はないかと思われます。）");
 				this.F17comboBox_StopBit_PNC25_30.FormattingEnabled = true;
 				this.F17comboBox_StopBit_PNC25_30.Location = new System.Drawing.Point(314, 33);
+				this.F17comboBox_StopBit_PNC25_30.Items.AddRange(new object[] {
+				"1", "2"});
 				this.F17comboBox_StopBit_PNC25_30.Name = "F17comboBox_StopBit_PNC25_30";
 				this.F17comboBox_StopBit_PNC25_30.Size = new System.Drawing.Size(45, 20);
 				this.F17comboBox_StopBit_PNC25_30.TabIndex = 10;

@@ -209,6 +209,8 @@ namespace WindowsFormsApplication1
             this.comboBoxNPlus.FormattingEnabled = true;
             this.comboBoxNPlus.Location = new System.Drawing.Point(6, 34);
             this.comboBoxNPlus.MaxDropDownItems = 11;
+            this.comboBoxNPlus.Items.AddRange(new object[] {
+            "Auto", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10"});
             this.comboBoxNPlus.Name = "comboBoxNPlus";
             this.comboBoxNPlus.Size = new System.Drawing.Size(56, 20);
             this.comboBoxNPlus.TabIndex = 5;
@@ -671,6 +673,8 @@ namespace WindowsFormsApplication1
             this.comboBoxGenten54.IntegralHeight = false;
             this.comboBoxGenten54.Location = new System.Drawing.Point(119, 31);
             this.comboBoxGenten54.MaxDropDownItems = 10;
+            this.comboBoxGenten54.Items.AddRange(new object[] {
+            "54", "55", "56", "57", "58", "59"});
             this.comboBoxGenten54.Name = "comboBoxGenten54";
             this.comboBoxGenten54.Size = new System.Drawing.Size(48, 20);
             this.comboBoxGenten54.TabIndex = 53;
