@@ -42,6 +42,7 @@ namespace WindowsFormsApplication1 {
 
             mojimoji = richTextBox2.Text;
             mdCurrentOUT = mojimoji.Length;
+            progressBar1.Maximum = countGyouP + 1;
 
             // convGyouNum counts output lines and sRetu is the character position. Every path
             // through the switch moves sRetu forward, so the inner loop always ends.

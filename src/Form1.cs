@@ -26,6 +26,9 @@ namespace WindowsFormsApplication1 {
 
         public Form1() {
             InitializeComponent();
+            // Ctrl + ホイールで文字の大きさを変える
+            TextBox1.MouseWheel += textBox1_MouseWheel;
+            TextBox2.MouseWheel += textBox1_MouseWheel;
         }
 
         //文字列中の文字の数

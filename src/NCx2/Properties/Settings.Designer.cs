@@ -1455,7 +1455,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("M05\r\nM30\r\n")]
         public string D_F12futterG15 {
             get {
                 return ((string)(this["D_F12futterG15"]));
@@ -1467,7 +1467,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("M05\r\nM30\r\n%\r\n")]
         public string D_F12futterG54 {
             get {
                 return ((string)(this["D_F12futterG54"]));
@@ -1479,7 +1479,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("M05\r\nM30\r\n%\r\n")]
         public string D_F12futterG92 {
             get {
                 return ((string)(this["D_F12futterG92"]));
@@ -1491,7 +1491,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("G15H1\r\nG17G40G80G90\r\n")]
         public string D_F12hetterG15 {
             get {
                 return ((string)(this["D_F12hetterG15"]));
@@ -1503,7 +1503,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("%\r\nO1001\r\nG54\r\nG17G40G80G90\r\n")]
         public string D_F12hetterG54 {
             get {
                 return ((string)(this["D_F12hetterG54"]));
@@ -1515,7 +1515,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("%\r\nO1001\r\nG17G40G80G90\r\nG92")]
         public string D_F12hetterG92 {
             get {
                 return ((string)(this["D_F12hetterG92"]));
@@ -1647,7 +1647,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("7")]
         public string D_F17comboBox_DataBit_PNC25_30 {
             get {
                 return ((string)(this["D_F17comboBox_DataBit_PNC25_30"]));
@@ -1659,7 +1659,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("なし")]
         public string D_F17comboBox_Pality_PNC25_30 {
             get {
                 return ((string)(this["D_F17comboBox_Pality_PNC25_30"]));
@@ -1671,7 +1671,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("COM1")]
         public string D_F17comboBox_Port_PNC25_30 {
             get {
                 return ((string)(this["D_F17comboBox_Port_PNC25_30"]));
@@ -1683,7 +1683,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("9600")]
         public string D_F17comboBox_Speed_PNC25_30 {
             get {
                 return ((string)(this["D_F17comboBox_Speed_PNC25_30"]));
@@ -1695,7 +1695,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("2")]
         public string D_F17comboBox_StopBit_PNC25_30 {
             get {
                 return ((string)(this["D_F17comboBox_StopBit_PNC25_30"]));
@@ -1863,7 +1863,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("54")]
         public string D_F18comboBoxGenten {
             get {
                 return ((string)(this["D_F18comboBoxGenten"]));
@@ -2511,7 +2511,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("54")]
         public string D_F1t6comboBoxGenten {
             get {
                 return ((string)(this["D_F1t6comboBoxGenten"]));
@@ -3207,7 +3207,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("54")]
         public string D_comboBoxGenten54 {
             get {
                 return ((string)(this["D_comboBoxGenten54"]));
@@ -3219,7 +3219,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("8")]
         public string D_f17comboBox_DataBit {
             get {
                 return ((string)(this["D_f17comboBox_DataBit"]));
@@ -3231,7 +3231,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("なし")]
         public string D_f17comboBox_Pality {
             get {
                 return ((string)(this["D_f17comboBox_Pality"]));
@@ -3243,7 +3243,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("ISO")]
         public string D_f17comboBox_Panch {
             get {
                 return ((string)(this["D_f17comboBox_Panch"]));
@@ -3255,7 +3255,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("付ける")]
         public string D_f17comboBox_Parsent {
             get {
                 return ((string)(this["D_f17comboBox_Parsent"]));
@@ -3267,7 +3267,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("COM1")]
         public string D_f17comboBox_Port {
             get {
                 return ((string)(this["D_f17comboBox_Port"]));
@@ -3279,7 +3279,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("4800")]
         public string D_f17comboBox_Speed {
             get {
                 return ((string)(this["D_f17comboBox_Speed"]));
@@ -3291,7 +3291,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("2")]
         public string D_f17comboBox_StopBit {
             get {
                 return ((string)(this["D_f17comboBox_StopBit"]));
@@ -3855,7 +3855,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("O1000(MAIN)\r\nG54G17G80\r\nG91G28Z0\r\nG90G00X0Y0\r\nZ50.\r\nS1000M03\r\nZ5.\r\nG98G81Z-5.R2.F100L0\r\nM98P3001\r\nG80\r\nM30\r\n")]
+        [global::System.Configuration.DefaultSettingValueAttribute("(MAIN)\r\nG15H1\r\nG17G80\r\nG90G00X0Y0\r\nG56Z100.HA\r\nS1000M03\r\nZ5.\r\nNCYL G81Z-4.R2.F100\r\nCALL O3001(SUB)\r\nG80\r\nM30\r\n")]
         public string D_textBox_D_MainPO {
             get {
                 return ((string)(this["D_textBox_D_MainPO"]));
@@ -3879,7 +3879,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("G73 XYZR Q F(高速深穴)\r\nG74 XYZR P F(逆タップ)\r\nG76 XYZR QP F(ボーリング)\r\nG81 XYZR F(スポット)\r\nG82 XYZR P F(ボーリング)\r\nG83 XYZR Q F(深穴)\r\nG84 XYZR P F(タップ)\r\nG85 XYZR F(ボーリング)\r\nG86 XYZR F(ボーリング)\r\nG87 XYZR Q P F(ボーリング)")]
+        [global::System.Configuration.DefaultSettingValueAttribute("M52：上限復帰レベル\r\nM53：指定点復帰（G71）\r\nM54：R点復帰\r\nG71：戻り点指定(ABSのみ)\r\nG73 XYZR Q F(高速深穴)\r\nG74 XYZR P F(逆タップ)\r\nG76 XYZR QP F(ボーリング)\r\nG80 キャンセル\r\nG81 XYZR F(スポット)\r\nG82 〃\r\nG83 XYZR Q F(深穴)\r\nG84 XYZR P F(タップ)\r\nG85 XYZR F(ボーリング)\r\nG89 〃\r\nG86 XYZR F(ボーリング)\r\nG87 XYZR Q P F(バックボーリング)\r\n")]
         public string D_textBox_D_memoO {
             get {
                 return ((string)(this["D_textBox_D_memoO"]));
@@ -3903,7 +3903,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("M05\r\nM30\r\n%\r\n")]
         public string D_textBox_futter {
             get {
                 return ((string)(this["D_textBox_futter"]));
@@ -3915,7 +3915,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("G40G01X0Y0\r\nM02\r\n")]
         public string D_textBox_futter2 {
             get {
                 return ((string)(this["D_textBox_futter2"]));
@@ -3927,7 +3927,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("G40G01X0Y0\r\nM02\r\n%\r\n")]
         public string D_textBox_futter2_So {
             get {
                 return ((string)(this["D_textBox_futter2_So"]));
@@ -3939,7 +3939,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("%\r\nO1001\r\nG17G40G80G90\r\nG92")]
         public string D_textBox_hetter {
             get {
                 return ((string)(this["D_textBox_hetter"]));
@@ -3951,7 +3951,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("M20\r\nM78\r\nM78\r\nM80\r\nM82\r\nM84\r\nG90\r\n")]
         public string D_textBox_hetter2 {
             get {
                 return ((string)(this["D_textBox_hetter2"]));
@@ -3963,7 +3963,7 @@ namespace NCx2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("%\r\nG90\r\nT84\r\n")]
         public string D_textBox_hetter2_So {
             get {
                 return ((string)(this["D_textBox_hetter2_So"]));
