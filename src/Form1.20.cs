@@ -718,7 +718,7 @@ namespace WindowsFormsApplication1
 			// The file is read as code page 932 so that Japanese comments in the program survive.
 			streamReader = new StreamReader(text, Encoding.GetEncoding(932));
 			textBoxFile.Text = text;
-			richTextBox1.Text = streamReader.ReadToEnd().Replace("\r\n", "\n");
+			richTextBox1.Text = streamReader.ReadToEnd();
 			streamReader.Close();
 			progressBar1.Value = 1;
 			richTextBox2.Text = "";

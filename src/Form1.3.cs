@@ -250,7 +250,7 @@ namespace WindowsFormsApplication1
 
 
             textBoxFile.Text = iName;               //ファイル名
-            richTextBox1.Text = sr.ReadToEnd().Replace("\r\n", "\n");     //ファイル読み（改行は RichTextBox と同じ \n）
+            richTextBox1.Text = sr.ReadToEnd();     //ファイル読み
 
             sr.Close();
 

@@ -528,7 +528,7 @@ namespace WindowsFormsApplication1
 
             //			''''''''内容を返す''''''''
             textBoxFile.Text = file;
-            richTextBox1.Text = sr.ReadToEnd().Replace("\r\n", "\n"); ;
+            richTextBox1.Text = sr.ReadToEnd(); ;
 
             sr.Close();
             progressBar1.Value = 1;

@@ -29,6 +29,14 @@ namespace WindowsFormsApplication1 {
             // Ctrl + ホイールで文字の大きさを変える
             TextBox1.MouseWheel += textBox1_MouseWheel;
             TextBox2.MouseWheel += textBox1_MouseWheel;
+            // Windows の RichTextBox は改行を \n だけで持つ。Mono でも同じに保つ
+            richTextBox1.TextChanged += RichTextBox_LineEnds;
+            richTextBox2.TextChanged += RichTextBox_LineEnds;
+        }
+
+        private void RichTextBox_LineEnds(object sender, EventArgs e) {
+            RichTextBox box = (RichTextBox)sender;
+            if (box.Text.IndexOf('\r') >= 0) box.Text = box.Text.Replace("\r\n", "\n").Replace('\r', '\n');
         }
 
         //文字列中の文字の数

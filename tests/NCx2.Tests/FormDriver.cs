@@ -57,6 +57,25 @@ namespace NCx2.Tests
             return seen;
         }
 
+        /// <summary>Runs a user's action that opens a file dialog, and answers it with the given path.</summary>
+        public static void FileDialog(string path, Action action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().Name == "DialogForm")
+                    {
+                        var boxes = f.Controls.OfType<ComboBox>().Where(b => b.GetType() == typeof(ComboBox)).ToList();
+                        boxes[boxes.Count - 1].Text = path;
+                        f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                    }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+        }
+
         /// <summary>Sets a user setting of the program by name.</summary>
         public static void Setting(string name, object value)
         {
