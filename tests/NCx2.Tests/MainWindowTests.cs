@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -57,6 +58,40 @@ namespace NCx2.Tests
             {
                 form.Close();
                 ResetSettings();
+            }
+        }
+
+        [Fact]
+        public void EditWindowsReplaceAndWriteBackTheirText()
+        {
+            ResetSettings();
+            var form = StartMain();
+            try
+            {
+                Get<RichTextBox>(form, "richTextBox1").Text = "G00X1.\nG01X1.\n";
+                Raise(Get<TextBox>(form, "TextBox1"), "OnDoubleClick", EventArgs.Empty);
+                var f2 = Application.OpenForms["Form2"];
+                Get<TextBox>(f2, "F2textBoxSea").Text = "X1.";
+                Get<TextBox>(f2, "F2textBoxRep").Text = "X2.";
+                Messages(() => Click(f2, "button3"));
+                Messages(() => Raise(Get<TextBox>(f2, "F2textBox1"), "OnDoubleClick", EventArgs.Empty), DialogResult.Yes);
+                Assert.Equal("G00X2.\nG01X2.\n", Get<RichTextBox>(form, "richTextBox1").Text);
+
+                Get<RichTextBox>(form, "richTextBox2").Text = "M30\n";
+                Get<ToolStripMenuItem>(form, "編集ウインドウToolStripMenuItem2").PerformClick();
+                var f5 = Application.OpenForms["Form5"];
+                Get<TextBox>(f5, "F5textBox1").Text = "M02\r\n";
+                Messages(() => Raise(Get<TextBox>(f5, "F5textBox1"), "OnDoubleClick", EventArgs.Empty), DialogResult.Yes);
+                Assert.Equal("M02\n", Get<RichTextBox>(form, "richTextBox2").Text);
+
+                Raise(Get<Button>(form, "f17button_Move2"), "OnClick", EventArgs.Empty);
+                Assert.Equal("M02\n", Get<RichTextBox>(form, "richTextBox1").Text);
+            }
+            finally
+            {
+                foreach (var name in new[] { "Form2", "Form5" })
+                    if (Application.OpenForms[name] != null) Messages(() => Application.OpenForms[name].Close(), DialogResult.No);
+                form.Close();
             }
         }
     }
