@@ -150,6 +150,7 @@ namespace NCx2.Tests
         public void OspCylinderEngravingAndCAxisRange()
         {
             Assert.Contains("N40Z-20.C245.408  M16", Run("button29", P));
+            Assert.Contains("G01C50.F100\nC20.M16", Run("button28", "G00C10.\nG01C50.F100\nC20.\nM30\n"));
             Assert.Contains("C330.", Run("button47", "G00C-30.\nM30\n"));
         }
 
