@@ -69,7 +69,7 @@ namespace WindowsFormsApplication1
                 if (points == 0) continue;
                 subs += "O" + number++ + "(D" + numerical_check(1, d.ToString()) + ")\n" + xy + (F12checkBoxDrillCAM_FO.Checked ? "M99\n" : "RTS\n");
             }
-            string main = F12checkBoxDrillCAM_MS.Checked ? textBox_D_MainP.Text.Replace("\r\n", "\n") + "\n" : "";
+            string main = F12checkBoxDrillCAM_MS.Checked ? textBox_D_MainP.Text + "\n" : "";
             richTextBox2.Text = "%\n" + main + subs + "%\n";
         }
         /// <summary>
@@ -123,18 +123,18 @@ namespace WindowsFormsApplication1
             {
                 string genten = (F18_checkBox_FANUC.Checked ? "" : "15H") + F18comboBoxGenten.Text;
                 string length = F18_checkBox_FANUC.Checked ? "G43" : "G56";
-                str1 = "%\nO2001(MAIN-" + mode + ")\nG" + genten + "\n/T" + F18ToolNum.Text + "M6\nG17G40G80G90\nG00X0Y0\n" + length + "Z" + N(zClear) + "H" + F18ToolHNum.Text +
+                str1 = "%\nO2001(MAIN-" + mode + ")\nG" + genten + "\n/T" + F18ToolNum.Text + "M6\nG17G40G80G90\nG00X0Y0\n" + length + "Z" + F18Number(zClear) + "H" + F18ToolHNum.Text +
                     "\nM01\nS" + spin + "M03\n" + (F18checkBoxCool.Checked ? "M08\n" : "");
-                str2 = "G00Z" + N(zClear) + (F18checkBoxCool.Checked ? "M09" : "") + "\nM05\nM30\n%\n";
+                str2 = "G00Z" + F18Number(zClear) + (F18checkBoxCool.Checked ? "M09" : "") + "\nM05\nM30\n%\n";
             }
 
             //円弧アプローチ：中心から穴の右側の中央 (cx + w, cy) へ接線で入り、1周して接線で抜ける
-            string body = "G00X" + N(cx) + "Y" + N(cy) + "\nZ" + N(zApp) + "\nG01Z" + N(zCut) + "F" + fZ + "g91\n";
-            body += "G01" + (comp ? (ccw ? "G41" : "G42") + "D" + F18textBox_TN.Text : "") + "X" + N(cx + w - ra) + "Y" + N(cy - dir * ra) + "F" + fXY + "\n";
-            body += arc + "X" + N(cx + w) + "Y" + N(cy) + "I0J" + N(dir * ra) + "\n";
+            string body = "G00X" + F18Number(cx) + "Y" + F18Number(cy) + "\nZ" + F18Number(zApp) + "\nG01Z" + F18Number(zCut) + "F" + fZ + "g91\n";
+            body += "G01" + (comp ? (ccw ? "G41" : "G42") + "D" + F18textBox_TN.Text : "") + "X" + F18Number(cx + w - ra) + "Y" + F18Number(cy - dir * ra) + "F" + fXY + "\n";
+            body += arc + "X" + F18Number(cx + w) + "Y" + F18Number(cy) + "I0J" + F18Number(dir * ra) + "\n";
             if (F18checkBoxEN.Checked)
             {
-                body += arc + "X" + N(cx + w) + "Y" + N(cy) + "I" + N(-w) + "J0\n";
+                body += arc + "X" + F18Number(cx + w) + "Y" + F18Number(cy) + "I" + F18Number(-w) + "J0\n";
             }
             else
             {
@@ -146,21 +146,21 @@ namespace WindowsFormsApplication1
                     float cxk = xs[k] - sx * r, cyk = ys[k] - sy * r;
                     float ax = k % 2 == 0 ? xs[k] : cxk, ay = k % 2 == 0 ? cyk : ys[k];
                     float bx = k % 2 == 0 ? cxk : xs[k], by = k % 2 == 0 ? ys[k] : cyk;
-                    body += "G01X" + N(cx + ax) + "Y" + N(cy + ay) + "\n";
-                    if (r > 0) body += arc + "X" + N(cx + bx) + "Y" + N(cy + by) + "I" + N(cxk - ax) + "J" + N(cyk - ay) + "\n";
+                    body += "G01X" + F18Number(cx + ax) + "Y" + F18Number(cy + ay) + "\n";
+                    if (r > 0) body += arc + "X" + F18Number(cx + bx) + "Y" + F18Number(cy + by) + "I" + F18Number(cxk - ax) + "J" + F18Number(cyk - ay) + "\n";
                 }
-                body += "G01X" + N(cx + w) + "Y" + N(cy) + "\n";
+                body += "G01X" + F18Number(cx + w) + "Y" + F18Number(cy) + "\n";
             }
-            body += arc + "X" + N(cx + w - ra) + "Y" + N(cy + dir * ra) + "I" + N(-ra) + "J0\n";
-            body += "G01" + (comp ? "G40" : "") + "X" + N(cx) + "Y" + N(cy) + "\n";
-            body += "G00Z" + N(zApp) + "(UP)g91\n";
+            body += arc + "X" + F18Number(cx + w - ra) + "Y" + F18Number(cy + dir * ra) + "I" + F18Number(-ra) + "J0\n";
+            body += "G01" + (comp ? "G40" : "") + "X" + F18Number(cx) + "Y" + F18Number(cy) + "\n";
+            body += "G00Z" + F18Number(zApp) + "(UP)g91\n";
 
             richTextBox2.Text = str1 + body + str2;
             if (F18checkBox_ABS.Checked) strINC_Chenge();
             richTextBox2.Text = richTextBox2.Text.Replace("g91", "");
         }
 
-        private string N(float value)
+        private string F18Number(float value)
         {
             return numerical_check(1, value.ToString());
         }
