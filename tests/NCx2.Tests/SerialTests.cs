@@ -115,6 +115,24 @@ namespace NCx2.Tests
         }
 
         [Fact]
+        public void EscapeEndsAWaitingReceive()
+        {
+            StartMachine();
+            var form = Start();
+            try
+            {
+                var escape = new Timer { Interval = 300 };
+                escape.Tick += (s, e) => { escape.Stop(); Raise(form, "OnKeyDown", new KeyEventArgs(Keys.Escape)); };
+                escape.Start();
+                var shown = Messages(() => Click(form, "f17button_receive"));
+                escape.Dispose();
+                Assert.Equal(new[] { "受信を終了させました。" }, shown);
+                Assert.True(Get<Button>(form, "f17button_receive").Enabled);
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
         public void MissingPortGivesTheErrorAndLeavesTheButtonsReady()
         {
             var form = Start();
