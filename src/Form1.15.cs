@@ -451,15 +451,13 @@ namespace WindowsFormsApplication1
                             }
                             else
                             {
-                                // G28 and G30 lines, reference return, are copied unchanged to
-                                // their own slot. Their axis words are not filtered, and modal
-                                // state is not updated from them.
+                                // The rest of a G28 or G30 line, reference return, is copied
+                                // unchanged after the words already read on that line. Its axis
+                                // words are not filtered, and modal state is not updated from them.
                                 if (flamo == 28 || flamo == 30)
                                 {
                                     Lflg = Pre_text.IndexOf('\n', Lflg);
-                                    SUB_DATA[n] = Mid_A(Pre_text, Kakko1, Lflg - Kakko1);
-                                    n++;
-                                    Lflg++;
+                                    SUB_DATA06 = SUB_DATA06 + Mid_A(Pre_text, Kakko1, Lflg - Kakko1);
                                 }
                                 else
                                 {

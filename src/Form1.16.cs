@@ -295,7 +295,7 @@ namespace WindowsFormsApplication1
                             // newline + "B".
                             if (line_Mae != "" && str_buf != "<HeaderA end>")
                             {
-                                textPHA = textPHA + line_Mae + System.Environment.NewLine;
+                                textPHA = textPHA + line_Mae + "\r\n";
                             }
                             else if (str_buf == "<HeaderA end>")
                             {
@@ -320,7 +320,7 @@ namespace WindowsFormsApplication1
                         {
                             if (line_Mae != "" && str_buf != "<HeaderB end>")
                             {
-                                textPHB = textPHB + line_Mae + System.Environment.NewLine;
+                                textPHB = textPHB + line_Mae + "\r\n";
                             }
                             else if (str_buf == "<HeaderB end>")
                             {
@@ -340,7 +340,7 @@ namespace WindowsFormsApplication1
                         {
                             if (line_Mae != "" && str_buf != "<FooterA end>")
                             {
-                                textPFA = textPFA + line_Mae + System.Environment.NewLine;
+                                textPFA = textPFA + line_Mae + "\r\n";
                             }
                             else if (str_buf == "<FooterA end>")
                             {
@@ -360,7 +360,7 @@ namespace WindowsFormsApplication1
                         {
                             if (line_Mae != "" && str_buf != "<FooterB end>")
                             {
-                                textPFB = textPFB + line_Mae + System.Environment.NewLine;
+                                textPFB = textPFB + line_Mae + "\r\n";
                             }
                             else if (str_buf == "<FooterB end>")
                             {
@@ -380,7 +380,7 @@ namespace WindowsFormsApplication1
                         {
                             if (line_Mae != "" && str_buf != "<Others1A end>")
                             {
-                                textO1A = textO1A + line_Mae + System.Environment.NewLine;
+                                textO1A = textO1A + line_Mae + "\r\n";
                             }
                             else if (str_buf == "<Others1A end>")
                             {
@@ -400,7 +400,7 @@ namespace WindowsFormsApplication1
                         {
                             if (line_Mae != "" && str_buf != "<Others1B end>")
                             {
-                                textO1B = textO1B + line_Mae + System.Environment.NewLine;
+                                textO1B = textO1B + line_Mae + "\r\n";
                             }
                             else if (str_buf == "<Others1B end>")
                             {
@@ -420,7 +420,7 @@ namespace WindowsFormsApplication1
                         {
                             if (line_Mae != "" && str_buf != "<Others2A end>")
                             {
-                                textO2A = textO2A + line_Mae + System.Environment.NewLine;
+                                textO2A = textO2A + line_Mae + "\r\n";
                             }
                             else if (str_buf == "<Others2A end>")
                             {
@@ -440,7 +440,7 @@ namespace WindowsFormsApplication1
                         {
                             if (line_Mae != "" && str_buf != "<Others2B end>")
                             {
-                                textO2B = textO2B + line_Mae + System.Environment.NewLine;
+                                textO2B = textO2B + line_Mae + "\r\n";
                             }
                             else if (str_buf == "<Others2B end>")
                             {
@@ -460,7 +460,7 @@ namespace WindowsFormsApplication1
                         {
                             if (line_Mae != "" && str_buf != "<Others3A end>")
                             {
-                                textO3A = textO3A + line_Mae + System.Environment.NewLine;
+                                textO3A = textO3A + line_Mae + "\r\n";
                             }
                             else if (str_buf == "<Others3A end>")
                             {
@@ -480,7 +480,7 @@ namespace WindowsFormsApplication1
                         {
                             if (line_Mae != "" && str_buf != "<Others3B end>")
                             {
-                                textO3B = textO3B + line_Mae + System.Environment.NewLine;
+                                textO3B = textO3B + line_Mae + "\r\n";
                             }
                             else if (str_buf == "<Others3B end>")
                             {
@@ -636,7 +636,7 @@ namespace WindowsFormsApplication1
             #endregion
 
             //メソッド呼び出し
-            richTextBox2.Text = G00Z_Division(NCtext);
+            richTextBox2.Text = G00Z_Division(NCtext + "\n");
         }
        
 
@@ -657,8 +657,7 @@ namespace WindowsFormsApplication1
             NCtext = NCtext.Replace("\n\n\n", "\n");
             NCtext = NCtext.Replace("\n\n", "\n");
 
-            // The number of '\n' characters gives the number of lines. Text after the last '\n'
-            // has no slot in textR.
+            // The number of '\n' characters gives the number of lines.
             int gyousu = NCtext.Length - NCtext.Replace("\n", "").Length;
             int lineCount = 0;
             int decFlg = 0;
@@ -676,6 +675,7 @@ namespace WindowsFormsApplication1
             bool flgXYadd = false;
             bool flgAbs = true;
             bool flgX = false, flgY = false, flgZ = false;
+            bool X_first = true, Y_first = true, Z_first = true;
             int mod_G = 0;
 
             float heightZ = float.Parse(textBoxZapp.Text);
@@ -1091,13 +1091,13 @@ namespace WindowsFormsApplication1
                             }
                             else
                             {
-                                // An axis is written only when its value changed. Comparing before
-                                // and after the update is why Xpos, Ypos and Zpos were saved.
-                                if (flgX && Xfor != Xpos)
+                                // An axis is written only when its value changed, or when the line
+                                // names it before it has been written once.
+                                if (flgX && (Xfor != Xpos || X_first))
                                     modSTR21 = "X" + numerical_check(1, Xfor.ToString());
-                                if (flgY && Yfor != Ypos)
+                                if (flgY && (Yfor != Ypos || Y_first))
                                     modSTR22 = "Y" + numerical_check(1, Yfor.ToString());
-                                if (flgZ && Zfor != Zpos)
+                                if (flgZ && (Zfor != Zpos || Z_first))
                                     modSTR3 = "Z" + numerical_check(1, Zfor.ToString());
                                 // An XY move whose current Z is below the safe height is given
                                 // SpeedXy, and G00 is turned into G01. Arcs keep G02 or G03 but
@@ -1140,6 +1140,9 @@ namespace WindowsFormsApplication1
                         lineCount = lineCount + 1;
 
                         this.progressBar1.Value = lineCount;
+                        X_first &= !flgX;
+                        Y_first &= !flgY;
+                        Z_first &= !flgZ;
                         flgX = false;
                         flgY = false;
                         flgZ = false;

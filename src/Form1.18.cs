@@ -163,7 +163,7 @@ namespace WindowsFormsApplication1
                             }
                             try
                             {
-                                if (postAB == "X" | postAB == "XY" | postAB == "XZ" | postAB == "XYZ")
+                                if (postAB.Split('(')[0] == "X" | postAB.Split('(')[0] == "XY" | postAB.Split('(')[0] == "XZ" | postAB.Split('(')[0] == "XYZ")
                                 {
                                     if (abs_max_G28_30 == 0)
                                     {
@@ -225,7 +225,7 @@ namespace WindowsFormsApplication1
                             }
                             try
                             {
-                                if (postAB == "Y" | postAB == "XY" | postAB == "YZ" | postAB == "XYZ")
+                                if (postAB.Split('(')[0] == "Y" | postAB.Split('(')[0] == "XY" | postAB.Split('(')[0] == "YZ" | postAB.Split('(')[0] == "XYZ")
                                 {
                                     if (abs_max_G28_30 == 0)
                                     {
@@ -274,7 +274,7 @@ namespace WindowsFormsApplication1
                             }
                             try
                             {
-                                if (postAB == "Z" | postAB == "XZ" | postAB == "YZ" | postAB == "XYZ")
+                                if (postAB.Split('(')[0] == "Z" | postAB.Split('(')[0] == "XZ" | postAB.Split('(')[0] == "YZ" | postAB.Split('(')[0] == "XYZ")
                                 {
                                     if (abs_max_G28_30 == 0)
                                     {
@@ -547,11 +547,11 @@ namespace WindowsFormsApplication1
             string Result002;
             if (checkBox1.Checked)
             {
-                Result002 = GM01Changed(richTextBox2.Text, true);
+                Result002 = GM01Changed(richTextBox2.Text, F19checkBoxG01.Checked);
             }
             else
             {
-                Result002 = GM01Changed(richTextBox1.Text, true);
+                Result002 = GM01Changed(richTextBox1.Text, F19checkBoxG01.Checked);
             }
 
             // The program text uses "\n", because RichTextBox normalizes line endings, so only

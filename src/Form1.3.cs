@@ -1071,6 +1071,7 @@ namespace WindowsFormsApplication1
             //////////////////////////ここからDXF保存後始末///////////////////////////////////
 
 
+            checkBoxDOTP.Checked = true;
             checkBoxDOTP.Text = "小数点( . )を付ける";
             checkBoxDOT1000.Text = "そのまま . を付ける";
             labelDOT.Text = "例　10　→　10.　 ( 10. →　10. )";

@@ -861,7 +861,7 @@ namespace WindowsFormsApplication1
                             // dropped.
                             if (strBuf != "" && strReadLine != "<HeaderA end>")
                             {
-                                strHA = strHA + strBuf + System.Environment.NewLine;
+                                strHA = strHA + strBuf + "\r\n";
                             }
                             else if (strReadLine == "<HeaderA end>")
                             {
@@ -885,7 +885,7 @@ namespace WindowsFormsApplication1
                         {
                             if (strBuf != "" && strReadLine != "<HeaderB end>")
                             {
-                                strHB = strHB + strBuf + System.Environment.NewLine;
+                                strHB = strHB + strBuf + "\r\n";
                             }
                             else if (strReadLine == "<HeaderB end>")
                             {
@@ -909,7 +909,7 @@ namespace WindowsFormsApplication1
                         {
                             if (strBuf != "" && strReadLine != "<FooterA end>")
                             {
-                                strFA = strFA + strBuf + System.Environment.NewLine;
+                                strFA = strFA + strBuf + "\r\n";
                             }
                             else if (strReadLine == "<FooterA end>")
                             {
@@ -932,7 +932,7 @@ namespace WindowsFormsApplication1
                         {
                             if (strBuf != "" && strReadLine != "<FooterB end>")
                             {
-                                strFB = strFB + strBuf + System.Environment.NewLine;
+                                strFB = strFB + strBuf + "\r\n";
                             }
                             else if (strReadLine == "<FooterB end>")
                             {
@@ -957,7 +957,7 @@ namespace WindowsFormsApplication1
                         {
                             if (strBuf != "" && strReadLine != "<Others1A end>")
                             {
-                                strOth1A = strOth1A + strBuf + System.Environment.NewLine;
+                                strOth1A = strOth1A + strBuf + "\r\n";
 
                             }
                             else if (strReadLine == "<Others1A end>")
@@ -982,7 +982,7 @@ namespace WindowsFormsApplication1
                         {
                             if (strBuf != "" && strReadLine != "<Others1B end>")
                             {
-                                strOth1B = strOth1B + strBuf + System.Environment.NewLine;
+                                strOth1B = strOth1B + strBuf + "\r\n";
                             }
                             else if (strReadLine == "<Others1B end>")
                             {
@@ -1006,7 +1006,7 @@ namespace WindowsFormsApplication1
                         {
                             if (strBuf != "" && strReadLine != "<Others2A end>")
                             {
-                                strOth2A = strOth2A + strBuf + System.Environment.NewLine;
+                                strOth2A = strOth2A + strBuf + "\r\n";
                             }
                             else if (strReadLine == "<Others2A end>")
                             {
@@ -1030,7 +1030,7 @@ namespace WindowsFormsApplication1
                         {
                             if (strBuf != "" && strReadLine != "<Others2B end>")
                             {
-                                strOth2B = strOth2B + strBuf + System.Environment.NewLine;
+                                strOth2B = strOth2B + strBuf + "\r\n";
                             }
                             else if (strReadLine == "<Others2B end>")
                             {
@@ -1054,7 +1054,7 @@ namespace WindowsFormsApplication1
                         {
                             if (strBuf != "" && strReadLine != "<Others3A end>")
                             {
-                                strOth3A = strOth3A + strBuf + System.Environment.NewLine;
+                                strOth3A = strOth3A + strBuf + "\r\n";
                             }
                             else if (strReadLine == "<Others3A end>")
                             {
@@ -1078,7 +1078,7 @@ namespace WindowsFormsApplication1
                         {
                             if (strBuf != "" && strReadLine != "<Others3B end>")
                             {
-                                strOth3B = strOth3B + strBuf + System.Environment.NewLine;
+                                strOth3B = strOth3B + strBuf + "\r\n";
                             }
                             else if (strReadLine == "<Others3B end>")
                             {
@@ -1553,10 +1553,10 @@ namespace WindowsFormsApplication1
             a = a.Replace("G02", "G03");
             a = a.Replace("G002", "G02");
 
-            // The short forms G2 and G3 are swapped the same way, with G003 as the parking text.
-            // This runs after the two-digit swap, whose codes contain no "G2" or "G3" text.
-            a = a.Replace("G2", "G003");
-            a = a.Replace("G3", "G2");
+            // The short forms G2 and G3 are swapped the same way, with G003 as the parking text;
+            // a G2 or G3 followed by a digit (G20, G21, G28, G30 ...) is another code and stays.
+            a = System.Text.RegularExpressions.Regex.Replace(a, "G2(?![0-9])", "G003");
+            a = System.Text.RegularExpressions.Regex.Replace(a, "G3(?![0-9])", "G2");
             a = a.Replace("G003", "G3");
 
             // The result goes to the output box, and chained mode can then mirror or convert it

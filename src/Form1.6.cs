@@ -602,16 +602,16 @@ namespace WindowsFormsApplication1
 
                 //------------------------"."を除く 1回目のみ -----------------------------
                 int count = 0;
-                // checkBoxKeta chooses 4 decimal places instead of 3. The trailing-zero checks
-                // below index from the decimal point, so they assume this fixed width.
+                // checkBoxKeta chooses 4 decimal places instead of 3.
                 if (checkBoxKeta.Checked) numerical = String.Format("{0:f4}", float.Parse(numerical));
                 else numerical = String.Format("{0:f3}", float.Parse(numerical));
 
                 count = numerical.IndexOf('.',0);
                
-                // Mid_A is 0-based, so count + 3 is the third decimal digit. If that digit is not
-                // "0", the string is returned as it stands. For example, "12.345" is kept.
-                if (Mid_A(numerical, count + 3, 1) != "0")
+                // Mid_A is 0-based, so count + 3 (count + 4 with checkBoxKeta) is the last decimal
+                // digit. If that digit is not "0", the string is returned as it stands. For
+                // example, "12.345" is kept.
+                if (Mid_A(numerical, count + (checkBoxKeta.Checked ? 4 : 3), 1) != "0")
                 {
                     return numerical;
                 }
@@ -824,10 +824,11 @@ namespace WindowsFormsApplication1
 
                             try
                             {
-                                buf = float.Parse(Mid(strSRC, ii + 2, ff - ii - 1));
+                                string word = Mid(strSRC, ii + 2, ff - ii - 1);
+                                buf = float.Parse(word);
 
-                                // Only the word chosen in comboBox3 is scaled. Every other F or S
-                                // word is still parsed and rewritten with no decimals.
+                                // Only the word chosen in comboBox3 is scaled, keeping its
+                                // decimals. Every other F or S word is written as it was.
                                 if (cbgmp == "F")
                                 {
                                     if (cbgmp2 == "%　up")
@@ -840,10 +841,9 @@ namespace WindowsFormsApplication1
                                     {
                                         buf = buf + nowget;
                                     }
+                                    word = buf.ToString();
                                 }
-                                // f0 rounds to a whole number, so a fraction such as F0.15 comes
-                                // out as F0.
-                                fileStr[i] = fileStr[i] + "F" + String.Format("{0:f0}", buf);
+                                fileStr[i] = fileStr[i] + "F" + word;
 
                             }
                             catch
@@ -867,7 +867,8 @@ namespace WindowsFormsApplication1
 
                             try
                             {
-                                ch = float.Parse(Mid(strSRC, ii + 2, ff - ii - 1));
+                                string word = Mid(strSRC, ii + 2, ff - ii - 1);
+                                ch = float.Parse(word);
 
                                 if (cbgmp == "S")
                                 {
@@ -879,8 +880,9 @@ namespace WindowsFormsApplication1
                                     {
                                         ch = ch + nowget;
                                     }
+                                    word = ch.ToString();
                                 }
-                                fileStr[i] = fileStr[i] + "S" + String.Format("{0:f0}", ch);
+                                fileStr[i] = fileStr[i] + "S" + word;
 
                             }
                             catch

@@ -159,11 +159,11 @@ namespace WindowsFormsApplication1
             String Ctext = "";
             if (checkBox1.Checked == true)
             {
-                Ctext = richTextBox2.Text;
+                Ctext = richTextBox2.Text + "\n";
             }
             else
             {
-                Ctext = richTextBox1.Text;
+                Ctext = richTextBox1.Text + "\n";
                 //SECTION を含む場合はdxfファイルと判断してメッセージを表示する、
                 if (Regex.Match(Ctext, "(SECTION|HEADER|ENTITIES)").Success == true)
                 {
@@ -250,6 +250,7 @@ namespace WindowsFormsApplication1
             bool Y1 = false;
             bool Z1 = false;
             bool G = false;
+            bool X_first = true, Y_first = true, Z_first = true;
 
             int G_num = 0;
 
@@ -292,6 +293,8 @@ namespace WindowsFormsApplication1
                         Mstart = moji_start;
                         moji_start = NCtext.IndexOf('\n', moji_start);
                         Com_txt = "G28" + Mid_A(NCtext, Mstart + 1, moji_start - Mstart - 1);
+                        // A G28 read under G91 keeps its G91, as its words are copied unchanged.
+                        if (G90 == false) G_txt = G_txt.Replace("G90", "") + "G91";
                         Gcode_R = 1;
                         break;
                     case "X":
@@ -674,11 +677,10 @@ namespace WindowsFormsApplication1
                                             }
                                             else
                                             {
-                                                // In the W form, the feed part is written as an
-                                                // increment measured from the reference height, so
-                                                // the W value is the height plus the original W.
-                                                Z_txt = "G00Z" + numerical_check(1, Float_Gdaizyou_pls_Doban_Z.ToString()) + "(-- Z APPROACH  --)"
-                                                    + "\n" + "G01W" + numerical_check(1, (Float_Gdaizyou_pls_Doban_Z + G00W).ToString()) + "F" + G00F.ToString();
+                                                // In the W form both parts are increments: the
+                                                // approach to the height and the rest of the W.
+                                                Z_txt = "G00W" + numerical_check(1, (Float_Gdaizyou_pls_Doban_Z - G00ZO).ToString()) + "(-- Z APPROACH  --)"
+                                                    + "\n" + "G01W" + numerical_check(1, (G00Z - Float_Gdaizyou_pls_Doban_Z).ToString()) + "F" + G00F.ToString();
                                             }
                                         }
                                         else
@@ -708,11 +710,11 @@ namespace WindowsFormsApplication1
                                             {
                                                 if (G00Z < G00ZO)
                                                 {
-                                                    Z_txt = "\n" + "G01W" + numerical_check(1, (Float_Gdaizyou_pls_Doban_Z + G00W).ToString()) + "F" + G00F.ToString();
+                                                    Z_txt = "G01W" + numerical_check(1, G00W.ToString()) + "F" + G00F.ToString();
                                                 }
                                                 else
                                                 {
-                                                    Z_txt = "G00W" + numerical_check(1, G00Z.ToString());
+                                                    Z_txt = "G00W" + numerical_check(1, G00W.ToString());
                                                 }
                                             }
                                         }
@@ -728,29 +730,29 @@ namespace WindowsFormsApplication1
                                     if (G00Z < G00ZO)
                                     {
                                         if (A3 == false) Z_txt = "G01Z" + numerical_check(1, G00Z.ToString()) + "F" + G00F.ToString();
-                                        else Z_txt = "G01W" + numerical_check(1, G00Z.ToString()) + "F" + G00F.ToString();
+                                        else Z_txt = "G01W" + numerical_check(1, G00W.ToString()) + "F" + G00F.ToString();
                                     }
                                     else
                                     {
                                         if (A3 == false) Z_txt = "G00Z" + numerical_check(1, G00Z.ToString());
-                                        else Z_txt = "G00W" + numerical_check(1, G00Z.ToString());
+                                        else Z_txt = "G00W" + numerical_check(1, G00W.ToString());
                                     }
                                 }
                                 else//if文の"|"の連続はここまで //これよりも上の条件に当てはまらない場合はこの動作
                                 {
                                     if (A3 == false) Z_txt = "G0" + G_num + "Z" + numerical_check(1, G00Z.ToString()) + "F" + G00F.ToString();
-                                    else Z_txt = "G0" + G_num + "W" + numerical_check(1, G00Z.ToString()) + "F" + G00F.ToString();
+                                    else Z_txt = "G0" + G_num + "W" + numerical_check(1, G00W.ToString()) + "F" + G00F.ToString();
                                 }
 
                             }
                             else
                             {
-                                // Coordinates that did not change are left off the line. U, V and
-                                // W are written only when nonzero, and they override the X, Y or Z
-                                // text for the same axis.
-                                if (X1 == true && G00X != G00XO) X_txt = "X" + numerical_check(1, G00X.ToString());
-                                if (Y1 == true && G00Y != G00YO) Y_txt = "Y" + numerical_check(1, G00Y.ToString());
-                                if (Z1 == true && G00Z != G00ZO) Z_txt = "Z" + numerical_check(1, G00Z.ToString());
+                                // Coordinates that did not change are left off the line, once the axis
+                                // has been written. U, V and W are written only when nonzero, and they
+                                // override the X, Y or Z text for the same axis.
+                                if (X1 == true && (G00X != G00XO || X_first)) X_txt = "X" + numerical_check(1, G00X.ToString());
+                                if (Y1 == true && (G00Y != G00YO || Y_first)) Y_txt = "Y" + numerical_check(1, G00Y.ToString());
+                                if (Z1 == true && (G00Z != G00ZO || Z_first)) Z_txt = "Z" + numerical_check(1, G00Z.ToString());
                                 if (A1 == true && G00U != 0) X_txt = "U" + numerical_check(1, G00U.ToString());
                                 if (A2 == true && G00V != 0) Y_txt = "V" + numerical_check(1, G00V.ToString());
                                 if (A3 == true && G00W != 0) Z_txt = "W" + numerical_check(1, G00W.ToString());
@@ -800,8 +802,6 @@ namespace WindowsFormsApplication1
                         }
                     }
 
-                    // At the final character there is no newline to step past, so that last
-                    // pending content is not stored.
                     if (NCtext_Length != moji_start)
                     {
                         // Order of the rebuilt block: other G codes, axes, motion code with feed,
@@ -822,6 +822,9 @@ namespace WindowsFormsApplication1
 
                         // The presence flags and the U, V and W increments are cleared for each
                         // line. The positions and G_num are kept because they are modal.
+                        X_first &= !X1;
+                        Y_first &= !Y1;
+                        Z_first &= !Z1;
                         X1 = false;
                         Y1 = false;
                         Z1 = false;

@@ -211,6 +211,7 @@ namespace WindowsFormsApplication1
             this.comboBoxNPlus.MaxDropDownItems = 11;
             this.comboBoxNPlus.Items.AddRange(new object[] {
             "Auto", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10"});
+            this.comboBoxNPlus.SelectedIndex = 0;
             this.comboBoxNPlus.Name = "comboBoxNPlus";
             this.comboBoxNPlus.Size = new System.Drawing.Size(56, 20);
             this.comboBoxNPlus.TabIndex = 5;
