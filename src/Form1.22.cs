@@ -1217,8 +1217,6 @@ namespace WindowsFormsApplication1
                                       buf_s_text + buf_m_text + buf_f_text + buf_text + buf_comment;
 
 
-                    // buf_c_text is not cleared here, so a C word stays in every later block until
-                    // another C word replaces it.
                     buf_x_text = "";
                     buf_y_text = "";
                     buf_z_text = "";
@@ -1226,6 +1224,7 @@ namespace WindowsFormsApplication1
                     buf_j_text = "";
                     buf_k_text = "";
                     buf_r_text = "";
+                    buf_c_text = "";
 
                     buf_o_text = "";
                     buf_g_text = "";

@@ -436,9 +436,9 @@ namespace WindowsFormsApplication1
                 e = CAM_text.IndexOf("⇒", e);
                 if (e < 0) break;
                 // A gap of more than 2 characters between markers means unparsed text. It is kept
-                // in tmp12, and only the last such piece per block survives.
+                // in tmp12, each piece of a block after the one before.
                 if (e - TestMinasu > 2)
-                { tmp12 = Mid_A(CAM_text, TestMinasu, e - TestMinasu); }
+                { tmp12 = tmp12 + Mid_A(CAM_text, TestMinasu, e - TestMinasu); }
                 string a22 = Mid_A(CAM_text, e + 1, 1);
                 switch (a22)
                 {
@@ -562,8 +562,7 @@ namespace WindowsFormsApplication1
                             }
                             if (renketuARC_B == true)
                             {
-                                // Only G02 gets this branch. Every other modal G code, including
-                                // G00/G01, is handled as G03 when an R word is present.
+                                // Only G02 and G03 turn R into I/J; any other block keeps its R.
                                 if (GG == 2)
                                 {
                                     if (GG0123 == 17)
@@ -637,7 +636,7 @@ namespace WindowsFormsApplication1
                                         }
                                     }
                                 }
-                                else
+                                else if (GG == 3)
                                 {
                                     //G03
                                     if (GG0123 == 17)
@@ -693,6 +692,7 @@ namespace WindowsFormsApplication1
                                         }
                                     }
                                 }
+                                else tmp12 = tmp12 + "R" + numerical_check(1, tmp07.ToString());
                             }
                         }
                         // Blocks with no motion word are written too, so output lines stay

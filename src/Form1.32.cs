@@ -270,9 +270,8 @@ namespace WindowsFormsApplication1
 
         private void button37_Click(object sender, EventArgs e)
         {
-            // This guard always tests richTextBox1, even when checkBox1 selects richTextBox2 as
-            // the source.
-            if(richTextBox1.Text=="")
+            // The guard tests the text that checkBox1 selects as the source.
+            if((checkBox1.Checked ? richTextBox2.Text : richTextBox1.Text)=="")
             {
             return;
             }

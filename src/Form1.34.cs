@@ -64,6 +64,7 @@ namespace WindowsFormsApplication1
             bool hasX = false;
             bool hasY = false;
             bool hasZ = false;
+            bool X_first = true, Y_first = true, Z_first = true;
             bool hasIJ = false;
             bool hasJK = false;
             bool hasKI = false;
@@ -632,11 +633,10 @@ namespace WindowsFormsApplication1
                                     }
                                     if (motionMode == 2)
                                     {
-                                        // An R arc is treated as a half circle only when 2·|R|
-                                        // exactly equals the chord rounded to two decimals; R was
-                                        // already widened by 0.0005 above, so this test is exact
-                                        // float equality against a rounded value.
-                                        if ((Math.Abs(radius) * 2 == (float)Math.Round(Math.Pow(Math.Pow(cmdX - prevX, 2d) + Math.Pow(cmdY - prevY, 2d), 0.5), 2)))
+                                        // An R arc is treated as a half circle when 2·|R| as given
+                                        // (before the 0.0005 widening) equals the chord, both
+                                        // rounded to two decimals.
+                                        if (((float)Math.Round(Math.Abs(radius) * 2 - 0.001, 2) == (float)Math.Round(Math.Pow(Math.Pow(cmdX - prevX, 2d) + Math.Pow(cmdY - prevY, 2d), 0.5), 2)))
                                         {
                                             centerA = (float)Math.Round(0.5f * (cmdX - prevX) + prevX, 2);
                                             centerB = (float)Math.Round(0.5f * (cmdY - prevY) + prevY, 2);
@@ -673,7 +673,7 @@ namespace WindowsFormsApplication1
                                     }
                                     else
                                     {
-                                        if ((Math.Abs(radius) * 2 == (float)Math.Round(Math.Pow(Math.Pow(cmdX - prevX, 2d) + Math.Pow(cmdY - prevY, 2d), 0.5), 2)))
+                                        if (((float)Math.Round(Math.Abs(radius) * 2 - 0.001, 2) == (float)Math.Round(Math.Pow(Math.Pow(cmdX - prevX, 2d) + Math.Pow(cmdY - prevY, 2d), 0.5), 2)))
                                         {
                                             centerA = (float)Math.Round(0.5f * (cmdX - prevX) + prevX, 2);
                                             centerB = (float)Math.Round(0.5f * (cmdY - prevY) + prevY, 2);
@@ -818,7 +818,7 @@ namespace WindowsFormsApplication1
                                     }
                                     if (motionMode == 2)
                                     {
-                                        if ((Math.Abs(radius) * 2 == (float)Math.Round(Math.Pow(Math.Pow(cmdZ - prevZ, 2d) + Math.Pow(cmdX - prevX, 2d), 0.5), 2)))
+                                        if (((float)Math.Round(Math.Abs(radius) * 2 - 0.001, 2) == (float)Math.Round(Math.Pow(Math.Pow(cmdZ - prevZ, 2d) + Math.Pow(cmdX - prevX, 2d), 0.5), 2)))
                                         {
                                             centerA = (float)Math.Round(0.5f * (cmdZ - prevZ) + prevZ, 2);
                                             centerB = (float)Math.Round(0.5f * (cmdX - prevX) + prevX, 2);
@@ -844,7 +844,7 @@ namespace WindowsFormsApplication1
                                     }
                                     else
                                     {
-                                        if ((Math.Abs(radius) * 2 == (float)Math.Round(Math.Pow(Math.Pow(cmdZ - prevZ, 2d) + Math.Pow(cmdX - prevX, 2d), 0.5), 2)))
+                                        if (((float)Math.Round(Math.Abs(radius) * 2 - 0.001, 2) == (float)Math.Round(Math.Pow(Math.Pow(cmdZ - prevZ, 2d) + Math.Pow(cmdX - prevX, 2d), 0.5), 2)))
                                         {
                                             centerA = (float)Math.Round(0.5f * (cmdZ - prevZ) + prevZ, 2);
                                             centerB = (float)Math.Round(0.5f * (cmdX - prevX) + prevX, 2);
@@ -973,7 +973,7 @@ namespace WindowsFormsApplication1
                                     }
                                     if (motionMode == 2)
                                     {
-                                        if ((Math.Abs(radius) * 2 == (float)Math.Round(Math.Pow(Math.Pow(cmdY - prevY, 2d) + Math.Pow(cmdZ - prevZ, 2d), 0.5), 2)))
+                                        if (((float)Math.Round(Math.Abs(radius) * 2 - 0.001, 2) == (float)Math.Round(Math.Pow(Math.Pow(cmdY - prevY, 2d) + Math.Pow(cmdZ - prevZ, 2d), 0.5), 2)))
                                         {
                                             centerA = (float)Math.Round(0.5f * (cmdY - prevY) + prevY, 2);
                                             centerB = (float)Math.Round(0.5f * (cmdZ - prevZ) + prevZ, 2);
@@ -999,7 +999,7 @@ namespace WindowsFormsApplication1
                                     }
                                     else
                                     {
-                                        if ((Math.Abs(radius) * 2 == (float)Math.Round(Math.Pow(Math.Pow(cmdY - prevY, 2d) + Math.Pow(cmdZ - prevZ, 2d), 0.5), 2)))
+                                        if (((float)Math.Round(Math.Abs(radius) * 2 - 0.001, 2) == (float)Math.Round(Math.Pow(Math.Pow(cmdY - prevY, 2d) + Math.Pow(cmdZ - prevZ, 2d), 0.5), 2)))
                                         {
                                             centerA = (float)Math.Round(0.5f * (cmdY - prevY) + prevY, 2);
                                             centerB = (float)Math.Round(0.5f * (cmdZ - prevZ) + prevZ, 2);
@@ -1106,14 +1106,14 @@ namespace WindowsFormsApplication1
                         }
                         else
                         {
-                            // On an ordinary line an axis is written only when its transformed
-                            // value differs from the previous output. Unchanged axes are dropped
-                            // even if the input named them.
-                            if (outX != prevOutX) 
+                            // On an ordinary line an axis is written when its transformed value
+                            // differs from the previous output, or when the input names it before
+                            // it has been written once.
+                            if (outX != prevOutX || (hasX && X_first)) 
                                 xWord = "X" + numerical_check(1, outX.ToString());
-                            if (outY != prevOutY) 
+                            if (outY != prevOutY || (hasY && Y_first)) 
                                 yWord = "Y" + numerical_check(1, outY.ToString());
-                            if (outZ != prevOutZ) 
+                            if (outZ != prevOutZ || (hasZ && Z_first)) 
                                 zWord = "Z" + numerical_check(1, outZ.ToString());
                         }
                     }
@@ -1146,6 +1146,9 @@ namespace WindowsFormsApplication1
                         prevOutY = outY;
                         prevOutZ = outZ;
                         this.progressBar1.Value = CopyNum * lineCount + lineIndex;
+                        X_first &= !hasX;
+                        Y_first &= !hasY;
+                        Z_first &= !hasZ;
                         hasX = false;
                         hasY = false;
                         hasZ = false;

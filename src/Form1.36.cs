@@ -586,8 +586,8 @@ namespace WindowsFormsApplication1
                 #region "1行分の解読　一行分入力されたらここで解釈して出力する"
                 if (nl_pos == n)           //改行が同じ場所で発見されたら処理開始
                 {
-                    // Lines with no axis or centre word skip geometry but still produce output
-                    // below, for example a G or M line on its own.
+                    // Lines with no axis or centre word skip geometry and are written below as
+                    // they are, for example a G or M line on its own.
                     if (bx == true || by == true || bz == true || bIJ == true || bJK == true || bKI == true)                //X Y Z I J Kの指定がどれか入っていたら処理に入る
                     {
                         #region                              //XY平面(G17)の場合の処理
@@ -650,7 +650,7 @@ namespace WindowsFormsApplication1
                                             // chord rounded to two decimals. When they match, the
                                             // midpoint of start and end is used as the centre and
                                             // no sqrt is needed.
-                                            if (Math.Abs(R) * 2 == (float)Math.Round(Math.Pow(Math.Pow(x0 - x1, 2) + Math.Pow(y0 - y1, 2), 0.5), 2))
+                                            if ((float)Math.Round(Math.Abs(R) * 2 - 0.001, 2) == (float)Math.Round(Math.Pow(Math.Pow(x0 - x1, 2) + Math.Pow(y0 - y1, 2), 0.5), 2))
                                             {
                                                 //半円の場合は始点終点の中点を円弧中心とする
                                                 R_new_X = (float)Math.Round(0.5f * (x0 - x1) + x1, 2);
@@ -679,15 +679,15 @@ namespace WindowsFormsApplication1
                                                 float w = (y0 - y1) * (h / r);
                                                 R_new_X = (float)Math.Round((0.5f * (x0 - x1) + x1 - w), 2);
                                                 R_new_Y = (float)Math.Round((0.5f * (y0 - y1) + y1 + v), 2);
-                                                // Under G02 the radius sign is flipped back here, so
-                                                // that the step angle and the generated points below
-                                                // use a positive radius.
+                                                // A negative radius is flipped back here (and under
+                                                // G03), so that the step angle and the generated
+                                                // points below use a positive radius.
                                                 R_new_r *= -1;
                                             }
                                         }
                                         else
                                         {
-                                            if (Math.Abs(R) * 2 == (float)Math.Round(Math.Pow(Math.Pow(x0 - x1, 2) + Math.Pow(y0 - y1, 2), 0.5), 2))
+                                            if ((float)Math.Round(Math.Abs(R) * 2 - 0.001, 2) == (float)Math.Round(Math.Pow(Math.Pow(x0 - x1, 2) + Math.Pow(y0 - y1, 2), 0.5), 2))
                                             {
                                                 //半円の場合は始点終点の中点を円弧中心とする
                                                 R_new_X = (float)Math.Round(0.5f * (x0 - x1) + x1, 2);
@@ -710,6 +710,7 @@ namespace WindowsFormsApplication1
                                                 float w = (y0 - y1) * (h / r);
                                                 R_new_X = (float)Math.Round((0.5f * (x0 - x1) + x1 + w), 2);
                                                 R_new_Y = (float)Math.Round((0.5f * (y0 - y1) + y1 - v), 2);
+                                                R_new_r *= -1;
                                             }
                                         }
                                         //バグよけ
@@ -926,7 +927,7 @@ namespace WindowsFormsApplication1
                                         R_new_r = R;
                                         if (GNgreenI == 2)
                                         {
-                                            if (Math.Abs(R) * 2 == (float)Math.Round(Math.Pow(Math.Pow(z0 - z1, 2) + Math.Pow(x0 - x1, 2), 0.5), 2))
+                                            if ((float)Math.Round(Math.Abs(R) * 2 - 0.001, 2) == (float)Math.Round(Math.Pow(Math.Pow(z0 - z1, 2) + Math.Pow(x0 - x1, 2), 0.5), 2))
                                             {
                                                 //半円の場合は始点終点の中点を円弧中心とする
                                                 R_new_X = (float)Math.Round(0.5f * (z0 - z1) + z1, 2);
@@ -954,7 +955,7 @@ namespace WindowsFormsApplication1
                                         }
                                         else
                                         {
-                                            if (Math.Abs(R) * 2 == (float)Math.Round(Math.Pow(Math.Pow(z0 - z1, 2) + Math.Pow(x0 - x1, 2), 0.5), 2))
+                                            if ((float)Math.Round(Math.Abs(R) * 2 - 0.001, 2) == (float)Math.Round(Math.Pow(Math.Pow(z0 - z1, 2) + Math.Pow(x0 - x1, 2), 0.5), 2))
                                             {
                                                 //半円の場合は始点終点の中点を円弧中心とする
                                                 R_new_X = (float)Math.Round(0.5f * (z0 - z1) + z1, 2);
@@ -977,6 +978,7 @@ namespace WindowsFormsApplication1
                                                 float w = (x0 - x1) * (h / r);
                                                 R_new_X = (float)Math.Round((0.5f * (z0 - z1) + z1 + w), 2);
                                                 R_new_Y = (float)Math.Round((0.5f * (x0 - x1) + x1 - v), 2);
+                                                R_new_r *= -1;
                                             }
                                         }
                                         //バグよけ
@@ -1164,7 +1166,7 @@ namespace WindowsFormsApplication1
                                         R_new_r = R;
                                         if (GNgreenI == 2)
                                         {
-                                            if (Math.Abs(R) * 2 == (float)Math.Round(Math.Pow(Math.Pow(y0 - y1, 2) + Math.Pow(z0 - z1, 2), 0.5), 2))
+                                            if ((float)Math.Round(Math.Abs(R) * 2 - 0.001, 2) == (float)Math.Round(Math.Pow(Math.Pow(y0 - y1, 2) + Math.Pow(z0 - z1, 2), 0.5), 2))
                                             {
                                                 //半円の場合は始点終点の中点を円弧中心とする
                                                 R_new_X = (float)Math.Round(0.5f * (y0 - y1) + y1, 2);
@@ -1192,7 +1194,7 @@ namespace WindowsFormsApplication1
                                         }
                                         else
                                         {
-                                            if (Math.Abs(R) * 2 == (float)Math.Round(Math.Pow(Math.Pow(y0 - y1, 2) + Math.Pow(z0 - z1, 2), 0.5), 2))
+                                            if ((float)Math.Round(Math.Abs(R) * 2 - 0.001, 2) == (float)Math.Round(Math.Pow(Math.Pow(y0 - y1, 2) + Math.Pow(z0 - z1, 2), 0.5), 2))
                                             {
                                                 //半円の場合は始点終点の中点を円弧中心とする
                                                 R_new_X = (float)Math.Round(0.5f * (y0 - y1) + y1, 2);
@@ -1215,6 +1217,7 @@ namespace WindowsFormsApplication1
                                                 float w = (z0 - z1) * (h / r);
                                                 R_new_X = (float)Math.Round((0.5f * (y0 - y1) + y1 + w), 2);
                                                 R_new_Y = (float)Math.Round((0.5f * (z0 - z1) + z1 - v), 2);
+                                                R_new_r *= -1;
                                             }
                                         }
                                         //バグよけ
@@ -1406,7 +1409,7 @@ namespace WindowsFormsApplication1
                     if (n != b)     //エラーで処理を打ち切った場合は出力しない
                     {
                         //次に解釈するべき文字列を一行の変数にまとめて、出力用配列にいれる
-                        if (GNgreenI <= 1 || R_check == false)
+                        if (GNgreenI <= 1 || R_check == false || !(bx || by || bz || bIJ || bJK || bKI))
                         {
                             result[j] = GG + GX + GY + GZ + GI + GJ + GK + GR + GO + GB;
                             R_check = true;

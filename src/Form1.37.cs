@@ -532,11 +532,10 @@ namespace WindowsFormsApplication1 {
                                     else Rbuff += 0.0005f;
                                     distance = Rbuff;
                                     if (Gmode == 2) {
-                                        // If the diameter, rounded to 2 decimals, matches the
-                                        // chord, the arc is a half circle and its centre is the
-                                        // chord midpoint. This test runs after the 0.0005 nudge,
-                                        // so exact equality can depend on that adjustment.
-                                        if (Math.Abs(Rbuff) * 2 == (float)Math.Round(Math.Pow(Math.Pow((X0 - X0buff), 2) + Math.Pow((Y0 - Y0buff), 2), 1 / 2.0), 2)) {
+                                        // If the diameter as given (without the 0.0005 nudge),
+                                        // rounded to 2 decimals, matches the chord, the arc is a
+                                        // half circle and its centre is the chord midpoint.
+                                        if ((float)Math.Round(Math.Abs(Rbuff) * 2 - 0.001, 2) == (float)Math.Round(Math.Pow(Math.Pow((X0 - X0buff), 2) + Math.Pow((Y0 - Y0buff), 2), 1 / 2.0), 2)) {
                                             XTemp = (float)Math.Round(0.5f * (X0 - X0buff) + X0buff, 2);
                                             YTemp = (float)Math.Round(0.5f * (Y0 - Y0buff) + Y0buff, 2);
                                         } else if (Rbuff > 0) {
@@ -565,18 +564,15 @@ namespace WindowsFormsApplication1 {
                                             midptsaida = (Y0 - Y0buff) * (angleEND / angleSTART);
                                             XTemp = (float)Math.Round(0.5f * (X0 - X0buff) + X0buff - midptsaida, 2);
                                             YTemp = (float)Math.Round(0.5f * (Y0 - Y0buff) + Y0buff + angleGen, 2);
-                                            // For G02 with a negative R, distance becomes positive
-                                            // again, because R was negative. In every other R
-                                            // case, the sign of R is carried by distance. The sign
-                                            // of distance also flips angleGen below, so it
-                                            // controls both the radius and the direction used when
-                                            // generating points.
+                                            // With a negative R, distance becomes positive again,
+                                            // as in the G03 branch below, so the radius and the
+                                            // step angle used when generating points are positive.
                                             distance *= -1;
                                         }
                                     } else {
                                         // G03 uses the same construction with the perpendicular
                                         // reversed. Positive R then puts the centre on the left.
-                                        if (Math.Abs(Rbuff) * 2 == (float)Math.Round(Math.Pow(Math.Pow((X0 - X0buff), 2) + Math.Pow((Y0 - Y0buff), 2), 1 / 2.0), 2)) {
+                                        if ((float)Math.Round(Math.Abs(Rbuff) * 2 - 0.001, 2) == (float)Math.Round(Math.Pow(Math.Pow((X0 - X0buff), 2) + Math.Pow((Y0 - Y0buff), 2), 1 / 2.0), 2)) {
                                             XTemp = (float)Math.Round(0.5f * (X0 - X0buff) + X0buff, 2);
                                             YTemp = (float)Math.Round(0.5f * (Y0 - Y0buff) + Y0buff, 2);
                                         } else if (Rbuff > 0) {
@@ -593,6 +589,7 @@ namespace WindowsFormsApplication1 {
                                             midptsaida = (Y0 - Y0buff) * (angleEND / angleSTART);
                                             XTemp = (float)Math.Round(0.5f * (X0 - X0buff) + X0buff + midptsaida, 2);
                                             YTemp = (float)Math.Round(0.5f * (Y0 - Y0buff) + Y0buff - angleGen, 2);
+                                            distance *= -1;
                                         }
                                     }
                                     // If R is smaller than half the chord, the square root is of a
@@ -760,11 +757,7 @@ namespace WindowsFormsApplication1 {
                                     else Rbuff += 0.0005f;
                                     distance = Rbuff;
                                     if (Gmode == 2) {
-                                        // In the G02 R branch of this plane, the half-circle test
-                                        // measures the chord with X and Y, not with the Z and X
-                                        // used by the centre formulas around it. The G03 branch
-                                        // below uses Z and X.
-                                        if (Math.Abs(Rbuff) * 2 == (float)Math.Round(Math.Pow(Math.Pow((X0 - X0buff), 2) + Math.Pow((Y0 - Y0buff), 2), 1 / 2.0), 2)) {
+                                        if ((float)Math.Round(Math.Abs(Rbuff) * 2 - 0.001, 2) == (float)Math.Round(Math.Pow(Math.Pow((Z0 - Z0buff), 2) + Math.Pow((X0 - X0buff), 2), 1 / 2.0), 2)) {
                                             XTemp = (float)Math.Round(0.5f * (Z0 - Z0buff) + Z0buff, 2);
                                             YTemp = (float)Math.Round(0.5f * (X0 - X0buff) + X0buff, 2);
                                         } else if (Rbuff > 0) {
@@ -784,7 +777,7 @@ namespace WindowsFormsApplication1 {
                                             distance *= -1;
                                         }
                                     } else {
-                                        if (Math.Abs(Rbuff) * 2 == (float)Math.Round(Math.Pow(Math.Pow((Z0 - Z0buff), 2) + Math.Pow((X0 - X0buff), 2), 1 / 2.0), 2)) {
+                                        if ((float)Math.Round(Math.Abs(Rbuff) * 2 - 0.001, 2) == (float)Math.Round(Math.Pow(Math.Pow((Z0 - Z0buff), 2) + Math.Pow((X0 - X0buff), 2), 1 / 2.0), 2)) {
                                             XTemp = (float)Math.Round(0.5f * (Z0 - Z0buff) + Z0buff, 2);
                                             YTemp = (float)Math.Round(0.5f * (X0 - X0buff) + X0buff, 2);
                                         } else if (Rbuff > 0) {
@@ -801,6 +794,7 @@ namespace WindowsFormsApplication1 {
                                             midptsaida = (X0 - X0buff) * (angleEND / angleSTART);
                                             XTemp = (float)Math.Round(0.5f * (Z0 - Z0buff) + Z0buff + midptsaida, 2);
                                             YTemp = (float)Math.Round(0.5f * (X0 - X0buff) + X0buff - angleGen, 2);
+                                            distance *= -1;
                                         }
                                     }
                                     if (double.IsNaN(XTemp) || double.IsNaN(YTemp)) {
@@ -938,7 +932,7 @@ namespace WindowsFormsApplication1 {
                                     else Rbuff += 0.0005f;
                                     distance = Rbuff;
                                     if (Gmode == 2) {
-                                        if (Math.Abs(Rbuff) * 2 == (float)Math.Round(Math.Pow(Math.Pow((Y0 - Y0buff), 2) + Math.Pow((Z0 - Z0buff), 2), 1 / 2.0), 2)) {
+                                        if ((float)Math.Round(Math.Abs(Rbuff) * 2 - 0.001, 2) == (float)Math.Round(Math.Pow(Math.Pow((Y0 - Y0buff), 2) + Math.Pow((Z0 - Z0buff), 2), 1 / 2.0), 2)) {
                                             XTemp = (float)Math.Round(0.5f * (Y0 - Y0buff) + Y0buff, 2);
                                             YTemp = (float)Math.Round(0.5f * (Z0 - Z0buff) + Z0buff, 2);
                                         } else if (Rbuff > 0) {
@@ -958,7 +952,7 @@ namespace WindowsFormsApplication1 {
                                             distance *= -1;
                                         }
                                     } else {
-                                        if (Math.Abs(Rbuff) * 2 == (float)Math.Round(Math.Pow(Math.Pow((Y0 - Y0buff), 2) + Math.Pow((Z0 - Z0buff), 2), 1 / 2.0), 2)) {
+                                        if ((float)Math.Round(Math.Abs(Rbuff) * 2 - 0.001, 2) == (float)Math.Round(Math.Pow(Math.Pow((Y0 - Y0buff), 2) + Math.Pow((Z0 - Z0buff), 2), 1 / 2.0), 2)) {
                                             XTemp = (float)Math.Round(0.5f * (Y0 - Y0buff) + Y0buff, 2);
                                             YTemp = (float)Math.Round(0.5f * (Z0 - Z0buff) + Z0buff, 2);
                                         } else if (Rbuff > 0) {
@@ -975,6 +969,7 @@ namespace WindowsFormsApplication1 {
                                             midptsaida = (Z0 - Z0buff) * (angleEND / angleSTART);
                                             XTemp = (float)Math.Round(0.5f * (Y0 - Y0buff) + Y0buff + midptsaida, 2);
                                             YTemp = (float)Math.Round(0.5f * (Z0 - Z0buff) + Z0buff - angleGen, 2);
+                                            distance *= -1;
                                         }
                                     }
                                     if (double.IsNaN(XTemp) || double.IsNaN(YTemp)) {

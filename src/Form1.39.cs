@@ -67,6 +67,7 @@ namespace WindowsFormsApplication1
             bool X_flag = false;        //X+数値が有ったかどうか
             bool Y_flag = false;        //Y+数値が有ったかどうか
             bool Z_flag = false;        //Z+数値が有ったかどうか
+            bool X_first = true, Y_first = true, Z_first = true;
             bool IJ_flag = false;       //I又はJ+数値が有ったかどうか
             bool JK_flag = false;       //J又はK+数値が有ったかどうか
             bool KI_flag = false;       //K又はI+数値が有ったかどうか
@@ -116,7 +117,7 @@ namespace WindowsFormsApplication1
                     P2x = P1x + 100 * (float)Math.Cos(rad * (Math.PI / 180));
                     P2yorA = P1y + 100 * (float)Math.Sin(rad * (Math.PI / 180));
                 }
-                else if (Math.Abs(P2yorA - P1y) < 0.0001f)
+                if (Math.Abs(P2yorA - P1y) < 0.0001f)
                 {
                     rad = 0;
                 }
@@ -336,6 +337,8 @@ namespace WindowsFormsApplication1
                         token_start = search_point;
                         search_point = NCtext.IndexOf('\n', search_point);
                         comm_G = "G28" + Mid_A(NCtext, token_start + 1, search_point - token_start - 1);
+                        // A G28 read under G91 keeps its G91, as its words are copied unchanged.
+                        if (!D_absolute_flag) Gtext = Gtext.Replace("G90", "") + "G91";
                         G_flag = 1;
                         break;
 
@@ -1323,13 +1326,12 @@ namespace WindowsFormsApplication1
                         }
                         else
                         {
-                            // Only axes whose mirrored value differs from the previous mirrored
-                            // point are written, so a modal axis that mirroring does not move
-                            // stays omitted. This compares the mirrored values, not the input
-                            // flags.
-                            if (X_I_point != MD_focus_point_X) comm_x = "X" + numerical_check(1, X_I_point.ToString());
-                            if (Y_J_point != MD_focus_point_Y) comm_y = "Y" + numerical_check(1, Y_J_point.ToString());
-                            if (Z_K_point != MD_focus_point_Z) comm_z = "Z" + numerical_check(1, Z_K_point.ToString());
+                            // Axes whose mirrored value differs from the previous mirrored point
+                            // are written, and an axis the line names until it has been written
+                            // once; a modal axis that mirroring does not move stays omitted.
+                            if (X_I_point != MD_focus_point_X || (X_flag && X_first)) comm_x = "X" + numerical_check(1, X_I_point.ToString());
+                            if (Y_J_point != MD_focus_point_Y || (Y_flag && Y_first)) comm_y = "Y" + numerical_check(1, Y_J_point.ToString());
+                            if (Z_K_point != MD_focus_point_Z || (Z_flag && Z_first)) comm_z = "Z" + numerical_check(1, Z_K_point.ToString());
                         }
                     }
 
@@ -1362,6 +1364,9 @@ namespace WindowsFormsApplication1
                         MD_focus_point_Y = Y_J_point;
                         MD_focus_point_Z = Z_K_point;
                         progressBar1.Value = N_count;
+                        X_first &= !X_flag;
+                        Y_first &= !Y_flag;
+                        Z_first &= !Z_flag;
                         X_flag = false;
                         Y_flag = false;
                         Z_flag = false;

@@ -733,6 +733,8 @@ namespace WindowsFormsApplication1 {
                                             else {
                                                 // A zero offset is left out. The emitted I/J replace
                                                 // any I/J written on the source line.
+                                                milMosValueI = jyusinX - Ametsu[0, 0];
+                                                milMosValueJ = jyusinY - Ametsu[1, 0];
                                                 if (!(jyusinX - Ametsu[0, 0] == 0f))
                                                     txtI = "I" + (jyusinX - Ametsu[0, 0]).ToString("F3");
                                                 if (!(jyusinY - Ametsu[1, 0] == 0f))
@@ -778,6 +780,8 @@ namespace WindowsFormsApplication1 {
                                                 txtIs_G = txtIs_G + "R" + milMosValueR.ToString("F3") + "(I?J?)";
                                             }
                                             else {
+                                                milMosValueI = jyusinX - Ametsu[0, 0];
+                                                milMosValueJ = jyusinY - Ametsu[1, 0];
                                                 if (!(jyusinX - Ametsu[0, 0] == 0f))
                                                     txtI = "I" + (jyusinX - Ametsu[0, 0]).ToString("F3");
                                                 if (!(jyusinY - Ametsu[1, 0] == 0f))
@@ -837,10 +841,10 @@ namespace WindowsFormsApplication1 {
                                     }
                                     else {
                                         if (txtX_G + txtY_G + txtZ_G + txtA10 != "") {
-                                            // milMos_G holds the last G code read, and it becomes
-                                            // the motion word of the return line. A line with no
-                                            // axis or A change adds nothing to the return pass.
-                                            outArrayG01Tmp[outArrayCount - convGyouNum - 1] = "G0" + milMos_G.ToString() + txtX_G + txtY_G + txtZ_G + txtA10 + "\n";
+                                            // The motion code becomes the motion word of the return
+                                            // line. A line with no axis or A change adds nothing to
+                                            // the return pass.
+                                            outArrayG01Tmp[outArrayCount - convGyouNum - 1] = "G0" + gofstlcl.ToString() + txtX_G + txtY_G + txtZ_G + txtA10 + "\n";
                                         }
                                     }
                                 }
@@ -861,9 +865,7 @@ namespace WindowsFormsApplication1 {
                                     txtIs_G = "G91G42G01";
                                 else
                                     txtIs_G = "G91G41G01";
-                                // The join stops at outArrayCount − 1, so the last slot of the
-                                // buffer is never emitted.
-                                outArray[convGyouNum] += "\n(---2ND-CUT---S)\n(G91-INC)" + txtIs_G + string.Join("", outArrayG01Tmp, 0, outArrayCount - 1) + "(---2ND-CUT---E)\n";
+                                outArray[convGyouNum] += "\n(---2ND-CUT---S)\n(G91-INC)" + txtIs_G + string.Join("", outArrayG01Tmp, 0, outArrayCount) + "(---2ND-CUT---E)\n";
                                 // The buffers are cleared and the first-cut flag is reset, so that
                                 // a later G41/G42 path starts with empty buffers.
                                 System.Array.Clear(outArrayG01Tmp, 0, outArrayCount);
@@ -875,7 +877,7 @@ namespace WindowsFormsApplication1 {
                                         outArray[convGyouNum] += "(---3RD-CUT---S)\nG90改";
                                     else
                                         outArray[convGyouNum] += "(---3RD-CUT---S)\n(G91-INC)";
-                                    outArray[convGyouNum] += string.Join("", outArrayG01Tmp2, 0, outArrayCount - 1) + "(---3RD-CUT---E)\n";
+                                    outArray[convGyouNum] += string.Join("", outArrayG01Tmp2, 0, outArrayCount) + "(---3RD-CUT---E)\n";
                                     System.Array.Clear(outArrayG01Tmp2, 0, outArrayCount);
                                 }
                                 else {

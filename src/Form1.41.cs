@@ -14,12 +14,11 @@ namespace WindowsFormsApplication1
         #region F117
         private void OCR_Click(object sender, EventArgs e)
         {
-            // With checkBox1 ticked the run needs text in richTextBox2, but the input is still
-            // always read from richTextBox1.
+            // With checkBox1 ticked the input is read from richTextBox2, else from richTextBox1.
             if (richTextBox1.Text == "" && !checkBox1.Checked) return;
             if (richTextBox2.Text == "" && checkBox1.Checked) return;
 
-            var OCRtex = richTextBox1.Text;
+            var OCRtex = checkBox1.Checked ? richTextBox2.Text : richTextBox1.Text;
 
             // The replacement order matters, because each step works on the result of the one
             // before. The STOP and END pairs run first, then the newline and tab tokenising, then
@@ -76,7 +75,7 @@ namespace WindowsFormsApplication1
             if (richTextBox1.Text == "" && !checkBox1.Checked) return;
             if (richTextBox2.Text == "" && checkBox1.Checked) return;
 
-            NC_MaxMinRegion(richTextBox1.Text);
+            NC_MaxMinRegion((checkBox1.Checked ? richTextBox2.Text : richTextBox1.Text) + "\n");
         }
 
         private void NC_MaxMinRegion(string NCtext)
@@ -753,7 +752,7 @@ namespace WindowsFormsApplication1
             if (richTextBox1.Text == "" && !checkBox1.Checked) return;
             if (richTextBox2.Text == "" && checkBox1.Checked) return;
 
-            richTextBox2.Text = NC_G0203UnModal(richTextBox1.Text);
+            richTextBox2.Text = NC_G0203UnModal((checkBox1.Checked ? richTextBox2.Text : richTextBox1.Text) + "\n");
      
         }
 
@@ -909,11 +908,12 @@ namespace WindowsFormsApplication1
                             }
                             else if (G_atai == 28 || G_atai == 30)
                             {
-                                // A G28 or G30 line is copied from the G onward as it stands, and
-                                // the scan jumps past its newline, so coordinates on that line are
-                                // not filtered.
+                                // A G28 or G30 line is copied from the G onward as it stands, after
+                                // the words already read on that line, and the scan jumps past its
+                                // newline, so coordinates on that line are not filtered.
                                 gyou_start_B = NCtext.IndexOf('\n', gyou_start_B);
-                                pName[gyou_num] = Mid_A(NCtext, Xnum_end, gyou_start_B - Xnum_end);
+                                pName[gyou_num] = gbh + gg + Mid_A(NCtext, Xnum_end, gyou_start_B - Xnum_end) + ggh;
+                                gbh = ""; gg = ""; ggh = "";
                                 gyou_num++;
                                 gyou_start_B++;
                             }
@@ -1143,7 +1143,7 @@ namespace WindowsFormsApplication1
 
             // A newline is appended so that the last line also reaches the end-of-line step and is
             // written.
-            richTextBox2.Text = NC_NON_N(richTextBox1.Text+"\n");
+            richTextBox2.Text = NC_NON_N((checkBox1.Checked ? richTextBox2.Text : richTextBox1.Text) + "\n");
         }
 
         /// <summary>

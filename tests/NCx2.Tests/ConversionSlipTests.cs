@@ -25,11 +25,12 @@ namespace NCx2.Tests
         }
 
         /// <summary>
-        /// Sets each "control=value" of the setup (a check box takes 1 or 0; PostData.csv=text is dropped
+        /// Puts the right text, sets each "control=value" of the setup (a check box takes 1 or 0; PostData.csv=text is dropped
         /// on the POST table box), puts the input in the left text, clicks the button and returns the right text.
         /// </summary>
-        string Convert(string button, string input, string setup)
+        string Convert(string button, string input, string setup, string right = "")
         {
+            Get<RichTextBox>(form, "richTextBox2").Text = right;
             foreach (string pair in setup.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 string[] nameValue = pair.Split(new[] { '=' }, 2);
@@ -80,9 +81,51 @@ namespace NCx2.Tests
             "PostData.csv=<HeaderA strat>\r\nO1000\r\nG90\r\n<HeaderA end>\r\n<HeaderB strat>\r\nO2000\r\n<HeaderB end>\r\n", "%\nO2000\nG00X0")]
         // 13: POST with G01 統一 unticked keeps one-digit codes for the table
         [InlineData("button19", "M3 S1000\n", "F19checkBoxG01=0;PostData.csv=<Words start>\r\nM3 S1000,M3 S2000\r\n<Words end>\r\n", "M3 S2000")]
-        public void GivesTheRightProgram(string button, string input, string setup, string expected)
+        public void FirstConversionsGiveTheRightProgram(string button, string input, string setup, string expected)
         {
             Assert.Contains(expected, Convert(button, input, setup));
+        }
+
+        [Theory]
+        // 1-3: reverse path: centre of an R arc, the motion word and the G40 lines of the 2nd and 3rd cuts
+        [InlineData("button46", "G90G00X0Y0\nG01G41X10.Y0D1F100\nG02X20.Y-10.R10.\nG01X30.\nG40G00X40.Y-20.\nM30\n", "", "", "X20.\nG03X10.Y0I-10.\nG40G01X0")]
+        [InlineData("button46", "G90G00X0Y0\nG01G41X10.Y0D1F100\nG01G41Y10.\nX0\nG40G00X-5.Y-5.\nM30\n", "", "", "G90G42G01X0Y10.\nX10.\nY0")]
+        [InlineData("button46", "G01G41X10.Y0D1F100\nY10.\nX0\nG40G00X-5.Y-5.\nM30\n", "", "", "Y0\nG40X0\n(---2ND-CUT---E)")]
+        [InlineData("button46", "G90G00X0Y0\nG01G41X10.Y0D1F100\nY10.\nG40G00X-5.Y-5.", "F111checkBoxR2nd=0", "", "Y10.\nG40G00X-5.Y-5.\n(---3RD-CUT---E)")]
+        // 4: a G03 with a negative R is divided along the arc
+        [InlineData("button43", "G90G00X0Y0\nG03X10.Y10.R-10.\nM30\n", "", "", "(G03X10.Y10.R-10. -- G01DIV94X0.5)\nG01X0.012Y-0.5")]
+        // 5: half circles through their centre, in G17, G18 and the affine code
+        [InlineData("button43", "G90G00X0Y0\nG02X20.Y0R10.\nM30\n", "", "", "X9.791Y9.998\nX10.291Y9.996")]
+        [InlineData("button43", "G18G90G00X0Z0\nG02X0Z20.R10.\nM30\n", "", "", "X9.998Z9.791\nX9.996Z10.291")]
+        [InlineData("button42", "G90G00X0Y0\nG02X20.Y0R10.\nM30\n", "F115textBoxPMx=5.", "", "G02X25.I10.\n")]
+        // 6: a first move to zero
+        [InlineData("button42", "G90 G54 G00 X0 Y0\nG01 Z-1.\nM30\n", "", "", "G90G54G00X0Y0")]
+        [InlineData("button44", "G90 G54 G00 X0 Y0\nG01 Z-1.\nM30\n", "", "", "C 45.000 --)\nG90G54G00X0Y0")]
+        // 7: a G-only line after a divided arc
+        [InlineData("button42", "G90G00X0Y0\nG02X20.Y0R10.\nG40\nM30\n", "F115checkBoxPSG0203toG01=1;F115textBoxPRx=1.", "", "X20.Y0Z0\nG40\nM30")]
+        // 8: symmetry in angle mode, vertical and horizontal
+        [InlineData("button44", "G90G00X10.Y0\nX20.Y3.\nM30\n", "F116checkBoxLINEtype=0;F116textBoxP1x=5;F116textBoxP1y=3;P2YOrAngleTextBox=90", "", "X 5.000 C 90.000 --)\nG90G00X0Y0\nX-10.Y3.")]
+        [InlineData("button44", "G90G00X10.Y0\nX20.Y3.\nM30\n", "F116checkBoxLINEtype=0;F116textBoxP1x=5;F116textBoxP1y=3;P2YOrAngleTextBox=180", "", "Y 3.000 C 0.000 --)\nG90G00X10.Y6.")]
+        // 9, 10: G91 stays on a G28 line
+        [InlineData("button44", "G90G00X10.Y0\nG91G28Z0\nM30\n", "", "", "G90G00X0Y10.\nG91G28Z0")]
+        [InlineData("button49", "N10G91G28Z0\nG90G02X10.Y10.R10.\n", "", "", "G91G28Z0N10\nG90G02X10.Y10.Z0R10.")]
+        // 11: the last line without a line end
+        [InlineData("button48", "G00X0Y0\nX100.", "", "", "X min: 0\n     max: 100.")]
+        [InlineData("button49", "G02X10.Y10.R10.\nM30", "", "", "Z0M30")]
+        // 12: with 繰返 ticked the right text is read
+        [InlineData("OCR", "G0O X1O.\n", "checkBox1=1", "G1O\n", "G1O")]
+        [InlineData("button48", "G00X0Y0\n", "checkBox1=1", "G00X0Y0\nX100.\n", "max: 100.")]
+        [InlineData("button49", "G02X1.\n", "checkBox1=1", "G90G02X10.Y10.R10.\n", "G90G02X10.Y10.Z0R10.")]
+        [InlineData("button50", "N10G00X1.\n", "checkBox1=1", "N20G00X2.\n", "(N20G00X2.)")]
+        [InlineData("button37", "", "checkBox1=1;F114textBoxPS01=X2.;F114textBoxP01=X3.;F114checkBox=1", "N20G00X2.\n", "N20G00X3.")]
+        // 13, 14: R → I/J keeps a drilling cycle's R and both extra axis words
+        [InlineData("button35", "G81 X10. Y10. Z-5. R20.\nM30\n", "", "", "G81X10.Y10.Z-5.R20.")]
+        [InlineData("button35", "G01 X10. A45. Y5. B10.\nM30\n", "", "", "A45. B10.")]
+        // 15: OSP cylinder engraving does not repeat an input C word
+        [InlineData("button29", "G00C10.\nG01X10.\nM30\n", "", "", "G01C321.803\nM30")]
+        public void GeometryConversionsGiveTheRightProgram(string button, string input, string setup, string right, string expected)
+        {
+            Assert.Contains(expected, Convert(button, input, setup, right));
         }
     }
 }
