@@ -157,13 +157,13 @@ namespace WindowsFormsApplication1
                 {
                     // Converts the bulge to the included angle in degrees, since bulge =
                     // tan(angle/4). For example, a bulge of 1 gives 4*45 = 180 degrees, a
-                    // semicircle. A bulge of about 1.5 gives about 225 degrees, which takes the R-
-                    // form below.
+                    // semicircle. A bulge of about 1.5 (or -1.5, clockwise) gives about 225
+                    // degrees, which takes the R- form below.
                     Rr = 4 * (float)Math.Atan(float.Parse(strBul)) * 180 / (float)System.Math.PI; //--説接円弧角度
 
                     if (SoEpoint)
                     {
-                        if (Rr <= 180)
+                        if (Math.Abs(Rr) <= 180)
                         {
                             if (float.Parse(strBul) > 0)
                                 myNC = "G03X";
@@ -185,7 +185,7 @@ namespace WindowsFormsApplication1
                     }
                     else
                     {
-                        if (Rr <= 180)
+                        if (Math.Abs(Rr) <= 180)
                         {
                             if (float.Parse(strBul) > 0)
                                 myNC = "G02X";
@@ -545,7 +545,7 @@ namespace WindowsFormsApplication1
                     }
                     // With auto connection, an M01 optional stop is placed after each M21 so the
                     // operator can check between parts. Otherwise a blank line is placed after
-                    // each M02 to separate the programs.
+                    // each M02 to separate the programs. Numbering reads the text so made.
                     if (F12_checkBox_WEDM_AutoConnection.Checked)
                         richTextBox2.Text = OutPut_M.Replace("M21(WIRE CUT)",
                                                             "M21(WIRE CUT)" + "\n" + "M01" + "\n");
@@ -556,7 +556,7 @@ namespace WindowsFormsApplication1
                     }
                     if (checkBoxSeqNum.Checked)
                     {
-                        CAM_text = OutPut_M;
+                        CAM_text = richTextBox2.Text;
                         richTextBox2.Text = SequenceNum_A("Auto", " ", richTextBox2.Lines.Length);
                     }
                 }

@@ -1206,7 +1206,7 @@ namespace WindowsFormsApplication1
                 BufZ = "\nG00Z" + numerical_check(1, F_Start_btnter_point.ToString()) + "\n(改行)";
             }
             else{
-				BufZ = "\nG00Z" + numerical_check(1, F_return_point.ToString()) + textBox_futter.Text;
+				BufZ = "\nG00Z" + numerical_check(1, F_return_point.ToString()) + "\n" + textBox_futter.Text;
             }
             // When every row was consumed, all blocks are joined. G40 cancels cutter compensation
             // while moving back to the requested start point.

@@ -996,8 +996,7 @@ namespace WindowsFormsApplication1
                                                     + "j" + numerical_check_DXF(1, R0.ToString())
                                                     + "m" + numerical_check_DXF(1, bulgeSave.ToString()) + "\n";
 
-                                                                // Holds this value for the m field of the next
-                                                                // bulged segment.
+                                                                // Holds this value for the open-end rewrite below.
                                                                 bulgeSave = bulge;
 
                                                                 bulge = 0.0f;
@@ -1023,7 +1022,7 @@ namespace WindowsFormsApplication1
                                                     + "g0" + "\n";
 
                                                                 // A straight segment clears the held bulge, so the
-                                                                // next bulged segment starts from 0 in m.
+                                                                // open-end rewrite below sees a straight end.
                                                                 bulgeSave = 0.0f;
                                                             }
                                                             else
@@ -1040,7 +1039,7 @@ namespace WindowsFormsApplication1
                                                     + "g" + numerical_check_DXF(1, CenterX.ToString())
                                                     + "h" + numerical_check_DXF(1, CenterY.ToString())
                                                     + "j" + numerical_check_DXF(1, R0.ToString())
-                                                    + "m" + numerical_check_DXF(1, bulgeSave.ToString()) + "\n";
+                                                    + "m" + numerical_check_DXF(1, bulge.ToString()) + "\n";
 
                                                                 bulgeSave = bulge;
 

@@ -54,9 +54,9 @@ namespace WindowsFormsApplication1
             }
             catch { }   //数値でないので受け入れる
 
-            // The layer name is used as a regular expression pattern, not literal text. If it
-            // never appears, the origin search is skipped and the origin stays at X0 Y0.
-            if (!Regex.Match(CAM_text, textBoxOrigin.Text).Success)
+            // The layer name is searched as literal text. If it never appears, the origin search
+            // is skipped and the origin stays at X0 Y0.
+            if (!Regex.Match(CAM_text, Regex.Escape(textBoxOrigin.Text)).Success)
             {//加工原点レイヤ名がない !Regex
                 RUN = false;
             }
@@ -80,9 +80,8 @@ namespace WindowsFormsApplication1
                             Kakko2 = CAM_text.IndexOf("\n", Kakko1);
                             CenterX_targetLayer = Mid_A(CAM_text, Kakko1, Kakko2 - Kakko1);
                             // Layers are matched with IndexOf on the user's name, so any layer
-                            // containing that text is an origin layer. A result of 0, where the
-                            // name starts the line, does not count.
-                            if (CenterX_targetLayer.IndexOf(textBoxOrigin.Text) > 0)
+                            // containing that text is an origin layer.
+                            if (CenterX_targetLayer.IndexOf(textBoxOrigin.Text) >= 0)
                             {//加工原点レイヤを検出
                                 // Only the first origin circle is used. A second one sets Kakko1
                                 // to -1, which stops the outer search after this entity.
@@ -93,7 +92,7 @@ namespace WindowsFormsApplication1
                                     Kakko1 = -1;
                                 }
                             }
-                            else kaigyou_flg = 1;
+                            else break;
                         }
                         else if (moziretu == " 10")
                         {
@@ -154,7 +153,7 @@ namespace WindowsFormsApplication1
                                 String CenterX_targetLayer2 = Mid_A(CAM_text, Kakko1, Kakko2 - Kakko1);
                                 // A circle on the origin layer ends its scan before its "  0"
                                 // line. It is never compared with Diameter, so it is not drilled.
-                                if (CenterX_targetLayer2.IndexOf(textBoxOrigin.Text) > 0)
+                                if (CenterX_targetLayer2.IndexOf(textBoxOrigin.Text) >= 0)
                                 {
                                     kaigyou_flg = 1; AnotherModeFlag = false;
                                 }

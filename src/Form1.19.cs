@@ -399,10 +399,10 @@ namespace WindowsFormsApplication1
                             // character. For example, if the " 10\n" code ends just before
                             // "12.5\n", the text parsed is "12.5".
                             posX = Single.Parse(Mid(buf, startPos + 2, wActivePos - startPos - 1));
-                            // Tiny positive values up to 0.0001 are snapped to 0 so the output
-                            // does not print values like "1E-05" for a point that is meant to sit
-                            // on the axis. Negative values of the same size are not snapped.
-                            if (posX >= 0f && posX <= 0.0001) posX = 0f;
+                            // Tiny values up to 0.0001 either side of 0 are snapped to 0 so the
+                            // output does not print values like "1E-05" for a point that is meant
+                            // to sit on the axis.
+                            if (Math.Abs(posX) <= 0.0001) posX = 0f;
                             wActivePos = buf.IndexOf(" 20\n", wActivePos);
                             wActivePos = wActivePos + 4;
                             line1 = Mid(buf, wActivePos + 1, 1);
@@ -414,7 +414,7 @@ namespace WindowsFormsApplication1
                                 line1 = Mid(buf, wActivePos + 1, 1);
                             }
                             posY = Single.Parse(Mid(buf, startPos + 2, wActivePos - startPos - 1));
-                            if (posY >= 0f && posY <= 0.0001) posY = 0f;
+                            if (Math.Abs(posY) <= 0.0001) posY = 0f;
                             // The first vertex of a run gets a rapid move to the point, then a
                             // plunge at the down feed. Later vertices cut at the side feed. The
                             // "S" case resets this flag, so the next vertex starts a new run.
@@ -662,18 +662,6 @@ namespace WindowsFormsApplication1
                                     minX = posX;
                                 if (minY > posY)
                                     minY = posY;
-                                // These checks use lineEndX and lineEndY, which are left over from
-                                // the last single line (or 0 if no line has been read), not from
-                                // this polyline. They can widen the bounds with a point this
-                                // polyline does not have.
-                                if (maxX < lineEndX)
-                                    maxX = lineEndX;
-                                if (maxY < lineEndY)
-                                    maxY = lineEndY;
-                                if (minX > lineEndX)
-                                    minX = lineEndX;
-                                if (minY > lineEndY)
-                                    minY = lineEndY;
 
                                 // The first vertex has already been emitted, so this loop reads
                                 // the remaining vertexCount - 1 vertices. With a count of 0 or 1
@@ -716,14 +704,6 @@ namespace WindowsFormsApplication1
                                         minX = posX;
                                     if (minY > posY)
                                         minY = posY;
-                                    if (maxX < lineEndX)
-                                        maxX = lineEndX;
-                                    if (maxY < lineEndY)
-                                        maxY = lineEndY;
-                                    if (minX > lineEndX)
-                                        minX = lineEndX;
-                                    if (minY > lineEndY)
-                                        minY = lineEndY;
                                 }
 
                                 // A closed polyline cuts back to its first vertex before lifting.
@@ -928,79 +908,13 @@ namespace WindowsFormsApplication1
                                     // Otherwise the arc wraps past 0 degrees, so the +X extreme at
                                     // 0 degrees is always crossed, along with any crossings from
                                     // the start angle up to 360 and from 0 up to the end angle.
-                                    // Start angles that fall exactly on 0, 90, 180 or 270 match
-                                    // none of the strict tests here, so they add no extra
-                                    // extremes.
-                                    if (endAngle < 90)
-                                    {
-                                        if (startAngle < 180)
-                                        {
-                                            if (minX > centerX - radius) minX = centerX - radius;
-                                            if (minY > centerY - radius) minY = centerY - radius;
-                                            if (maxX < centerX + radius) maxX = centerX + radius;
-                                        }
-                                        else if (startAngle < 270)
-                                        {
-                                            if (minY > centerY - radius) minY = centerY - radius;
-                                            if (maxX < centerX + radius) maxX = centerX + radius;
-                                        }
-                                        else if ((startAngle > 270) && (startAngle < 360))
-                                        {
-                                            if (maxX < centerX + radius) maxX = centerX + radius;
-                                        }
-                                    }
-                                    else if (endAngle < 180)
-                                    {
-                                        if (startAngle < 270)
-                                        {
-                                            if (minX > centerX - radius) minX = centerX - radius;
-                                        }
-                                        else if ((startAngle > 270) && (startAngle < 360))
-                                        {
-                                            if (minX > centerX - radius) minX = centerX - radius;
-                                            if (minY > centerY - radius) minY = centerY - radius;
-                                        }
-                                        else if ((startAngle > 0) && (startAngle < 90))
-                                        {
-                                            if (maxY < centerY + radius) maxY = centerY + radius;
-                                        }
-                                    }
-                                    else if (endAngle < 270)
-                                    {
-                                        if ((startAngle > 270) && (startAngle < 360))
-                                        {
-                                            if (minY > centerY - radius) minY = centerY - radius;
-                                        }
-                                        else if ((startAngle > 0) && (startAngle < 90))
-                                        {
-                                            if (minY > centerY - radius) minY = centerY - radius;
-                                            if (maxX < centerX + radius) maxX = centerX + radius;
-                                        }
-                                        else if ((startAngle > 90) && (startAngle < 180))
-                                        {
-                                            if (minY > centerY - radius) minY = centerY - radius;
-                                            if (maxX < centerX + radius) maxX = centerX + radius;
-                                            if (maxY < centerY + radius) maxY = centerY + radius;
-                                        }
-                                    }
-                                    else
-                                    {//270<=
-                                        if ((startAngle > 0) && (startAngle < 90))
-                                        {
-                                            if (maxX < centerX + radius) maxX = centerX + radius;
-                                        }
-                                        else if ((startAngle > 90) && (startAngle < 180))
-                                        {
-                                            if (maxX < centerX + radius) maxX = centerX + radius;
-                                            if (maxY < centerY + radius) maxY = centerY + radius;
-                                        }
-                                        else if ((startAngle > 180) && (startAngle < 270))
-                                        {
-                                            if (maxX < centerX + radius) maxX = centerX + radius;
-                                            if (maxY < centerY + radius) maxY = centerY + radius;
-                                            if (minX > centerX - radius) minX = centerX - radius;
-                                        }
-                                    }
+                                    if (maxX < centerX + radius) maxX = centerX + radius;
+                                    if (startAngle < 90 || endAngle > 90)
+                                        if (maxY < centerY + radius) maxY = centerY + radius;
+                                    if (startAngle < 180 || endAngle > 180)
+                                        if (minX > centerX - radius) minX = centerX - radius;
+                                    if (startAngle < 270 || endAngle > 270)
+                                        if (minY > centerY - radius) minY = centerY - radius;
                                 }
                                 arcDone = 1;
                             }
@@ -1091,7 +1005,7 @@ namespace WindowsFormsApplication1
                 // When both axes are too small, or both are too large, the smaller factor is used
                 // so that both axes fit without distortion. Otherwise the axis that is too large
                 // sets the factor.
-                if ((float.Parse(kakou_max_x.Text) - (maxX - minX) > 0 && float.Parse(kakou_max_y.Text) - (maxY - minY) > 0) ||
+                if ((float.Parse(kakou_max_x.Text) - (maxX - minX) >= 0 && float.Parse(kakou_max_y.Text) - (maxY - minY) > 0) ||
                     float.Parse(kakou_max_x.Text) - (maxX - minX) < 0 && float.Parse(kakou_max_y.Text) - (maxY - minY) < 0)
                 {
                     if (scaleX <= scaleY)

@@ -500,7 +500,7 @@ namespace WindowsFormsApplication1
                             {
                                 strCut1 =
                                 "(CUT Z1 = " + numerical_check(1, Size_Z1.ToString()) + " )\nG01Z" + numerical_check(1, Size_Z1.ToString()) + "F" + Feed_Z.ToString() +
-                                "g91\nG03X" + numerical_check(1, (-1f * XX).ToString()) + "Y" + numerical_check(1, Y_end.ToString()) + "J" + numerical_check(1, XX.ToString()) + "F" + Feed_1.ToString() +
+                                "g91\nG03X" + numerical_check(1, (-1f * XX).ToString()) + "Y" + numerical_check(1, Y_end.ToString()) + "J" + numerical_check(1, (-1f * XX).ToString()) + "F" + Feed_1.ToString() +
                                 "\nG01Y" + numerical_check(1, (-1f * Y_end).ToString()) +
                                 "\nG03X" + numerical_check(1, XX.ToString()) + "I" + numerical_check(1, XX.ToString()) +
                                 "\nG01Y" + numerical_check(1, Y_end.ToString()) +
@@ -527,7 +527,7 @@ namespace WindowsFormsApplication1
                             {
                                 strCut2 =
                                 "(CUT Z2 = " + numerical_check(1, Size_Z2.ToString()) + " )\nG01Z" + numerical_check(1, Size_Z2.ToString()) + "F" + Feed_Z.ToString() +
-                                "g91\nG03X" + numerical_check(1, (-1f * XX).ToString()) + "Y" + numerical_check(1, Y_end.ToString()) + "J" + numerical_check(1, XX.ToString()) + "F" + Feed_2.ToString() +
+                                "g91\nG03X" + numerical_check(1, (-1f * XX).ToString()) + "Y" + numerical_check(1, Y_end.ToString()) + "J" + numerical_check(1, (-1f * XX).ToString()) + "F" + Feed_2.ToString() +
                                 "\nG01Y" + numerical_check(1, (-1f * Y_end).ToString()) +
                                 "\nG03X" + numerical_check(1, XX.ToString()) + "I" + numerical_check(1, XX.ToString()) +
                                 "\nG01Y" + numerical_check(1, Y_end.ToString()) +
@@ -551,15 +551,14 @@ namespace WindowsFormsApplication1
 
                                 strCut3 =
                                 "(CUT Z3 = " + numerical_check(1, Size_Z3.ToString()) + " )\nG01Z" + numerical_check(1, Size_Z3.ToString()) + "F" + Feed_Z.ToString() +
-                                "g91\nG03X" + numerical_check(1, (-1f * XX).ToString()) + "Y" + numerical_check(1, TY.ToString()) + "J" + numerical_check(1, XX.ToString()) + "F" + Feed_3.ToString() +
+                                "g91\nG03X" + numerical_check(1, (-1f * XX).ToString()) + "Y" + numerical_check(1, Y_end.ToString()) + "J" + numerical_check(1, (-1f * XX).ToString()) + "F" + Feed_3.ToString() +
                                 "\nG01Y" + numerical_check(1, TY.ToString()) +
                                 "\nZ" + numerical_check(1, (Size_Z2 + 0.1f).ToString()) +
                                 "(UP)g91\nY" + numerical_check(1, (-1f * TY).ToString()) +
                                 "\nZ" + numerical_check(1, Size_Z3.ToString()) +
                                 "g91\nY" + numerical_check(1, (-1f * Y_end).ToString()) +
                                 "\nG03X" + numerical_check(1, XX.ToString()) + "Y" + numerical_check(1, (-1f * Y_end).ToString()) + "I" + numerical_check(1, XX.ToString()) +
-                                "\nG01Z" + numerical_check(1, (Size_Z2 + 0.1f).ToString()) +
-                                "(UP)g91\nG01Y" + numerical_check(1, (-1f * TY).ToString()) +
+                                "\nG01Y" + numerical_check(1, (-1f * TY).ToString()) +
                                 "\nZ" + numerical_check(1, (Size_Z2 + 0.1f).ToString()) +
                                 "(UP)g91\nY" + numerical_check(1, TY.ToString()) +
                                 "\nZ" + numerical_check(1, Size_Z3.ToString()) +
@@ -591,7 +590,7 @@ namespace WindowsFormsApplication1
 
                                 strCut3 =
                                 "(CUT Z3 = " + numerical_check(1, Size_Z3.ToString()) + " )\nG01Z" + numerical_check(1, Size_Z3.ToString()) + "F" + Feed_Z.ToString() +
-                                "g91\nG03X" + numerical_check(1, (-1f * XX).ToString()) + "Y" + numerical_check(1, TY.ToString()) + "J" + numerical_check(1, XX.ToString()) + "F" + Feed_3.ToString() +
+                                "g91\nG03X" + numerical_check(1, (-1f * XX).ToString()) + "Y" + numerical_check(1, Y_end.ToString()) + "J" + numerical_check(1, (-1f * XX).ToString()) + "F" + Feed_3.ToString() +
                                 "\nG01Y" + numerical_check(1, (-1f * Y_end).ToString()) +
                                 "\nG03X" + numerical_check(1, XX.ToString()) + "Y" + numerical_check(1, (-1f * Y_end).ToString()) + "I" + numerical_check(1, XX.ToString()) +
                                 "\nG01Y" + numerical_check(1, Y_end.ToString()) +
@@ -695,7 +694,7 @@ namespace WindowsFormsApplication1
                                 "\nZ" + numerical_check(1, Size_Z3.ToString()) +
                                 "g91\nX" + numerical_check(1, X_end.ToString()) +
                                 "\nG03Y" + numerical_check(1, YY.ToString()) + "J" + numerical_check(1, YY.ToString()) +
-                                "\nG01X" + numerical_check(1, X_end.ToString()) +
+                                "\nG01X" + numerical_check(1, TX.ToString()) +
                                 "\n";
                             }
                             else if (Gap_X == (float)0.0 && Gap_Y == (float)0.0)
@@ -791,7 +790,7 @@ namespace WindowsFormsApplication1
 
                                 strCut3 =
                                 "(CUT Z3 = " + numerical_check(1, Size_Z3.ToString()) + " )\nG01Z" + numerical_check(1, Size_Z3.ToString()) + "F" + Feed_Z.ToString() +
-                                "g91\nG03X" + numerical_check(1, (-1f * WY1).ToString()) + "Y" + numerical_check(1, WX1.ToString()) + "J" + numerical_check(1, (-1f * WY).ToString()) + "F" + Feed_3.ToString() +
+                                "g91\nG03X" + numerical_check(1, (-1f * WY1).ToString()) + "Y" + numerical_check(1, WX1.ToString()) + "J" + numerical_check(1, (-1f * YY).ToString()) + "F" + Feed_3.ToString() +
                                 "\nG01Z" + numerical_check(1, (Size_Z2 + 0.1f).ToString()) +
                                 "(UP)g91\nG03Y" + numerical_check(1, (-1f * WX1).ToString()) + "I" + numerical_check(1, WY1.ToString()) + "J" + numerical_check(1, (-1f * WX1).ToString()) +
                                 "\nG01Z" + numerical_check(1, Size_Z3.ToString()) +
@@ -1079,7 +1078,7 @@ namespace WindowsFormsApplication1
                             "(UP)g91\nY" + numerical_check(1, TY.ToString()) +
                             "\nZ" + numerical_check(1, Size_Z3.ToString()) +
                             "g91\nY" + numerical_check(1, YY.ToString()) +
-                            "\nX" + numerical_check(1, (-1f * TX).ToString()) +
+                            "\nX" + numerical_check(1, TX.ToString()) +
                             "\n";
                         }
                     }
@@ -1158,15 +1157,14 @@ namespace WindowsFormsApplication1
 
                                 strCut3 =
                                 "(CUT Z3 = " + numerical_check(1, Size_Z3.ToString()) + " )\nG01Z" + numerical_check(1, Size_Z3.ToString()) + "F" + Feed_Z.ToString() +
-                                "g91\nG02X" + numerical_check(1, XX.ToString()) + "Y" + numerical_check(1, TY.ToString()) + "J" + numerical_check(1, (-1f * XX).ToString()) + "F" + Feed_3.ToString() +
+                                "g91\nG02X" + numerical_check(1, XX.ToString()) + "Y" + numerical_check(1, Y_end.ToString()) + "J" + numerical_check(1, (-1f * XX).ToString()) + "F" + Feed_3.ToString() +
                                 "\nG01Y" + numerical_check(1, TY.ToString()) +
                                 "\nZ" + numerical_check(1, (Size_Z2 + 0.1f).ToString()) +
                                 "(UP)g91\nY" + numerical_check(1, (-1f * TY).ToString()) +
                                 "\nZ" + numerical_check(1, Size_Z3.ToString()) +
                                 "g91\nY" + numerical_check(1, (-1f * Y_end).ToString()) +
                                 "\nG02X" + numerical_check(1, (-1f * XX).ToString()) + "Y" + numerical_check(1, (-1f * Y_end).ToString()) + "I" + numerical_check(1, (-1f * XX).ToString()) +
-                                "\nG01Z" + numerical_check(1, (Size_Z2 + 0.1f).ToString()) +
-                                "(UP)g91\nG01Y" + numerical_check(1, (-1f * TY).ToString()) +
+                                "\nG01Y" + numerical_check(1, (-1f * TY).ToString()) +
                                 "\nZ" + numerical_check(1, (Size_Z2 + 0.1f).ToString()) +
                                 "(UP)g91\nY" + numerical_check(1, TY.ToString()) +
                                 "\nZ" + numerical_check(1, Size_Z3.ToString()) +
@@ -1198,7 +1196,7 @@ namespace WindowsFormsApplication1
 
                                 strCut3 =
                                 "(CUT Z3 = " + numerical_check(1, Size_Z3.ToString()) + " )\nG01Z" + numerical_check(1, Size_Z3.ToString()) + "F" + Feed_Z.ToString() +
-                                "g91\nG02X" + numerical_check(1, XX.ToString()) + "Y" + numerical_check(1, TY.ToString()) + "J" + numerical_check(1, (-1f * XX).ToString()) + "F" + Feed_3.ToString() +
+                                "g91\nG02X" + numerical_check(1, XX.ToString()) + "Y" + numerical_check(1, Y_end.ToString()) + "J" + numerical_check(1, (-1f * XX).ToString()) + "F" + Feed_3.ToString() +
                                 "\nG01Y" + numerical_check(1, (-1f * Y_end).ToString()) +
                                 "\nG02X" + numerical_check(1, (-1f * XX).ToString()) + "Y" + numerical_check(1, (-1f * Y_end).ToString()) + "I" + numerical_check(1, (-1f * XX).ToString()) +
                                 "\nG01Y" + numerical_check(1, Y_end.ToString()) +
@@ -1297,7 +1295,7 @@ namespace WindowsFormsApplication1
                                 "\nZ" + numerical_check(1, Size_Z3.ToString()) +
                                 "g91\nX" + numerical_check(1, (-1f * X_end).ToString()) +
                                 "\nG02Y" + numerical_check(1, YY.ToString()) + "J" + numerical_check(1, YY.ToString()) +
-                                "\nG01X" + numerical_check(1, (-1f * X_end).ToString()) +
+                                "\nG01X" + numerical_check(1, (-1f * TX).ToString()) +
                                 "\n";
                             }
                             else if (Gap_X == (float)0.0 && Gap_Y == (float)0.0)
@@ -1391,7 +1389,7 @@ namespace WindowsFormsApplication1
 
                                 strCut3 =
                                 "(CUT Z3 = " + numerical_check(1, Size_Z3.ToString()) + " )\nG01Z" + numerical_check(1, Size_Z3.ToString()) + "F" + Feed_Z.ToString() +
-                                "g91\nG02X" + numerical_check(1, WY1.ToString()) + "Y" + numerical_check(1, WX1.ToString()) + "J" + numerical_check(1, (-1f * WY).ToString()) + "F" + Feed_3.ToString() +
+                                "g91\nG02X" + numerical_check(1, WY1.ToString()) + "Y" + numerical_check(1, WX1.ToString()) + "J" + numerical_check(1, (-1f * YY).ToString()) + "F" + Feed_3.ToString() +
                                 "\nG01Z" + numerical_check(1, (Size_Z2 + 0.1f).ToString()) +
                                 "(UP)g91\nG02Y" + numerical_check(1, (-1f * WX1).ToString()) + "I" + numerical_check(1, (-1f * WY1).ToString()) + "J" + numerical_check(1, (-1f * WX1).ToString()) +
                                 "\nG01Z" + numerical_check(1, Size_Z3.ToString()) +

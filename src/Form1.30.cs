@@ -636,7 +636,7 @@ namespace WindowsFormsApplication1
                 }
                 else
                 {
-                    t_str0 = t_str0 + "G00X" + numerical_check(1, (t_x - t2).ToString()) +
+                    t_str0 = t_str0 + "G01X" + numerical_check(1, (t_x - t2).ToString()) +
                     "Y" + numerical_check(1, (t_y - t_offset3).ToString()) + "F" + numerical_check(0, t_Foff.ToString()) + "\n";
                     t_str0 = t_str0 + "Z" + numerical_check(1, t_rz.ToString()) + "\n";
                 }

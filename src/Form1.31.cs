@@ -275,9 +275,9 @@ namespace WindowsFormsApplication1
                         }
                     }
 
-                    // The first circle starts half a tool diameter past ox before the pitch is
-                    // added.
-                    ox = ox + tool_r * 0.5f;//※※①位置変更
+                    // From here ox is the ring radius around the centre sx: the first ring starts
+                    // at half a tool diameter before the pitch is added.
+                    ox = tool_r * 0.5f;//※※①位置変更
                     do//ショポケ反復加工//ポケット内XY平面半径方向ループ///from①
                     {
                         // Each pass moves outward by one pitch. Example: sx 0, tool 80, rate 70
@@ -296,7 +296,7 @@ namespace WindowsFormsApplication1
                             {
                                 ox = (sd - tool_r) * 0.5f;
                             }
-                            g_t2 = g_t2 + "G01X" + numerical_check(1, ox.ToString()) + "F" + numerical_check(0, (f2 * rate * 0.01f).ToString()) + "\nG02I-" + numerical_check(1, ox.ToString()) + "F" + numerical_check(0, f2.ToString()) + "\n";
+                            g_t2 = g_t2 + "G01X" + numerical_check(1, (sx + ox).ToString()) + "F" + numerical_check(0, (f2 * rate * 0.01f).ToString()) + "\nG02I-" + numerical_check(1, ox.ToString()) + "F" + numerical_check(0, f2.ToString()) + "\n";
                         }
                         else
                         {
@@ -305,7 +305,7 @@ namespace WindowsFormsApplication1
                                 ox = (sd - tool_r) * 0.5f;
                             }
                             // With CCW unchecked, the same pattern is emitted with G03.
-                            g_t2 = g_t2 + "G01X" + numerical_check(1, ox.ToString()) + "F" + numerical_check(0, (f2 * rate * 0.01f).ToString()) + "\nG03I-" + numerical_check(1, ox.ToString()) + "F" + numerical_check(0, f2.ToString()) + "\n";
+                            g_t2 = g_t2 + "G01X" + numerical_check(1, (sx + ox).ToString()) + "F" + numerical_check(0, (f2 * rate * 0.01f).ToString()) + "\nG03I-" + numerical_check(1, ox.ToString()) + "F" + numerical_check(0, f2.ToString()) + "\n";
                         }//はここまで
 
                     } while (ox != (sd - tool_r) * 0.5f);//①終わり///to①

@@ -121,7 +121,7 @@ namespace WindowsFormsApplication1
 
             // Extra rows are cut only when the Y span exceeds one stepover of D × rate/100, for
             // example 80 × 0.7 = 56.
-            if (((float)CutYl - (float)CutSY) > (float)ToolDiameter * (float)CutWidthRate * 0.01f)
+            if ((float)CutYl > (float)ToolDiameter * (float)CutWidthRate * 0.01f)
             {
                 do
                 {
@@ -155,7 +155,7 @@ namespace WindowsFormsApplication1
                     }
                     else
                     {
-                        textBox2 += "Z" + numerical_check(0, ReferenceZ.ToString()) + "F" + numerical_check(0, Fp.ToString()) + "\n";
+                        textBox2 += "Z" + numerical_check(1, ReferenceZ.ToString()) + "F" + numerical_check(0, Fp.ToString()) + "\n";
                     }
                     } while ((float)CutSY + ((float)CutYl - (float)ToolDiameter * 0.5f) >= CutY);//切削終了
             }

@@ -718,7 +718,7 @@ namespace WindowsFormsApplication1
                                                     else
                                                     {
                                                         CENTER_XY_DXFPOLYLINE(xx1, yy1, xx2, yy2, flg42p, ref r_x, ref r_y, ref r_);
-                                                        NCtext = NCtext + "張a" + numerical_check_DXF(1, xx1.ToString()) + "b" + numerical_check_DXF(1, yy1.ToString()) + "c" + numerical_check_DXF(1, zz1.ToString()) + "d" + numerical_check_DXF(1, xx2.ToString()) + "e" + numerical_check_DXF(1, yy2.ToString()) + "f" + numerical_check_DXF(1, zz2.ToString()) + "g" + numerical_check_DXF(1, r_x.ToString()) + "h" + numerical_check_DXF(1, r_y.ToString()) + "j" + numerical_check_DXF(1, r_.ToString()) + "m" + numerical_check_DXF(1, flg42s.ToString()) + "\n";
+                                                        NCtext = NCtext + "張a" + numerical_check_DXF(1, xx1.ToString()) + "b" + numerical_check_DXF(1, yy1.ToString()) + "c" + numerical_check_DXF(1, zz1.ToString()) + "d" + numerical_check_DXF(1, xx2.ToString()) + "e" + numerical_check_DXF(1, yy2.ToString()) + "f" + numerical_check_DXF(1, zz2.ToString()) + "g" + numerical_check_DXF(1, r_x.ToString()) + "h" + numerical_check_DXF(1, r_y.ToString()) + "j" + numerical_check_DXF(1, r_.ToString()) + "m" + numerical_check_DXF(1, flg42p.ToString()) + "\n";
                                                         flg42s = flg42p;
                                                         flg42p = 0;
                                                         r_x = 0;

@@ -68,6 +68,8 @@ namespace WindowsFormsApplication1
 
             }
 
+            // A final newline lets the last line reach the end-of-line step below.
+            if (!CAM_text.EndsWith("\n")) CAM_text = CAM_text + "\n";
             textlength = CAM_text.Length;
             while (textlength - 1 >= s)
             {
@@ -169,8 +171,7 @@ namespace WindowsFormsApplication1
 
 
                 graphbox = CAM_text.IndexOf("\n", s);
-                // The line is finished only when the next newline sits at the current position, so
-                // text after the last newline is never written out.
+                // The line is finished only when the next newline sits at the current position.
                 if (graphbox == s)  // 改行コードのindex番号とs値が同一か判別する
                 {
                     // Program-number lines, "%" lines and lines with no code text are copied

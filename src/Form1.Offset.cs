@@ -68,7 +68,8 @@ namespace WindowsFormsApplication1
                     axis = true;
                 }
                 b.Motion = motion; b.Plane = plane; b.Abs = abs;
-                if (axis && !noMove)
+                // An arc with only its centre words (a full circle) moves too: its end is its start.
+                if ((axis || motion >= 2 && b.Words.Exists(w => "IJKR".IndexOf(w.Key) >= 0)) && !noMove)
                 {
                     int[] uv = OffsetAxes(plane);
                     var s = new OffsetSeg { Su = pos[uv[0]], Sv = pos[uv[1]], Eu = end[uv[0]], Ev = end[uv[1]] };

@@ -241,7 +241,7 @@ namespace WindowsFormsApplication1
                 }
                 else
                 {
-                    PL3 = PL3 + "G00X" + numerical_check(1, (X - ClearPosition_delta).ToString()) + "Y" +
+                    PL3 = PL3 + "G01X" + numerical_check(1, (X - ClearPosition_delta).ToString()) + "Y" +
                           numerical_check(1, (Y - ClearPosition_delta2).ToString()) + "F" + numerical_check(0, H_F.ToString()) + "\n";
                     PL3 = PL3 + "Z" + numerical_check(1, r.ToString()) + "\n";
                 }

@@ -1548,7 +1548,7 @@ namespace NCx2
                                             else
                                             {
                                                 CENTER_XY_DXFPOLYLINE(X1, Y1, X2, Y2, bulge, ref X3, ref Y3, ref X4);
-                                                Dxf_XYZ_text = Dxf_XYZ_text + "張a" + numerical_check_DXF(1, X1.ToString()) + "b" + numerical_check_DXF(1, Y1.ToString()) + "c" + numerical_check_DXF(1, Z1.ToString()) + "d" + numerical_check_DXF(1, X2.ToString()) + "e" + numerical_check_DXF(1, Y2.ToString()) + "f" + numerical_check_DXF(1, Z2.ToString()) + "g" + numerical_check_DXF(1, X3.ToString()) + "h" + numerical_check_DXF(1, Y3.ToString()) + "j" + numerical_check_DXF(1, X4.ToString()) + "m" + numerical_check_DXF(1, Cr.ToString()) + "\n";
+                                                Dxf_XYZ_text = Dxf_XYZ_text + "張a" + numerical_check_DXF(1, X1.ToString()) + "b" + numerical_check_DXF(1, Y1.ToString()) + "c" + numerical_check_DXF(1, Z1.ToString()) + "d" + numerical_check_DXF(1, X2.ToString()) + "e" + numerical_check_DXF(1, Y2.ToString()) + "f" + numerical_check_DXF(1, Z2.ToString()) + "g" + numerical_check_DXF(1, X3.ToString()) + "h" + numerical_check_DXF(1, Y3.ToString()) + "j" + numerical_check_DXF(1, X4.ToString()) + "m" + numerical_check_DXF(1, bulge.ToString()) + "\n";
                                                 Cr = bulge;
                                                 bulge = 0;
                                                 X3 = 0;
