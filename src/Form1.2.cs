@@ -127,6 +127,7 @@ namespace WindowsFormsApplication1
             NCx2.Properties.Settings.Default.D_F117textBoxOtherafterD = F117textBoxOtherafterD.Text;
             NCx2.Properties.Settings.Default.D_F117textBoxOtherbeforeE = F117textBoxOtherbeforeE.Text;
             NCx2.Properties.Settings.Default.D_F117textBoxOtherafterE = F117textBoxOtherafterE.Text;
+            NCx2.Properties.Settings.Default.D_F117textBoxOtherbeforeF = F117textBoxOtherbeforeF.Text;
             NCx2.Properties.Settings.Default.D_F117textBoxOtherafterF = F117textBoxOtherafterF.Text;
 
 

@@ -526,13 +526,18 @@ namespace WindowsFormsApplication1
                         //送っている文字が改行だったら
                         SendCAMM3_NextStepOut();
 
-                        //送信した行を赤で表示する
-                        richTextBox1.SelectionStart = PNC_OUTmozi_cnt;
-                        richTextBox1.Focus();
-                        richTextBox1.ScrollToCaret();
-                        PNC_OUTmozi_cnt = richTextBox1.Text.IndexOf('\n', PNC_OUTmozi_cnt) + 1;
-                        richTextBox1.Select(richTextBox1.SelectionStart, PNC_OUTmozi_cnt - richTextBox1.SelectionStart - 1);
-                        richTextBox1.SelectionBackColor = Color.Red;
+                        //送信した行を赤で表示する（HOME点への送信は除く）
+                        if (!bF17button_FarstStep)
+                        {
+                            richTextBox1.SelectionStart = PNC_OUTmozi_cnt;
+                            richTextBox1.Focus();
+                            richTextBox1.ScrollToCaret();
+                            PNC_OUTmozi_cnt = richTextBox1.Text.IndexOf('\n', PNC_OUTmozi_cnt) + 1;
+                            // Only a line that ends in a newline is highlighted.
+                            if (PNC_OUTmozi_cnt > richTextBox1.SelectionStart)
+                                richTextBox1.Select(richTextBox1.SelectionStart, PNC_OUTmozi_cnt - richTextBox1.SelectionStart - 1);
+                            richTextBox1.SelectionBackColor = Color.Red;
+                        }
 
                         bNG_chk = false;
                         // When all characters are sent, the line loop stops, and the text box is
@@ -968,9 +973,7 @@ namespace WindowsFormsApplication1
                         try
                         {
                             gF = float.Parse(zensuu_check_string);
-                            // An F equal to the last accepted feed is ignored. sF stores the
-                            // converted value, so an input like F600 is compared against 10, not
-                            // 600, and is converted again.
+                            // An F equal to the last accepted feed, as written, is ignored.
                             if (sF != gF)
                             {
                                 // A scrollbar value of 0 forces the lowest feed, "F0.5", as an
@@ -989,7 +992,7 @@ namespace WindowsFormsApplication1
                                     if (gF >= F17hScrollBar_Fmax.Value * 60) { gF = F17hScrollBar_Fmax.Value; output_siki_s = "F" + (int)gF; }
                                     else { gF = (int)(gF / 60); if (gF == 0) gF = 0.5F; output_siki_s = "F" + (int)gF; }
                                 }
-                                sF = gF;
+                                sF = float.Parse(zensuu_check_string);
                             }
                         }
                         catch

@@ -680,7 +680,9 @@ namespace WindowsFormsApplication1
                             // PNC_OUTmozi_cnt moves forward one line in richTextBox1. This assumes
                             // each "行" matches one source line.
                             PNC_OUTmozi_cnt = richTextBox1.Text.IndexOf('\n', PNC_OUTmozi_cnt) + 1;
-                            richTextBox1.Select(richTextBox1.SelectionStart, PNC_OUTmozi_cnt - richTextBox1.SelectionStart - 1);
+                            // Only a line that ends in a newline is highlighted.
+                            if (PNC_OUTmozi_cnt > richTextBox1.SelectionStart)
+                                richTextBox1.Select(richTextBox1.SelectionStart, PNC_OUTmozi_cnt - richTextBox1.SelectionStart - 1);
                             richTextBox1.SelectionBackColor = System.Drawing.Color.Red;
 
                         }

@@ -1343,6 +1343,7 @@ namespace WindowsFormsApplication1
                 if (fTextSize < 1) fTextSize = 1;
                 TextBox1.Font = new Font(TextBox1.Font.FontFamily, fTextSize);
                 TextBox2.Font = new Font(TextBox1.Font.FontFamily, fTextSize);
+                e.SuppressKeyPress = true;  // the zoom key is not typed into the program
             }
             else if (ContrlButton && e.KeyCode == Keys.Subtract)
             {
@@ -1351,6 +1352,7 @@ namespace WindowsFormsApplication1
                 if (fTextSize < 1) fTextSize = 1;
                 TextBox1.Font = new Font(TextBox1.Font.FontFamily, fTextSize);
                 TextBox2.Font = new Font(TextBox1.Font.FontFamily, fTextSize);
+                e.SuppressKeyPress = true;  // the zoom key is not typed into the program
             }
         }
 

@@ -52,6 +52,10 @@ namespace WindowsFormsApplication1 {
 
         // フォーム起動時
         private void Form1_Load(object sender, EventArgs e) {
+            // The helper rich boxes stand behind the editors; Mono draws them on top unless the
+            // editors are brought to the front.
+            TextBox1.BringToFront();
+            TextBox2.BringToFront();
 
             // Both editors take the family and style of TextBox1's font and only the size from
             // settings. TextBox2's own font family and style are replaced, not kept.
@@ -81,6 +85,13 @@ namespace WindowsFormsApplication1 {
             // richTextBox2 reuses richTextBox1's handlers.
             richTextBox2.DragEnter += new DragEventHandler(Form1_DragEnter);
             richTextBox2.DragDrop += new DragEventHandler(Form1_DragDrop);
+            // The editors a user sees stand in front of the rich boxes and load a dropped file too.
+            TextBox1.AllowDrop = true;
+            TextBox1.DragEnter += new DragEventHandler(Form1_DragEnter);
+            TextBox1.DragDrop += new DragEventHandler(Form1_DragDrop);
+            TextBox2.AllowDrop = true;
+            TextBox2.DragEnter += new DragEventHandler(Form1_DragEnter);
+            TextBox2.DragDrop += new DragEventHandler(Form1_DragDrop);
             #endregion
 
             #region 設定ファイル読み込み処理  

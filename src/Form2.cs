@@ -437,9 +437,10 @@ namespace WindowsFormsApplication1
         // Ncデータ置換（検索対象文字列が選択されている場合）
         void NC_Replace(string NC_text, string T_Search, string T_Replace)
         {
-            // Replacing is only done when the selection equals the search term, which a successful
-            // search leaves behind.
+            // Replacing is only done when the selection equals the search term, whether a search
+            // or the mouse made it; the replacement goes where the selection starts.
             if (F2textBox1.SelectedText != T_Search) return;
+            findPoint = F2textBox1.SelectionStart;
 
             // 選択位置の文字列を削除
             NC_text = NC_text.Remove(findPoint, T_Search.Length);

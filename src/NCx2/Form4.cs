@@ -18,7 +18,7 @@ namespace NCx2
 
         private TabControl F4tabControl1;
         private PictureBox F4pictureBox1;
-        private TextBox F4textBoxMemo;
+        private RichTextBox F4textBoxMemo;
         private TextBox[] F4textBoxLine = new TextBox[8];       // 直線1 (X1 Y1 X2 Y2) と 直線2 (X3 Y3 X4 Y4)
         private TextBox[] F4textBoxCircle = new TextBox[3];     // 円 (X Y R)
         private Label F4labelResult;
@@ -50,7 +50,7 @@ namespace NCx2
             F4pictureBox1.Resize += (s, e) => F4pictureBox1.Invalidate();
             page0.Controls.Add(F4pictureBox1);
 
-            F4textBoxMemo = new TextBox { Dock = DockStyle.Fill, Multiline = true, ScrollBars = ScrollBars.Both };
+            F4textBoxMemo = new RichTextBox { Dock = DockStyle.Fill, ScrollBars = RichTextBoxScrollBars.Both };
             F4textBoxMemo.DoubleClick += F4textBoxMemo_DoubleClick;
             page1.Controls.Add(F4textBoxMemo);
 
@@ -71,6 +71,7 @@ namespace NCx2
             string text = main == null ? "" : choice == 1 ? main.F1richTextBox1 : choice == 2 ? main.F1richTextBox2 : main.F1richTextBox2 != "" ? main.F1richTextBox2 : main.F1richTextBox1;
             if (Regex.IsMatch(text, "(SECTION|HEADER|ENTITIES)")) F4ReadDxf(text); else F4ReadNc(text);
             F4tabControl1.SelectedIndex = Math.Min(Math.Max(Properties.Settings.Default.D_F4tabControl1, 0), 2);
+            F4tabControl1.SelectedIndexChanged += (s, e) => Properties.Settings.Default.D_F4tabControl1 = F4tabControl1.SelectedIndex;
             F4Calculate();
             FormClosed += (s, e) => Properties.Settings.Default.D_Form4_SizeMaximum = WindowState == FormWindowState.Maximized;
         }

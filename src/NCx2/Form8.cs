@@ -801,9 +801,9 @@ namespace NCx2
                         if ((NC_oneLineText.IndexOf("=") < 0) && (NC_oneLineText.IndexOf("IF") < 0) && (NC_oneLineText.IndexOf("GOTO") < 0) && (NC_oneLineText.IndexOf("CALL") < 0) && (NC_oneLineText.IndexOf("RTS") < 0) && (NC_oneLineText.IndexOf("+") < 0) && (NC_oneLineText.IndexOf("*") < 0))
                         {
                             // Lines without any macro marker are copied unchanged, apart from the
-                            // O/N handling. Any such line containing the text M2, M02 or M30 ends
+                            // O/N handling. A line with M2 or M02 (no digit after it) or M30 ends
                             // conversion after being copied.
-                            if ((NC_oneLineText.IndexOf("M2") > -1 || NC_oneLineText.IndexOf("M02") > -1) || (NC_oneLineText.IndexOf("M30") > -1))
+                            if (Regex.IsMatch(NC_oneLineText, "M0?2(?![0-9])") || (NC_oneLineText.IndexOf("M30") > -1))
                             {
                                 // M2 もしくは M30で最後
                                 str = str + NC_oneLineText + remark + "\r\n";
@@ -1108,7 +1108,7 @@ namespace NCx2
                             NC_oneLineText = IF_FirstAddCode;
                             // Each operand is tokenized and evaluated with RPEX. A lone variable
                             // that is undefined or the EMPTY constant gives 0 with EmptyCheck set,
-                            // and that sets the emptiness flag used by EQ and NE.
+                            // and each test sets the emptiness flags used by EQ and NE from it.
                             if (IF_FirstAddCode.IndexOf("=") < 0)
                             {
                                 NumCheck_getLAToken = false;
@@ -1123,7 +1123,7 @@ namespace NCx2
 
                                 NPolish(numLA + 1);
                                 IF_FirstValue = RPEX(numLA + 1);
-                                if (IF_FirstValue == 0.0F && EmptyCheck) emptyCheckIF1 = EmptyCheck;
+                                emptyCheckIF1 = IF_FirstValue == 0.0F && EmptyCheck;
                             }
 
                             NC_oneLineText = IF_SecondAddCode;
@@ -1141,7 +1141,7 @@ namespace NCx2
 
                                 NPolish(numLA + 1);
                                 IF_SecondValue = RPEX(numLA + 1);
-                                if (IF_SecondValue == 0.0F && EmptyCheck) emptyCheckIF2 = EmptyCheck;
+                                emptyCheckIF2 = IF_SecondValue == 0.0F && EmptyCheck;
                             }
 
                             switch (IF_Operator)
@@ -2998,7 +2998,7 @@ namespace NCx2
                         else if (wrdtemp == "TAN")
                             wrdtemp_const = Math.Tan(CalValue1() * Math.PI / 180.0);
                         else if (wrdtemp == "ATAN")
-                            wrdtemp_const = Math.Atan(CalValue1() * Math.PI / 180.0);
+                            wrdtemp_const = Math.Atan(CalValue1()) * 180.0 / Math.PI;
                         else if (wrdtemp == "SQRT")
                             wrdtemp_const = Math.Sqrt(CalValue1());
                         else if (wrdtemp == "ABS")
@@ -3366,7 +3366,7 @@ namespace NCx2
                             return "EMPTY";
                         }
                     }
-                    else if (Polish[i].str == "$+") stackP = 2;
+                    else if (Polish[i].str == "$+") stackP += 2;
                     else if (Polish[i].str == "$-")
                     {
                         // A unary minus consumes only y. One of the two decrements is undone and
@@ -3490,9 +3490,8 @@ namespace NCx2
                         {
                             if (STab[i].name == Polish[0].str)
                             {
-                                // Reading a lone variable here also marks its table entry as
-                                // non-empty.
-                                STab[i].EMPTY = false;
+                                // Reading a lone variable reports its EMPTY mark.
+                                EmptyCheck = STab[i].EMPTY;
                                 return STab[i].value;
                             }
                         }
@@ -3558,7 +3557,7 @@ namespace NCx2
                         }
                     }
 
-                    if (Polish[i].str == "$+") stackP = 2;
+                    if (Polish[i].str == "$+") stackP += 2;
                     else if (Polish[i].str == "$-")
                     {
                         stackP++;
@@ -3915,8 +3914,8 @@ namespace NCx2
         {
             try
             {
-                // The text file is looked up relative to the current working directory.
-                Process.Start("notepad.exe", "OSPの機能とNCx2の対応について.txt");
+                // The text file ships next to the program.
+                Process.Start("notepad.exe", "\"" + Path.Combine(Application.StartupPath, "OSPの機能とNCx2の対応について.txt") + "\"");
             }
             catch
             {

@@ -170,5 +170,33 @@ namespace NCx2.Tests
             }
             finally { form.Close(); }
         }
+
+        [Theory]
+        // CAMM3 sends of a short program (PNC2500, PNC3000) and HOME点へ end with their own message, not an error
+        [InlineData("F17button_CAMM3_send", true, "送信が終わりました。")]
+        [InlineData("F17button_CAMM3_send", false, "送信が終わりました。")]
+        [InlineData("F17button_FarstStep", true, "----- 注意!! -----\nＨＯＭＥ点に復帰しました。")]
+        public void Camm3RunsEndWithoutTheErrorBox(string button, bool pnc2500, string message)
+        {
+            StartMachine();
+            var form = Start();
+            try
+            {
+                Click(form, "button_TsuushinCAMM3_R");
+                Get<ComboBox>(form, "F17comboBox_Port_PNC25_30").Text = port;
+                Get<CheckBox>(form, "F17checkBoxPNC_singleblock").Checked = false;
+                Get<CheckBox>(form, "F17checkBoxPNC25_30").Checked = pnc2500;
+                Get<RichTextBox>(form, "richTextBox1").Text = "G00X10.Y20.\nG01Z-1.F100";
+                var shown = Messages(() =>
+                {
+                    Click(form, button);
+                    var watch = Stopwatch.StartNew();
+                    while (Get<Timer>(form, "Timer1").Enabled && watch.ElapsedMilliseconds < 10000) Application.DoEvents();
+                });
+                Assert.Contains(shown, m => m.StartsWith(message));
+                Assert.DoesNotContain(shown, m => m.StartsWith("エラー"));
+            }
+            finally { form.Close(); }
+        }
     }
 }

@@ -71,8 +71,8 @@ namespace NCx2.Tests
                 Click(form, "buttonAnalysis");
                 var f4 = Opened("Form4");
                 Assert.Equal(1, Get<TabControl>(f4, "F4tabControl1").SelectedIndex);
-                Get<TextBox>(f4, "F4textBoxMemo").Text = "first";
-                Raise(Get<TextBox>(f4, "F4textBoxMemo"), "OnDoubleClick", System.EventArgs.Empty);
+                Get<RichTextBox>(f4, "F4textBoxMemo").Text = "first";
+                Raise(Get<RichTextBox>(f4, "F4textBoxMemo"), "OnDoubleClick", System.EventArgs.Empty);
                 var f6 = Opened("Form6");
                 var editor = Get<TextBox>(f6, "F6textBox1");
                 Assert.Equal("first", editor.Text);
