@@ -25,26 +25,23 @@ namespace NCx2.Tests
         }
 
         /// <summary>
-        /// Puts the right text, sets each "control=value" of the setup (a check box takes 1 or 0; PostData.csv=text is dropped
-        /// on the POST table box), puts the input in the left text, clicks the button and returns the right text.
+        /// Puts the right text, applies the setup (a last "PostData.csv=text" is dropped on the POST table box),
+        /// puts the input in the left text, clicks the button and returns the right text.
         /// </summary>
         string Convert(string button, string input, string setup, string right = "")
         {
             Get<RichTextBox>(form, "richTextBox2").Text = right;
-            foreach (string pair in setup.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+            int post = setup.IndexOf("PostData.csv=");
+            if (post >= 0)
             {
-                string[] nameValue = pair.Split(new[] { '=' }, 2);
-                if (nameValue[0] == "PostData.csv")
-                {
-                    string csv = Path.Combine(Path.GetTempPath(), "ncx2-slip-" + Guid.NewGuid().ToString("N") + ".csv");
-                    File.WriteAllText(csv, nameValue[1], Encoding.GetEncoding(932));
-                    var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { csv }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
-                    Raise(Get<TextBox>(form, "textBoxPOSTr"), "OnDragDrop", drop);
-                    File.Delete(csv);
-                }
-                else if (Get<Control>(form, nameValue[0]) is CheckBox box) box.Checked = nameValue[1] == "1";
-                else Get<Control>(form, nameValue[0]).Text = nameValue[1];
+                string csv = Path.Combine(Path.GetTempPath(), "ncx2-slip-" + Guid.NewGuid().ToString("N") + ".csv");
+                File.WriteAllText(csv, setup.Substring(post + "PostData.csv=".Length), Encoding.GetEncoding(932));
+                var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { csv }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+                Raise(Get<TextBox>(form, "textBoxPOSTr"), "OnDragDrop", drop);
+                File.Delete(csv);
+                setup = setup.Substring(0, post);
             }
+            Setup(form, setup);
             Get<RichTextBox>(form, "richTextBox1").Text = input;
             Messages(() => Click(form, button));
             return Get<RichTextBox>(form, "richTextBox2").Text;

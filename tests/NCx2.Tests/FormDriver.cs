@@ -76,6 +76,19 @@ namespace NCx2.Tests
             finally { timer.Dispose(); }
         }
 
+        /// <summary>Sets each "control=value" of a setup split by ';': a check box takes 1 or 0, a tab control a page, others their text.</summary>
+        public static void Setup(Form form, string setup)
+        {
+            foreach (string pair in setup.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] nameValue = pair.Split(new[] { '=' }, 2);
+                var control = Get<Control>(form, nameValue[0]);
+                if (control is CheckBox box) box.Checked = nameValue[1] == "1";
+                else if (control is TabControl tabs) tabs.SelectedIndex = int.Parse(nameValue[1]);
+                else control.Text = nameValue[1];
+            }
+        }
+
         /// <summary>Sets a user setting of the program by name.</summary>
         public static void Setting(string name, object value)
         {

@@ -64,16 +64,10 @@ namespace NCx2.Tests
             return dxf.Append("  0\nENDSEC\n  0\nEOF\n").ToString();
         }
 
-        /// <summary>Sets each "control=value" of the setup (a check box takes 1 or 0, tabControl6 a page), then runs the maker.</summary>
+        /// <summary>Applies the setup, puts the drawing in the left text, runs the maker and returns the right text.</summary>
         string Make(string button, string input, string setup)
         {
-            foreach (string pair in setup.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
-            {
-                string[] nameValue = pair.Split(new[] { '=' }, 2);
-                if (Get<Control>(form, nameValue[0]) is CheckBox box) box.Checked = nameValue[1] == "1";
-                else if (Get<Control>(form, nameValue[0]) is TabControl tabs) tabs.SelectedIndex = int.Parse(nameValue[1]);
-                else Get<Control>(form, nameValue[0]).Text = nameValue[1];
-            }
+            Setup(form, setup);
             Get<RichTextBox>(form, "richTextBox1").Text = Drawing(input);
             Messages(() => Click(form, button));
             return Get<RichTextBox>(form, "richTextBox2").Text;
