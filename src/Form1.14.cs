@@ -98,7 +98,7 @@ namespace WindowsFormsApplication1
                     //
                     ////////////////////////////////////////////////////////////////////////
                     //原点が定義されているかチェックし見つからなければデータのX0Y0になる。
-                    if (!System.Text.RegularExpressions.Regex.Match(CAM_text, textBoxOrigin.Text).Success)
+                    if (!System.Text.RegularExpressions.Regex.Match(CAM_text, System.Text.RegularExpressions.Regex.Escape(textBoxOrigin.Text)).Success)
                     {
                         System.Windows.Forms.MessageBox.Show("DXFファイルに加工原点レイヤ名「" + textBoxOrigin.Text + "」がありません。\n" +
                             "DXFデータのままのX0Y0を原点とします。");

@@ -504,6 +504,16 @@ namespace WindowsFormsApplication1
             Result001_Sanitized = Result001_Sanitized.Replace("G28 G90", "G28 G91");
             Result001_Sanitized = Result001_Sanitized.Replace("G30 G90", "G30 G91");
 
+            // The next line that is no G28/G30 line carries G90 again, after its N word.
+            string[] lines = Result001_Sanitized.Split('\n');
+            bool G90_again = false;
+            for (int k = 0; k < lines.Length; k++)
+            {
+                if (G90_again && lines[k] != "" && !Regex.IsMatch(lines[k], "G9[01]|G28|G30")) lines[k] = Regex.Replace(lines[k], @"^(N\d+ ?)?", "$1G90");
+                G90_again = lines[k].Contains("G91") || G90_again && !lines[k].Contains("G90");
+            }
+            Result001_Sanitized = String.Join("\n", lines);
+
             richTextBox2.Text = Result001_Sanitized;
 
             //変換終了
@@ -519,39 +529,39 @@ namespace WindowsFormsApplication1
 
             if (F19checkBoxG01.Checked)
             {
-                HeaderA_Code = GM01Changed(textBoxPHA.Text, true).Replace("\r\n", "鱚");
-                FooterA_Code = GM01Changed(textBoxPFA.Text, true).Replace("\r\n", "鱚");
-                HeaderB_Code = GM01Changed(textBoxPHB.Text, true).Replace("\r\n", "鱚");
-                FooterB_Code = GM01Changed(textBoxPFB.Text, true).Replace("\r\n", "鱚");
-                Other1A_Code = GM01Changed(textBoxOth1A.Text, true).Replace("\r\n", "鱚");
-                Other2A_Code = GM01Changed(textBoxOth2A.Text, true).Replace("\r\n", "鱚");
-                Other3A_Code = GM01Changed(textBoxOth3A.Text, true).Replace("\r\n", "鱚");
-                Other1B_Code = GM01Changed(textBoxOth1B.Text, true).Replace("\r\n", "鱚");
-                Other2B_Code = GM01Changed(textBoxOth2B.Text, true).Replace("\r\n", "鱚");
-                Other3B_Code = GM01Changed(textBoxOth3B.Text, true).Replace("\r\n", "鱚");
+                HeaderA_Code = GM01Changed(textBoxPHA.Text, true).Replace("\r\n", "\n").Replace("\n", "鱚");
+                FooterA_Code = GM01Changed(textBoxPFA.Text, true).Replace("\r\n", "\n").Replace("\n", "鱚");
+                HeaderB_Code = GM01Changed(textBoxPHB.Text, true).Replace("\r\n", "\n").Replace("\n", "鱚");
+                FooterB_Code = GM01Changed(textBoxPFB.Text, true).Replace("\r\n", "\n").Replace("\n", "鱚");
+                Other1A_Code = GM01Changed(textBoxOth1A.Text, true).Replace("\r\n", "\n").Replace("\n", "鱚");
+                Other2A_Code = GM01Changed(textBoxOth2A.Text, true).Replace("\r\n", "\n").Replace("\n", "鱚");
+                Other3A_Code = GM01Changed(textBoxOth3A.Text, true).Replace("\r\n", "\n").Replace("\n", "鱚");
+                Other1B_Code = GM01Changed(textBoxOth1B.Text, true).Replace("\r\n", "\n").Replace("\n", "鱚");
+                Other2B_Code = GM01Changed(textBoxOth2B.Text, true).Replace("\r\n", "\n").Replace("\n", "鱚");
+                Other3B_Code = GM01Changed(textBoxOth3B.Text, true).Replace("\r\n", "\n").Replace("\n", "鱚");
             }
             else
             {
-                HeaderA_Code = textBoxPHA.Text.Replace("\r\n", "鱚");
-                FooterA_Code = textBoxPFA.Text.Replace("\r\n", "鱚");
-                HeaderB_Code = textBoxPHB.Text.Replace("\r\n", "鱚");
-                FooterB_Code = textBoxPFB.Text.Replace("\r\n", "鱚");
-                Other1A_Code = textBoxOth1A.Text.Replace("\r\n", "鱚");
-                Other2A_Code = textBoxOth2A.Text.Replace("\r\n", "鱚");
-                Other3A_Code = textBoxOth3A.Text.Replace("\r\n", "鱚");
-                Other1B_Code = textBoxOth1B.Text.Replace("\r\n", "鱚");
-                Other2B_Code = textBoxOth2B.Text.Replace("\r\n", "鱚");
-                Other3B_Code = textBoxOth3B.Text.Replace("\r\n", "鱚");
+                HeaderA_Code = textBoxPHA.Text.Replace("\r\n", "\n").Replace("\n", "鱚");
+                FooterA_Code = textBoxPFA.Text.Replace("\r\n", "\n").Replace("\n", "鱚");
+                HeaderB_Code = textBoxPHB.Text.Replace("\r\n", "\n").Replace("\n", "鱚");
+                FooterB_Code = textBoxPFB.Text.Replace("\r\n", "\n").Replace("\n", "鱚");
+                Other1A_Code = textBoxOth1A.Text.Replace("\r\n", "\n").Replace("\n", "鱚");
+                Other2A_Code = textBoxOth2A.Text.Replace("\r\n", "\n").Replace("\n", "鱚");
+                Other3A_Code = textBoxOth3A.Text.Replace("\r\n", "\n").Replace("\n", "鱚");
+                Other1B_Code = textBoxOth1B.Text.Replace("\r\n", "\n").Replace("\n", "鱚");
+                Other2B_Code = textBoxOth2B.Text.Replace("\r\n", "\n").Replace("\n", "鱚");
+                Other3B_Code = textBoxOth3B.Text.Replace("\r\n", "\n").Replace("\n", "鱚");
             }
 
             string Result002;
             if (checkBox1.Checked)
             {
-                Result002 = GM01Changed(richTextBox2.Text, F19checkBoxG01.Checked);
+                Result002 = GM01Changed(richTextBox2.Text, true);
             }
             else
             {
-                Result002 = GM01Changed(richTextBox1.Text, F19checkBoxG01.Checked);
+                Result002 = GM01Changed(richTextBox1.Text, true);
             }
 
             // The program text uses "\n", because RichTextBox normalizes line endings, so only

@@ -173,10 +173,6 @@ namespace WindowsFormsApplication1
 
         private void TextBox2_TextChanged(object sender, EventArgs e)
         {
-            // This assignment runs before the isSyncing2 check. It therefore happens even while
-            // richTextBox2_TextChanged is syncing.
-            richTextBox2.Text = TextBox2.Text.Replace("\r\n", "\n");
-
             // 同期処理中の再帰呼び出しを防く
             if (isSyncing2) return;
 

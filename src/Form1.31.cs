@@ -275,13 +275,13 @@ namespace WindowsFormsApplication1
                         }
                     }
 
-                    // From here ox is the ring radius around the centre sx: the first ring starts
-                    // at half a tool diameter before the pitch is added.
-                    ox = tool_r * 0.5f;//※※①位置変更
+                    // From here ox is the ring radius around the centre sx: the first ring is one
+                    // pitch from the centre, so each ring overlaps the cut inside it.
+                    ox = 0;//※※①位置変更
                     do//ショポケ反復加工//ポケット内XY平面半径方向ループ///from①
                     {
-                        // Each pass moves outward by one pitch. Example: sx 0, tool 80, rate 70
-                        // gives 40 + 56 = 96.
+                        // Each pass moves outward by one pitch. Example: tool 80, rate 70 gives
+                        // 56, then 112.
                         ox = ox + tool_r * rate * 0.01f;
 
                         //CCW CW分岐
@@ -290,8 +290,8 @@ namespace WindowsFormsApplication1
                             // The step is clamped to (sd - tool_r) * 0.5, the last radius at which
                             // the tool edge still stays on the diameter. The inner while compares
                             // against that same expression, so the clamp is what ends the loop.
-                            // With sd 200 and tool 80, 96 * 2 >= 120, so ox becomes 60 and only
-                            // one circle is cut.
+                            // With sd 200 and tool 80, the rings are 56 and then 60, as
+                            // 112 * 2 >= 120.
                             if (ox * 2 >= sd - tool_r)
                             {
                                 ox = (sd - tool_r) * 0.5f;

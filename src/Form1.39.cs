@@ -64,6 +64,7 @@ namespace WindowsFormsApplication1
 
             bool D_move_change = false;     //G92 G54～G59 G15 の指定中ならtrue
             bool D_absolute_flag = true;  //定義値が絶対値ならTrue , それ以外ならfalse.
+            bool G90_again = false;
             bool X_flag = false;        //X+数値が有ったかどうか
             bool Y_flag = false;        //Y+数値が有ったかどうか
             bool Z_flag = false;        //Z+数値が有ったかどうか
@@ -1336,9 +1337,12 @@ namespace WindowsFormsApplication1
                     }
 
                     // The line is assembled unless an error ended the loop on this line. The order
-                    // is O, G codes, X Y Z, I J K, other words, then the comment.
+                    // is O, G codes, X Y Z, I J K, other words, then the comment. The line after a
+                    // G28 line that kept its G91 carries G90 again, as its coordinates are absolute.
                     if (NC_end_point != search_point) //1行分の文字列を組み立てる
                     {
+                        if (G90_again && !Gtext.Contains("G90") && !Gtext.Contains("G91")) Gtext = "G90" + Gtext;
+                        G90_again = Gtext.Contains("G91");
                         N_array[N_count] = comm_O + Gtext + comm_x + comm_y + comm_z + comm_i + comm_j + comm_k + Buff + comm_G;
                         comm_O = "";
                         Gtext = "";

@@ -245,6 +245,7 @@ namespace WindowsFormsApplication1
             bool A2 = false;
             bool A3 = false;
             bool G90 = true;
+            bool G90_again = false;
 
             bool X1 = false;
             bool Y1 = false;
@@ -805,7 +806,10 @@ namespace WindowsFormsApplication1
                     if (NCtext_Length != moji_start)
                     {
                         // Order of the rebuilt block: other G codes, axes, motion code with feed,
-                        // unparsed characters, comments.
+                        // unparsed characters, comments. The line after a G28 line that kept its
+                        // G91 carries G90 again, as its coordinates are absolute.
+                        if (G90_again && !G_txt.Contains("G90") && !G_txt.Contains("G91")) G_txt = "G90" + G_txt;
+                        G90_again = G_txt.Contains("G91");
                         NCtext2[countGyou] = G_txt + X_txt + Y_txt + Z_txt + NCtext4 + Com_txt;
 
                         //まとめ

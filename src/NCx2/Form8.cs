@@ -1773,7 +1773,7 @@ namespace NCx2
                             countLine2 = countLine;
                             // The O search always starts at the top of the file. Lines containing
                             // CALL are skipped, and the first line that contains "O" followed by
-                            // the name is taken as the header.
+                            // the name, and by no further digit or letter, is taken as the header.
                             countLine = 0;
 
                             change = true;
@@ -1807,7 +1807,7 @@ namespace NCx2
                                 {
                                     countLine++;
                                 }
-                                else if (NC_oneLineText.IndexOf("O" + wkStr) > -1)
+                                else if (Regex.IsMatch(NC_oneLineText, "O" + Regex.Escape(wkStr) + "(?![0-9A-Za-z])"))
                                 {
                                     // After the decrement, the line increment that follows this
                                     // statement lands on the O header itself. The header is then

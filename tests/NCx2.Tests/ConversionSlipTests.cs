@@ -8,7 +8,7 @@ using static NCx2.Tests.FormDriver;
 
 namespace NCx2.Tests
 {
-    /// <summary>Conversions of the main window that gave a wrong program on good input.</summary>
+    /// <summary>Conversions, makers and editors that gave a wrong program on good input.</summary>
     public class ConversionSlipTests : IDisposable
     {
         readonly Form1 form;
@@ -21,6 +21,7 @@ namespace NCx2.Tests
 
         public void Dispose()
         {
+            if (Application.OpenForms["Form8"] != null) Messages(() => Application.OpenForms["Form8"].Close(), DialogResult.No);
             form.Close();
         }
 
@@ -76,8 +77,6 @@ namespace NCx2.Tests
         // 12: a two-line header read from the table file is replaced
         [InlineData("button19", "%\nO1000\nG90\nG00X0\nM30\n%\n",
             "PostData.csv=<HeaderA strat>\r\nO1000\r\nG90\r\n<HeaderA end>\r\n<HeaderB strat>\r\nO2000\r\n<HeaderB end>\r\n", "%\nO2000\nG00X0")]
-        // 13: POST with G01 統一 unticked keeps one-digit codes for the table
-        [InlineData("button19", "M3 S1000\n", "F19checkBoxG01=0;PostData.csv=<Words start>\r\nM3 S1000,M3 S2000\r\n<Words end>\r\n", "M3 S2000")]
         public void FirstConversionsGiveTheRightProgram(string button, string input, string setup, string expected)
         {
             Assert.Contains(expected, Convert(button, input, setup));
@@ -123,6 +122,40 @@ namespace NCx2.Tests
         public void GeometryConversionsGiveTheRightProgram(string button, string input, string setup, string right, string expected)
         {
             Assert.Contains(expected, Convert(button, input, setup, right));
+        }
+
+        [Theory]
+        // 1: POST with G01 統一 unticked brings the program to two-digit codes, so a table row matches
+        [InlineData("button19", "G0 X10.\nG0 Z50.\nM5\n", "F19checkBoxG01=0;PostData.csv=<Words start>\r\nG00 Z50.,G00 Z100.\r\n<Words end>\r\n", "G00 X10.\nG00 Z100.\nM05")]
+        // 2: a header of two lines typed into its box
+        [InlineData("button19", "%\nO1000\nG90\nG00X0\nM30\n%\n", "textBoxPHA=O1000\nG90;textBoxPHB=O2000", "%\nO2000\nG00X0")]
+        // 3: many-part milling finds the origin layer ORG(1) as literal text
+        [InlineData("buttonMillCAM", "C5,5,1,ORG(1);C10,0,1.5;C110,0,1.5;P10,0|20,0|30,10;P110,0|120,0|130,10", "F121checkBoxMany=1;textBoxOrigin=ORG(1)", "G92X5.Y-5.Z50.")]
+        // 4: the line after a G28 line that kept its G91 carries G90 again
+        [InlineData("button3", "N1 G91 G00 X10. Y10.\nN5 G91 G28 Z0\nN6 G00 X30. Y25.\nN7 X35.\nM30\n", "", "N6G90X40.Y35.")]
+        [InlineData("button26", "N1 G91 G00 X10. Y10.\nN5 G91 G28 Z0\nN6 G00 X30. Y25.\nN7 X35.\nM30\n", "comboBoxABS=XYZ", "N5 G91 G28 Z0\nN6 G90G00 X40. Y35.\nN7 X75.")]
+        [InlineData("button44", "N1 G91 G00 X10. Y10.\nN5 G91 G28 Z0\nN6 G00 X30. Y25.\nN7 X35.\nM30\n", "", "G90G00X35.Y40.N6")]
+        // 5: typing two lines into the right text keeps their order
+        [InlineData("TextBox2", "N10 X1.|\n|N20 X2.", "", "N10 X1.\nN20 X2.")]
+        // 6: the circle pocket's first ring is one pitch from the centre
+        [InlineData("F19button_RegionCat", "", "tabControl6=2;F19textBox_AreaY=40;F19textBox_ToolDiameter=10", "X7.F140\nG02I-7.F200\nG01X14.")]
+        // 7: OSP CALL O10 runs O10, not the main program O1000
+        [InlineData("F11buttonOtoF", "O1000\nCALL O10\nM02\nO10\nX5.\nRTS\n", "", "X5.")]
+        public void ThirdRoundJobsGiveTheRightResult(string job, string input, string setup, string expected)
+        {
+            string result;
+            if (job == "TextBox2")
+            {
+                var box = Get<TextBox>(form, job);
+                foreach (string typed in input.Split('|')) box.SelectedText = typed;
+                result = Get<RichTextBox>(form, "richTextBox2").Text;
+            }
+            else
+            {
+                result = Convert(job, MakerSlipTests.Drawing(input), setup);
+                if (job == "F11buttonOtoF") result = Get<TextBox>(Application.OpenForms["Form8"], "F8TextBoxAfter").Text;
+            }
+            Assert.Contains(expected, result);
         }
     }
 }

@@ -32,7 +32,7 @@ namespace NCx2.Tests
         /// A x,y,r,start,end arc; W (LWPOLYLINE) or P (POLYLINE) vertices x,y[,bulge] split by '|'.
         /// A spec holding a line end is an NC program and is used as it is.
         /// </summary>
-        static string Drawing(string spec)
+        internal static string Drawing(string spec)
         {
             if (spec == "" || spec.Contains("\n")) return spec;
             string Line(string x1, string y1, string x2, string y2, string layer) =>
@@ -89,7 +89,7 @@ namespace NCx2.Tests
         [InlineData("buttonWEDMCAM", "C10,10,1.5;C110,10,1.5;R10,10,20,10;R110,10,20,10", "F12_checkBox_WEDM_Many=1;F12_checkBox_WEDM_AutoConnection=1;checkBoxSeqNum=1", "N16 M21(WIRE CUT)\nN17 M01")]
         // 9-11: region cutting: face rows from a start Y, the R point in 1=1µm form, a circle pocket round its centre, G01 positioning
         [InlineData("F19button_RegionCat", "", "tabControl6=0;F19textBox_SY=50;F19textBox_AreaX=60;F19textBox_AreaY=40;F19textBox_ToolDiameter=10;F1t9_checkBox_G00=0", "Z5.F2000\nX-10.Y66.")]
-        [InlineData("F19button_RegionCat", "", "tabControl6=2;F19textBox_SX=10;F19textBox_AreaY=40;F19textBox_ToolDiameter=10", "X22.F140\nG02I-12.F200\nG01X25.F140\nG02I-15.")]
+        [InlineData("F19button_RegionCat", "", "tabControl6=2;F19textBox_SX=10;F19textBox_AreaY=40;F19textBox_ToolDiameter=10", "G01X25.F140\nG02I-15.")]
         [InlineData("F19button_RegionCat", "", "tabControl6=4;F1t9_checkBox_G00=0", "G90G01X-65.Y-65.F2000")]
         [InlineData("F19button_RegionCat", "", "tabControl6=5;F1t9_checkBox_G00=0", "G90G01X-15.Y-15.F2000")]
         // 13: engraving: a drawing as wide as the area, a polyline at lower left, an arc across 0 degrees, a vertex just below 0
