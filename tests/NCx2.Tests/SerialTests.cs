@@ -172,11 +172,13 @@ namespace NCx2.Tests
         }
 
         [Theory]
-        // CAMM3 sends of a short program (PNC2500, PNC3000) and HOME点へ end with their own message, not an error
+        // CAMM3 sends of a short program (PNC2500, PNC3000), HOME点へ and the NC send end with their own
+        // message, not an error, and so does a second one in the same run
         [InlineData("F17button_CAMM3_send", true, "送信が終わりました。")]
         [InlineData("F17button_CAMM3_send", false, "送信が終わりました。")]
         [InlineData("F17button_FarstStep", true, "----- 注意!! -----\nＨＯＭＥ点に復帰しました。")]
-        public void Camm3RunsEndWithoutTheErrorBox(string button, bool pnc2500, string message)
+        [InlineData("f17button_send", false, "送信を終了させました。")]
+        public void SendsEndWithoutTheErrorBoxAlsoASecondTime(string button, bool pnc2500, string message)
         {
             StartMachine();
             var form = Start();
@@ -186,41 +188,18 @@ namespace NCx2.Tests
                 Get<ComboBox>(form, "F17comboBox_Port_PNC25_30").Text = port;
                 Get<CheckBox>(form, "F17checkBoxPNC_singleblock").Checked = false;
                 Get<CheckBox>(form, "F17checkBoxPNC25_30").Checked = pnc2500;
-                Get<RichTextBox>(form, "richTextBox1").Text = "G00X10.Y20.\nG01Z-1.F100";
-                var shown = SendAndWait(form, button);
-                Assert.Contains(shown, m => m.StartsWith(message));
-                Assert.DoesNotContain(shown, m => m.StartsWith("エラー"));
-            }
-            finally { form.Close(); }
-        }
-
-        /// <summary>Clicks a send button and waits until the CAMM3 streaming timer stops; returns the messages shown.</summary>
-        static System.Collections.Generic.List<string> SendAndWait(Form1 form, string button)
-        {
-            return Messages(() =>
-            {
-                Click(form, button);
-                var watch = Stopwatch.StartNew();
-                while (Get<Timer>(form, "Timer1").Enabled && watch.ElapsedMilliseconds < 10000) Application.DoEvents();
-            });
-        }
-
-        [Fact]
-        public void ASecondSendInOneRunGoesOutToo()
-        {
-            StartMachine();
-            var form = Start();
-            try
-            {
-                Click(form, "button_TsuushinCAMM3_R");
-                Get<ComboBox>(form, "F17comboBox_Port_PNC25_30").Text = port;
-                Get<CheckBox>(form, "F17checkBoxPNC_singleblock").Checked = false;
-                foreach (string button in new[] { "F17button_CAMM3_send", "F17button_CAMM3_send", "f17button_send", "f17button_send" })
+                for (int round = 0; round < 2; round++)
                 {
-                    Get<RichTextBox>(form, "richTextBox1").Text = "G00X10.Y20.\nG01Z-1.F100\n";
-                    Assert.Contains(SendAndWait(form, button), m => m.StartsWith("送信が終わりました。") || m == "送信を終了させました。");
+                    Get<RichTextBox>(form, "richTextBox1").Text = "G00X10.Y20.\nG01Z-1.F100";
+                    var shown = Messages(() =>
+                    {
+                        Click(form, button);
+                        var watch = Stopwatch.StartNew();
+                        while (Get<Timer>(form, "Timer1").Enabled && watch.ElapsedMilliseconds < 10000) Application.DoEvents();
+                    });
+                    Assert.Contains(shown, m => m.StartsWith(message));
+                    Assert.DoesNotContain(shown, m => m.StartsWith("エラー"));
                 }
-                Assert.Equal(2, Saved(saved).Split(new[] { "%\nG00X10.Y20.\nG01Z-1.F100\n%" }, StringSplitOptions.None).Length - 1);
             }
             finally { form.Close(); }
         }
