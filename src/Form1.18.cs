@@ -504,7 +504,8 @@ namespace WindowsFormsApplication1
             Result001_Sanitized = Result001_Sanitized.Replace("G28 G90", "G28 G91");
             Result001_Sanitized = Result001_Sanitized.Replace("G30 G90", "G30 G91");
 
-            // The next line that is no G28/G30 line carries G90 again, after its N word.
+            // After a G28/G30 line that kept its G91, the next line that is no G28/G30 line and
+            // names no G90 carries G90 again, after its N word, as its coordinates are absolute.
             string[] lines = Result001_Sanitized.Split('\n');
             bool G90_again = false;
             for (int k = 0; k < lines.Length; k++)
