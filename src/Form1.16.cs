@@ -674,6 +674,7 @@ namespace WindowsFormsApplication1
             string modSTR1 = "", modSTR2 = "", modSTR3 = "", modSTR4 = "", modSTR21 = "", modSTR22 = "";
             bool flgXYadd = false;
             bool flgAbs = true;
+            bool G90_again = false;
             bool flgX = false, flgY = false, flgZ = false;
             bool X_first = true, Y_first = true, Z_first = true;
             int mod_G = 0;
@@ -718,8 +719,10 @@ namespace WindowsFormsApplication1
                         startP = pos;
                         pos = NCtext.IndexOf('\n', pos);
                         // A G28 line is copied whole and replaces anything collected earlier in
-                        // modSTR4 for that line.
+                        // modSTR4 for that line. Read under G91 it keeps its G91, as its words are
+                        // copied unchanged.
                         modSTR4 = "G28" + Mid_A(NCtext, startP + 1, pos - startP - 1);
+                        if (!flgAbs) modSTR2 = modSTR2.Replace("G90", "") + "G91";
                         decFlg = 1;
                         break;
 
@@ -1127,7 +1130,10 @@ namespace WindowsFormsApplication1
                     if (len != pos)
                     {
                         // The output order is fixed: other G words, then X, Y, Z, then the motion
-                        // word and feed, and comments last.
+                        // word and feed, and comments last. After a G28 line that kept its G91,
+                        // the next line that names an axis carries G90 again.
+                        if (G90_again && (flgX || flgY || flgZ) && !modSTR2.Contains("G90")) modSTR2 = "G90" + modSTR2;
+                        G90_again = modSTR2.Contains("G91") || G90_again && !modSTR2.Contains("G90");
                         textR[lineCount] = modSTR2 + modSTR21 + modSTR22 + modSTR3 + modSTR1 + modSTR4;
                         modSTR21 = "";
                         modSTR22 = "";

@@ -504,13 +504,14 @@ namespace WindowsFormsApplication1
             Result001_Sanitized = Result001_Sanitized.Replace("G28 G90", "G28 G91");
             Result001_Sanitized = Result001_Sanitized.Replace("G30 G90", "G30 G91");
 
-            // After a G28/G30 line that kept its G91, the next line that is no G28/G30 line and
-            // names no G90 carries G90 again, after its N word, as its coordinates are absolute.
+            // After a G28/G30 line that kept its G91, the next line that is no G28/G30 line, names
+            // an axis and names no G90 carries G90 again, after its N word, as its coordinates are
+            // absolute.
             string[] lines = Result001_Sanitized.Split('\n');
             bool G90_again = false;
             for (int k = 0; k < lines.Length; k++)
             {
-                if (G90_again && lines[k] != "" && !Regex.IsMatch(lines[k], "G9[01]|G28|G30")) lines[k] = Regex.Replace(lines[k], @"^(N\d+ ?)?", "$1G90");
+                if (G90_again && Regex.IsMatch(lines[k], "^[^(]*[XYZUVW]") && !Regex.IsMatch(lines[k], "G9[01]|G28|G30")) lines[k] = Regex.Replace(lines[k], @"^(N\d+ ?)?", "$1G90");
                 G90_again = lines[k].Contains("G91") || G90_again && !lines[k].Contains("G90");
             }
             Result001_Sanitized = String.Join("\n", lines);

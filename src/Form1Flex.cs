@@ -806,10 +806,11 @@ namespace WindowsFormsApplication1
                     if (NCtext_Length != moji_start)
                     {
                         // Order of the rebuilt block: other G codes, axes, motion code with feed,
-                        // unparsed characters, comments. The line after a G28 line that kept its
-                        // G91 carries G90 again, as its coordinates are absolute.
-                        if (G90_again && !G_txt.Contains("G90") && !G_txt.Contains("G91")) G_txt = "G90" + G_txt;
-                        G90_again = G_txt.Contains("G91");
+                        // unparsed characters, comments. After a G28 line that kept its G91, the
+                        // next line that names an axis carries G90 again, as its coordinates are
+                        // absolute.
+                        if (G90_again && (X1 || Y1 || Z1 || A1 || A2 || A3) && !G_txt.Contains("G90") && !G_txt.Contains("G91")) G_txt = "G90" + G_txt;
+                        G90_again = G_txt.Contains("G91") || G90_again && !G_txt.Contains("G90");
                         NCtext2[countGyou] = G_txt + X_txt + Y_txt + Z_txt + NCtext4 + Com_txt;
 
                         //まとめ
