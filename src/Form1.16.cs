@@ -1130,10 +1130,8 @@ namespace WindowsFormsApplication1
                     if (len != pos)
                     {
                         // The output order is fixed: other G words, then X, Y, Z, then the motion
-                        // word and feed, and comments last. After a G28 line that kept its G91,
-                        // the next line that names an axis carries G90 again.
-                        if (G90_again && (flgX || flgY || flgZ) && !modSTR2.Contains("G90")) modSTR2 = "G90" + modSTR2;
-                        G90_again = modSTR2.Contains("G91") || G90_again && !modSTR2.Contains("G90");
+                        // word and feed, and comments last.
+                        modSTR2 = G90_Again(ref G90_again, flgX || flgY || flgZ, modSTR2);
                         textR[lineCount] = modSTR2 + modSTR21 + modSTR22 + modSTR3 + modSTR1 + modSTR4;
                         modSTR21 = "";
                         modSTR22 = "";

@@ -1337,13 +1337,10 @@ namespace WindowsFormsApplication1
                     }
 
                     // The line is assembled unless an error ended the loop on this line. The order
-                    // is O, G codes, X Y Z, I J K, other words, then the comment. After a G28 line
-                    // that kept its G91, the next line that names an axis carries G90 again, as
-                    // its coordinates are absolute.
+                    // is O, G codes, X Y Z, I J K, other words, then the comment.
                     if (NC_end_point != search_point) //1行分の文字列を組み立てる
                     {
-                        if (G90_again && (X_flag || Y_flag || Z_flag) && !Gtext.Contains("G90") && !Gtext.Contains("G91")) Gtext = "G90" + Gtext;
-                        G90_again = Gtext.Contains("G91") || G90_again && !Gtext.Contains("G90");
+                        Gtext = G90_Again(ref G90_again, X_flag || Y_flag || Z_flag, Gtext);
                         N_array[N_count] = comm_O + Gtext + comm_x + comm_y + comm_z + comm_i + comm_j + comm_k + Buff + comm_G;
                         comm_O = "";
                         Gtext = "";

@@ -806,11 +806,8 @@ namespace WindowsFormsApplication1
                     if (NCtext_Length != moji_start)
                     {
                         // Order of the rebuilt block: other G codes, axes, motion code with feed,
-                        // unparsed characters, comments. After a G28 line that kept its G91, the
-                        // next line that names an axis carries G90 again, as its coordinates are
-                        // absolute.
-                        if (G90_again && (X1 || Y1 || Z1 || A1 || A2 || A3) && !G_txt.Contains("G90") && !G_txt.Contains("G91")) G_txt = "G90" + G_txt;
-                        G90_again = G_txt.Contains("G91") || G90_again && !G_txt.Contains("G90");
+                        // unparsed characters, comments.
+                        G_txt = G90_Again(ref G90_again, X1 || Y1 || Z1 || A1 || A2 || A3, G_txt);
                         NCtext2[countGyou] = G_txt + X_txt + Y_txt + Z_txt + NCtext4 + Com_txt;
 
                         //まとめ
@@ -853,6 +850,18 @@ namespace WindowsFormsApplication1
             // Modality_B fills in values carried over from earlier lines (per the existing
             // comment), and a trailing newline is appended.
             return Modality_B(NCval + "\n") + "\n";//"Modality_B"は直前の値を埋める処理
+        }
+
+        /// <summary>
+        /// After a G28/G30 line that kept its G91 (G90_again), the next line that names an axis
+        /// carries G90 again before its G words, as its coordinates are absolute, unless it names
+        /// G90 or G91 itself. Returns the line's G words and updates G90_again.
+        /// </summary>
+        private string G90_Again(ref bool G90_again, bool axis, string G_text)
+        {
+            if (G90_again && axis && !G_text.Contains("G90") && !G_text.Contains("G91")) G_text = "G90" + G_text;
+            G90_again = G_text.Contains("G91") || G90_again && !G_text.Contains("G90");
+            return G_text;
         }
         #endregion
 
