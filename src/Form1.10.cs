@@ -902,10 +902,10 @@ namespace WindowsFormsApplication1
                             if (DXF_IntGyouCnt > count_process+1)
                             {
                                 count_process++;
-                                // In case 10, a 開 or 尾 record found right after the head is cut as
-                                // the closing segment. Only then does the walk over 続 and 張
+                                // In case 10, a 開, 尾, 閉 or 尻 record found right after the head is
+                                // cut as the closing segment. Only then does the walk over 続 and 張
                                 // records run.
-                                if (txt_DXFTEXT[intA] == "開" || txt_DXFTEXT[intA] == "尾") //もし,次の図形は,閉じている。
+                                if (txt_DXFTEXT[intA] == "開" || txt_DXFTEXT[intA] == "尾" || txt_DXFTEXT[intA] == "閉" || txt_DXFTEXT[intA] == "尻") //もし,次の図形は,閉じている。
                                 {
                                     mumX = DXF_WZ[intA, 2];
                                     mumY = DXF_WZ[intA, 3];
@@ -936,7 +936,7 @@ namespace WindowsFormsApplication1
                                     if (DXF_IntGyouCnt > count_process+1)
                                     {
                                         count_process++;
-                                        if (txt_DXFTEXT[intA] == "開" || txt_DXFTEXT[intA] == "尾")
+                                        if (txt_DXFTEXT[intA] == "開" || txt_DXFTEXT[intA] == "尾" || txt_DXFTEXT[intA] == "閉" || txt_DXFTEXT[intA] == "尻")
                                         {
                                             mumX = DXF_WZ[intA, 2];
                                             mumY = DXF_WZ[intA, 3];
