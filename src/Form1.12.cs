@@ -689,8 +689,8 @@ namespace WindowsFormsApplication1
                     else
                     {
                         // A chain head is emitted, then the rows after it are consumed in order.
-                        // First comes an optional 開/尾 immediately after the head, then any run of
-                        // 続/張, each possibly followed by a 開/尾. Each consumed row adds one to
+                        // First comes an optional 開/尾/閉/尻 immediately after the head, then any run of
+                        // 続/張, each possibly followed by a 開/尾/閉/尻. Each consumed row adds one to
                         // Rtn_DXF_IntGyouCnt.
                         N_StrData[Rtn_DXF_IntGyouCnt] = NC_string_Chenge(CData[maxI_S], L2BData[maxI_S], MotoSPx, MotoSPy, Motoax, Motoay, firstLoop);
                         CData[maxI_S] = "済";
@@ -699,7 +699,7 @@ namespace WindowsFormsApplication1
                         // counted. Otherwise the head is emitted alone.
                         if (DXF_IntGyouCnt > Rtn_DXF_IntGyouCnt + 1){
                             Rtn_DXF_IntGyouCnt = Rtn_DXF_IntGyouCnt + 1;
-                            if ((CData[maxI_S] == "開") || (CData[maxI_S] == "尾")){
+                            if ((CData[maxI_S] == "開") || (CData[maxI_S] == "尾") || (CData[maxI_S] == "閉") || (CData[maxI_S] == "尻")){
                                 Motoax = fLData[maxI_S, 0];
                                 Motoay = fLData[maxI_S, 1];
                                 MotoSPx = fLData[maxI_S, 2];
@@ -716,7 +716,7 @@ namespace WindowsFormsApplication1
                                 CData[maxI_S] = "済";
                                 maxI_S = maxI_S + 1;
                                 Rtn_DXF_IntGyouCnt = Rtn_DXF_IntGyouCnt + 1;
-                                if ((CData[maxI_S] == "開") || (CData[maxI_S] == "尾")){
+                                if ((CData[maxI_S] == "開") || (CData[maxI_S] == "尾") || (CData[maxI_S] == "閉") || (CData[maxI_S] == "尻")){
                                     Motoax = fLData[maxI_S, 0];
                                     Motoay = fLData[maxI_S, 1];
                                     MotoSPx = fLData[maxI_S, 2];
@@ -843,7 +843,7 @@ namespace WindowsFormsApplication1
                         if (DXF_IntGyouCnt > Rtn_DXF_IntGyouCnt + 1){
                             Rtn_DXF_IntGyouCnt = Rtn_DXF_IntGyouCnt + 1;
                             // Continuing from a candidate chain head also accepts 閉/尻 as the row
-                            // after the head, unlike the single-match case above.
+                            // after the head, as the single-match case above does.
                             if ((CData[maxI_S] == "開") || (CData[maxI_S] == "尾") || (CData[maxI_S] == "閉") || (CData[maxI_S] == "尻")){
                                 Motoax = fLData[maxI_S, 0];
                                 Motoay = fLData[maxI_S, 1];
