@@ -740,7 +740,7 @@ namespace WindowsFormsApplication1
 						if (DXF_IntGyouCnt > outIndex + 1)
 						{
 							outIndex++;
-							if (kinds[startHit] == "開" || kinds[startHit] == "尾")
+							if (kinds[startHit] == "開" || kinds[startHit] == "尾" || kinds[startHit] == "閉" || kinds[startHit] == "尻")
 							{
 								fromX = points[startHit, 0];
 								fromY = points[startHit, 1];
@@ -762,7 +762,7 @@ namespace WindowsFormsApplication1
 								kinds[startHit] = "済";
 								startHit++;
 								outIndex++;
-								if (kinds[startHit] == "開" || kinds[startHit] == "尾")
+								if (kinds[startHit] == "開" || kinds[startHit] == "尾" || kinds[startHit] == "閉" || kinds[startHit] == "尻")
 								{
 									fromX = points[startHit, 0];
 									fromY = points[startHit, 1];
@@ -901,7 +901,7 @@ namespace WindowsFormsApplication1
 						if (DXF_IntGyouCnt > outIndex + 1)
 						{
 							outIndex++;
-							// Unlike state 10, this branch also accepts "閉" and "尻" as the row
+							// As in state 10, this branch also accepts "閉" and "尻" as the row
 							// that closes the chain.
 							if (kinds[startHit] == "開" || kinds[startHit] == "尾" || kinds[startHit] == "閉" || kinds[startHit] == "尻")
 							{
