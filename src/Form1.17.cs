@@ -112,7 +112,7 @@ namespace WindowsFormsApplication1
                             a = ib;
                             ib++;
                             mozi2 = Mid(code, ib + 1, 1);
-                            while (mozi2 != ")")
+                            while (mozi2 != ")" && ib < textlen)
                             {
                                 ib++;
                                 mozi2 = Mid(code, ib + 1, 1);
