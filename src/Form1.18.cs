@@ -80,13 +80,13 @@ namespace WindowsFormsApplication1
                     switch (if_word)
                     {
                         // The comment text is copied without its closing ")"; the next step reads
-                        // ")" through the default case and appends it. An unclosed "(" makes this
-                        // scan run past the end of the text.
+                        // ")" through the default case and appends it. An unclosed "(" takes the
+                        // rest of the text as the comment.
                         case "("://■■■■■■■■■■■■■■■■■■■■■■■■■■■■■■■■■
                             charUVW = Gdouwasu;
                             Gdouwasu = Gdouwasu + 1;
                             if_word = Mid(Result001_Sanitized, Gdouwasu + 1, 1);
-                            while (if_word != ")")
+                            while (if_word != ")" && if_word != "")
                             {
                                 Gdouwasu = Gdouwasu + 1;
                                 if_word = Mid(Result001_Sanitized, Gdouwasu + 1, 1);
@@ -113,10 +113,15 @@ namespace WindowsFormsApplication1
                                 if_word = Mid(Result001_Sanitized, Gdouwasu + 1, 1);
                                 digits_0 = 1;
                             }
-                            // byte.Parse throws on a G word with no digits or a value above 255;
-                            // nothing here catches it, so the whole conversion stops on such a
-                            // word.
-                            abs_max = byte.Parse(Mid(Result001_Sanitized, charUVW + 2, Gdouwasu - charUVW - 1));
+                            // A G word with no digits or a value above 255 is copied as read.
+                            if (!byte.TryParse(Mid(Result001_Sanitized, charUVW + 2, Gdouwasu - charUVW - 1), out abs_max))
+                            {
+                                Knc[daisu_syougyou] = Knc[daisu_syougyou] + "G" + Mid(Result001_Sanitized, charUVW + 2, Gdouwasu - charUVW - 1);
+                                digits_0 = 0;
+                                zero_add = 0;
+                                CD = 1;
+                                break;
+                            }
                             // ABSYn holds the mode across lines: after G91 every later X, Y or Z
                             // value is added to the running total until a G90 appears.
                             if (abs_max == 90)
