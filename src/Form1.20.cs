@@ -44,9 +44,9 @@ namespace WindowsFormsApplication1
 						commentStart = pos;
 						pos++;
 						ch = Mid(source, pos + 1, 1);
-						// Scans to the closing parenthesis; a comment with no ")" keeps this loop
-						// running past the end of the text.
-						while (ch != ")")
+						// Scans to the closing parenthesis, or to the end of the text when a
+						// comment has no ")".
+						while (ch != ")" && pos < textLength)
 						{
 							pos++;
 							ch = Mid(source, pos + 1, 1);
@@ -299,7 +299,7 @@ namespace WindowsFormsApplication1
 						commentStart = pos;
 						pos++;
 						ch = Mid(text, pos + 1, 1);
-						while (ch != ")")
+						while (ch != ")" && pos < textLength)
 						{
 							pos++;
 							ch = Mid(text, pos + 1, 1);
@@ -478,7 +478,7 @@ namespace WindowsFormsApplication1
 						commentStart = pos;
 						pos++;
 						ch = Mid(text, pos + 1, 1);
-						while (ch != ")")
+						while (ch != ")" && pos < textLength)
 						{
 							pos++;
 							ch = Mid(text, pos + 1, 1);
@@ -600,10 +600,10 @@ namespace WindowsFormsApplication1
 			}
 			result = string.Join("\n", lines);
 			text = result;
-			// Mirroring reverses the arc direction, so arc codes are rewritten. Only "G03" is
-			// replaced by "G02" here; existing G02 words and the short forms G2 and G3 are left as
+			// Mirroring reverses the arc direction, so arc codes are rewritten. "G02" and "G03"
+			// are swapped here; the short forms G2 and G3 are left as
 			// they are.
-			richTextBox2.Text = text.Replace("G03", "G02");
+			richTextBox2.Text = Regex.Replace(text, "G0[23]", m => m.Value == "G02" ? "G03" : "G02");
 			progressBar1.Value = 0;
 		}
 
