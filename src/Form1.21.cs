@@ -65,8 +65,8 @@ namespace WindowsFormsApplication1 {
                         // The comment runs to the line end when no ')' closes it on the same line.
                         // The line's own newline is kept so the check after the switch flushes the
                         // line.
-                        if (CAM_text.IndexOf(')', t) < 0 || CAM_text.IndexOf(')', t) > CAM_text.IndexOf('\n', t)) {
-                            t = CAM_text.IndexOf('\n', t);
+                        if (CAM_text.IndexOf(')', t) < 0 || CAM_text.IndexOf(')', t) > (CAM_text.IndexOf('\n', t) < 0 ? q : CAM_text.IndexOf('\n', t))) {
+                            t = CAM_text.IndexOf('\n', t) < 0 ? q : CAM_text.IndexOf('\n', t);
                             // The newline must not end up in the comment: the length stops one
                             // short, and a ')' is added.
                             comment_out = "(" + Mid_A(CAM_text, u + 1, t - u - 1) + ")";
@@ -481,9 +481,9 @@ namespace WindowsFormsApplication1 {
                         break;
                 }
                 // A line is written only when the cursor stands exactly on its newline. Text after
-                // the last newline is never written, because the search then returns -1.
+                // the last newline is written once the cursor reaches the end of the text.
                 o = CAM_text.IndexOf('\n', t);
-                if (o == t) {
+                if (o == t || (o < 0 && t >= q && kirikae == 1)) {
                     // The words are put into a fixed order, whatever order they came in. Note that
                     // Z is written before Y.
                     wnigo[g] = wnigo[g] + Oout + Nout + Tout + Gout + xout +zout+ yout + iout + jout + kout + rout + cout + Sout + Mout + Fout + etcout + comment_out;
@@ -607,8 +607,8 @@ namespace WindowsFormsApplication1 {
                 switch (m) {
                     case "(":
                         u = t;
-                        if (CAM_text.IndexOf(')', t) < 0 || CAM_text.IndexOf(')', t) > CAM_text.IndexOf('\n', t)) {
-                            t = CAM_text.IndexOf('\n', t);
+                        if (CAM_text.IndexOf(')', t) < 0 || CAM_text.IndexOf(')', t) > (CAM_text.IndexOf('\n', t) < 0 ? q : CAM_text.IndexOf('\n', t))) {
+                            t = CAM_text.IndexOf('\n', t) < 0 ? q : CAM_text.IndexOf('\n', t);
                             comment_out = "(" + Mid_A(CAM_text, u + 1, t - u - 1) + ")";
                         }
                         else {
