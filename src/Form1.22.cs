@@ -95,13 +95,14 @@ namespace WindowsFormsApplication1
 
                         // The comment is closed in the same block only when a ')' comes before the
                         // next '\n'. Otherwise it runs to the end of the line and a ')' is added.
-                        // If the text has no '\n' after the '(', IndexOf returns -1 and count1
-                        // becomes -1.
-                        if (CAM_text.IndexOf(')', count1) < 0 || CAM_text.IndexOf(')', count1) > CAM_text.IndexOf('\n', count1))
+                        // If the text has no '\n' after the '(', the comment runs to the end of
+                        // the text.
+                        int gyou_end = CAM_text.IndexOf('\n', count1) < 0 ? CAM_text_max : CAM_text.IndexOf('\n', count1);
+                        if (CAM_text.IndexOf(')', count1) < 0 || CAM_text.IndexOf(')', count1) > gyou_end)
                             {
                                 // count1 is left on the '\n' so the flush check below closes the
                                 // block.
-                                count1 = CAM_text.IndexOf('\n', count1);
+                                count1 = gyou_end;
                                buf_comment = "(" + Mid_A(CAM_text, CAM_text_gyoutop + 1, count1 - CAM_text_gyoutop-1) + ")";
 
                             }
@@ -581,10 +582,10 @@ namespace WindowsFormsApplication1
                 }
 
 
-                // The block is flushed only when the character at count1 is the '\n'. A last block
-                // with no '\n' after it is never written.
+                // The block is flushed when the character at count1 is the '\n'. A last block
+                // with no '\n' after it is flushed when the text ends.
                 token3 = this.CAM_text.IndexOf('\n', count1);
-                if (token3 == count1)
+                if (token3 == count1 || (count1 >= CAM_text_max && momi_flag != 0))
                 {
 
                     // The words are joined in this fixed order whatever order they had in the
@@ -793,9 +794,10 @@ namespace WindowsFormsApplication1
 
                         CAM_text_gyoutop = count1;
 
-                        if (CAM_text.IndexOf(')',count1) < 0 || CAM_text.IndexOf(')', count1) > CAM_text.IndexOf('\n', count1))
+                        int gyou_end = CAM_text.IndexOf('\n', count1) < 0 ? CAM_text_max : CAM_text.IndexOf('\n', count1);
+                        if (CAM_text.IndexOf(')',count1) < 0 || CAM_text.IndexOf(')', count1) > gyou_end)
                         {
-                            count1 = CAM_text.IndexOf('\n', count1);
+                            count1 = gyou_end;
                             buf_comment = "(" + Mid_A(CAM_text, CAM_text_gyoutop + 1, count1 - CAM_text_gyoutop - 1) + ")";
 
                         }
@@ -1204,10 +1206,10 @@ namespace WindowsFormsApplication1
                 }
 
 
-                // Only blocks that end in '\n' are flushed, so a last line with no line break is
-                // dropped.
+                // Blocks that end in '\n' are flushed, and a last line with no line break is
+                // flushed when the text ends.
                 token3 = this.CAM_text.IndexOf('\n', count1);
-                if (token3 == count1)
+                if (token3 == count1 || (count1 >= CAM_text_max && momi_flag != 0))
                 {
 
                     // The output order is O N T G X(from Z) Z(from Y) C(from X) R I(from K) K(from
