@@ -92,9 +92,9 @@ public partial class Form1
 						sSTR = s;
 						s++;
 						sss = Strings.Mid(saveGyou, s + 1, 1);
-						// This scans to the closing parenthesis; if a comment is never closed, Mid
-						// keeps returning an empty string and the loop never ends.
-						while (sss != ")")
+						// This scans to the closing parenthesis, or to the end of the text if a
+						// comment is never closed.
+						while (sss != ")" && sss != "")
 						{
 							s++;
 							sss = Strings.Mid(saveGyou, s + 1, 1);
@@ -116,9 +116,13 @@ public partial class Form1
 							sss = Strings.Mid(saveGyou, s + 1, 1);
 						}
 
-						// The G number is parsed as a byte, so a G word with no digits or a value
-						// above 255 throws here.
-						Gee = byte.Parse(Strings.Mid(saveGyou, gg + 2, s - gg - 1));
+						// The G number is parsed as a byte. A G word with no digits or a value
+						// above 255 is copied as read.
+						if (!byte.TryParse(Strings.Mid(saveGyou, gg + 2, s - gg - 1), out Gee))
+						{
+							saved[j] = saved[j] + "G" + Strings.Mid(saveGyou, gg + 2, s - gg - 1);
+							break;
+						}
 						// G00 to G03 are kept as the modal state and are not copied to the output;
 						// any other G word passes through unchanged.
 						if (Gee == 0)
@@ -384,7 +388,7 @@ public partial class Form1
 				// A block is finished when the next character is the newline; everything collected
 				// for the line is emitted here.
 				n = saveGyou.IndexOf('\n', s);
-				if (n == s)
+				if (n == s || (s == test && !saveGyou.EndsWith("\n")))
 				{
 					// Command 座標出力
 					if (eox + eey > 0)
@@ -744,6 +748,7 @@ public partial class Form1
 							}
 						}
 
+						g00 = 0;
 						g01 = 0;
 						zze = 0;
 						ff = 0;
