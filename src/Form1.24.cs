@@ -211,12 +211,12 @@ namespace WindowsFormsApplication1
                     {
                         // Copies everything from "(" up to the ")" with its spaces. The ")" itself
                         // is not consumed here, so the next pass adds it through the default case.
-                        // A "(" with no closing ")" keeps this loop scanning.
+                        // A "(" with no closing ")" copies the rest of its line.
                         case "(": // ファナック　表示のみ専用
                             HyouJida = i;
                             i++;
                             c = Mid(text1, i + 1, 1);
-                            while (c != ")")
+                            while (c != ")" && c != "\n" && i < n)
                             {
                                 i++;
                                 c = Mid(text1, i + 1, 1);
