@@ -452,7 +452,7 @@ namespace WindowsFormsApplication1
                         // origin captured from the last G92 line. For example, G92 at X5 followed
                         // by X12 is sent as X7. In G91 mode the increment passes through
                         // unchanged.
-                        if (Xzenkai) l[1, 1] = l[1, 1] - Goto_F0x;
+                        if (Xzenkai && !bMachineZeroPoint) l[1, 1] = l[1, 1] - Goto_F0x;
                         out_X = "X" + numerical_check(1, l[1, 1].ToString());
                     }
                     catch
@@ -475,7 +475,7 @@ namespace WindowsFormsApplication1
                             l[1, 2] = float.Parse(nmozi) * 0.001f;
                         else l[1, 2] = float.Parse(nmozi);
 
-                        if (Xzenkai) l[1, 2] = l[1, 2] - Goto_F0y;
+                        if (Xzenkai && !bMachineZeroPoint) l[1, 2] = l[1, 2] - Goto_F0y;
                         out_Y = "Y" + numerical_check(1, l[1, 2].ToString());
                     }
                     catch
@@ -499,7 +499,7 @@ namespace WindowsFormsApplication1
                             l[1, 3] = float.Parse(nmozi) * 0.001f;
                         else l[1, 3] = float.Parse(nmozi);
 
-                        if (Xzenkai) l[1, 3] = l[1, 3] - Goto_F0z;
+                        if (Xzenkai && !bMachineZeroPoint) l[1, 3] = l[1, 3] - Goto_F0z;
                         out_Z = "Z" + numerical_check(1, l[1, 3].ToString());
                     }
                     catch
