@@ -59,7 +59,7 @@ namespace WindowsFormsApplication1
             float ffh = 0.0f;//開始角度・度
 
             // Each pass removes one comment starting at "(": up to and including ")" when it
-            // closes before the next newline, or up to and including that newline when no ")"
+            // closes before the next newline or on the last line, or up to and including that newline when no ")"
             // exists anywhere after it. Any other layout shows a message and leaves the method
             // before stNextStepOut is built, so nothing is converted.
             for (int index = 0; index > -1; index = startcho)//(小カッコを削除しループする
@@ -68,10 +68,10 @@ namespace WindowsFormsApplication1
                 if (startcho < 0) { break; }
                 endcho = Send_Receive_Text.IndexOf(")", startcho + 1);
                 kaigyou = Send_Receive_Text.IndexOf("\n", startcho + 1);
-                // A ")" that only appears after the next newline, or no newline after the "(",
-                // counts as unbalanced. A ")" missing on the last line with no trailing newline
+                // A ")" that only appears after the next newline counts as unbalanced. A ")"
+                // missing on the last line with no trailing newline
                 // also ends here, because kaigyou is -1.
-                if (endcho > 0 && endcho < kaigyou) { index = endcho; }
+                if (endcho > 0 && (endcho < kaigyou || kaigyou < 0)) { index = endcho; }
                 else if (endcho < 0 && kaigyou > 0) { index = kaigyou; }
                 else
                 {
@@ -84,9 +84,9 @@ namespace WindowsFormsApplication1
             }
             bangou = 0;
             hairetu = Send_Receive_Text.Replace(" ", "");
-            // The line array is sized by the newline count after comments are removed. Text whose
-            // last line has no newline puts one more line into the converter than the array has
-            // slots, and the final write past the end throws.
+            if (!hairetu.EndsWith("\n")) { hairetu += "\n"; }
+            // The line array is sized by the newline count after comments are removed. A newline
+            // is added when the last line has none, so every line has a slot.
             countGyou = CountChar(hairetu, '\n');
             string[] line_hairetu = new string[countGyou];
             // Any "⇒" already in the text is removed first, because "⇒" is used below as the only
@@ -238,7 +238,7 @@ namespace WindowsFormsApplication1
                                 if (bY == true) { K[1, 1] = K[1, 1] + K[1, 0]; } else { K[1, 1] = K[1, 0]; }
                                 if (bZ == true) { K[2, 1] = K[2, 1] + K[2, 0]; } else { K[2, 1] = K[2, 0]; }
                             }
-                            if (GD == 0 || GD == 1)
+                            if (GD == 0 || GD == 1 || GPlane != 17 || K[2, 1] != K[2, 0])
                             {
                                 // Moves are written as relative steps in hundredths, rounded away
                                 // from zero. For example, going from X1.234 to X2.0 gives 0.766 ×
@@ -250,8 +250,8 @@ namespace WindowsFormsApplication1
                             else if (GD == 2)
                             {
                                 // Arcs are computed only in the G17 plane. A G2 or G3 line in
-                                // another plane adds nothing to its entry, but the position still
-                                // moves forward.
+                                // another plane, or one that moves Z, is written above as a
+                                // straight step.
                                 if (GPlane == 17)
                                 {
                                     // In this arc code ffzz and ffyy are the X and Y chord of the
@@ -661,15 +661,17 @@ namespace WindowsFormsApplication1
                 switch (strMoji)
                 {
                     // A "(" comment or a "/" block skip jumps to the line end, which the "\n" case
-                    // then handles. On the last line with no newline this gives -1, and the loop
-                    // then restarts from position 0.
+                    // then handles. On the last line with no newline the scan moves to the end of
+                    // the text.
                     case "(":
                         IIkaisu = IP_IZ;
                         IP_IZ = Send_Receive_Text.IndexOf('\n', IP_IZ);
+                        if (IP_IZ < 0) { IP_IZ = Sendtext_length; }
                         break;
                     case "/":
                         IIkaisu = IP_IZ;
                         IP_IZ = Send_Receive_Text.IndexOf('\n', IP_IZ);
+                        if (IP_IZ < 0) { IP_IZ = Sendtext_length; }
                         break;
                     case "X":
                         IIkaisu = IP_IZ;
@@ -987,10 +989,9 @@ namespace WindowsFormsApplication1
                                     // The feed is converted from per minute to per second and
                                     // capped at the scrollbar value. For example, F600 with a
                                     // maximum of 20 gives 10; F60000 gives 20; and F30 rounds down
-                                    // to 0 and is raised to 0.5, but then written as "F0" by the
-                                    // int cast.
+                                    // to 0 and is raised to 0.5, which is written as "F0.5".
                                     if (gF >= F17hScrollBar_Fmax.Value * 60) { gF = F17hScrollBar_Fmax.Value; output_siki_s = "F" + (int)gF; }
-                                    else { gF = (int)(gF / 60); if (gF == 0) gF = 0.5F; output_siki_s = "F" + (int)gF; }
+                                    else { gF = (int)(gF / 60); if (gF == 0) { gF = 0.5F; output_siki_s = "F0.5"; } else { output_siki_s = "F" + (int)gF; } }
                                 }
                                 sF = float.Parse(zensuu_check_string);
                             }
@@ -1060,7 +1061,7 @@ namespace WindowsFormsApplication1
                     else if(bG54)
                     {
                         bG54 = false;
-                        line_hairetu[count] = "(G54～機械座標系指定？)";
+                        line_hairetu[count] = "(G54～機械座標系指定？)\n" + moji_Gc + output_siki_s + moziOutput3 + o + ox + oy + oz + output_siki_e + kotei1 + kotei2;
                     }
                     else
                     {
