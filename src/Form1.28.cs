@@ -54,7 +54,7 @@ namespace WindowsFormsApplication1
                 LineEnd_Index = Send_Receive_Text.IndexOf("\n", SubBegin_Index + 1);
                 // A ")" found on a later line does not count. In that case SubEnd_Index is
                 // positive but past LineEnd_Index, so control reaches the error branch.
-                if (SubEnd_Index > 0 && SubEnd_Index < LineEnd_Index)
+                if (SubEnd_Index > 0 && (SubEnd_Index < LineEnd_Index || LineEnd_Index < 0))
                 {
                     iLoop = SubEnd_Index;
                 }
@@ -139,7 +139,7 @@ namespace WindowsFormsApplication1
             // Send_Receive_Textに改行があれば半角SPと"⇒"を
             // 貼り付ける。そうしないと行数分区切りの情報が貼り付け時に消える。
 
-            Send_Receive_Text = Send_Receive_Text.Replace("\n", " ⇒\n");
+            Send_Receive_Text = Send_Receive_Text.Replace("\n", " ⇒\n") + " ";
 
             icount = Send_Receive_Text.Length;
             while (icount > Gyou)
@@ -243,7 +243,7 @@ namespace WindowsFormsApplication1
                             // G0 adds a speed command taken from the scroll bar to this block's
                             // output. It is a speed prefix only, because the move itself is still
                             // written when the block closes.
-                            CAMM3_TEXT[iOutGyou] += "V" + F17hScrollBar_F0max.Value.ToString();
+                            CAMM3_TEXT[iOutGyou] += "V" + F17hScrollBar_F0max.Value.ToString() + "\n";
                             final_OUT_TEXT[iOutGyou] += "V" + F17hScrollBar_F0max.Value.ToString();
                         }
                         else if (sData_G == 28)
