@@ -494,13 +494,15 @@ namespace WindowsFormsApplication1
                         e = CAM_text.IndexOf(" ", n);
                         c = Mid_A(CAM_text, n + 2, e - n - 2);
                         tmp07 = float.Parse(c);
+                        if (GG0123 != 17) tmp34 = tmp34 + "R" + c;
                         renketuARC_B = true;
                         break;
                     case "G":
                         n = e;
                         e = CAM_text.IndexOf(" ", n);
                         c = Mid_A(CAM_text, n + 2, e - n - 2);
-                        tmp08 = float.Parse(c);
+                        // A G with no number is copied as read.
+                        if (!float.TryParse(c, out tmp08)) { tmp13 = tmp13 + "G" + c; break; }
                         // Modal state: G90/G91, the G0–G3 motion code and the G17–G19 plane stay
                         // in force across blocks until changed.
                         if (tmp08 == 90)
