@@ -638,10 +638,14 @@ namespace WindowsFormsApplication1
                                 ii++;
                                 usetxt2 = Mid(usetxt1, ii + 1, 1);//Gを1ずつ読む
                             }
-                            // byte.Parse throws on a bare "G" or on a number above 255. This call
-                            // is outside any try, so such input ends the handler with an
-                            // exception.
-                            gao = byte.Parse(Mid(usetxt1, mm + 2, ii - mm - 1));//Gの後の数字だけ取り出す
+                            // A bare "G" or a number above 255 does not fit in a byte. Such a word
+                            // is copied through as written.
+                            if (!byte.TryParse(Mid(usetxt1, mm + 2, ii - mm - 1), out gao))//Gの後の数字だけ取り出す
+                            {
+                                outArrey[i] = outArrey[i] + Mid(usetxt1, mm + 1, ii - mm);
+                                exe = 1;
+                                break;
+                            }
 
                             // Only G90 and G91 change the mode. The mode stays in effect across
                             // lines until the other one appears.
