@@ -89,11 +89,13 @@ namespace WindowsFormsApplication1
 
                             // A '(' with no ')' before the end of its line is closed at the
                             // newline and given a ')' here, so the stored comment is always
-                            // balanced. If there is also no newline after it, IndexOf returns -1
-                            // and kk goes back to -1.
-                            if (Pre_text.IndexOf(')', kk) < 0 || Pre_text.IndexOf(')', kk) > Pre_text.IndexOf('\n', kk))
+                            // balanced. If there is also no newline after it, the end of the text
+                            // closes it instead.
+                            int nl = Pre_text.IndexOf('\n', kk);
+                            if (nl < 0) nl = num;
+                            if (Pre_text.IndexOf(')', kk) < 0 || Pre_text.IndexOf(')', kk) > nl)
                             {
-                                kk = Pre_text.IndexOf('\n', kk);
+                                kk = nl;
                                 kotei_stype = "(" + Mid_A(Pre_text, kk2 + 1, kk - kk2 - 1) + ")";
                             }
                             else
