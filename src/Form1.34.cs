@@ -18,12 +18,13 @@ namespace WindowsFormsApplication1
             NCtext = NCtext.Replace("\n\n\n\n", "\n");
             NCtext = NCtext.Replace("\n\n\n", "\n");
             NCtext = NCtext.Replace("\n\n", "\n");
-            // lineCount is the number of newline characters. It sizes the output array and the
-            // progress bar.
+            if (NCtext.Length > 0 && !NCtext.EndsWith("\n")) NCtext += "\n";
+            // lineCount is the number of newline characters. It sizes the progress bar and, with
+            // room for the error lines of the last line, the output array.
             int lineCount = NCtext.Length - NCtext.Replace("\n", "").Length;
             int lineIndex = 0;
             int hasDecimal = 0;
-            string[] lines = new string[lineCount];
+            string[] lines = new string[lineCount + 3];
             string currentChar;
             string numberText = "";
             int nextNewline = 0;
@@ -61,6 +62,7 @@ namespace WindowsFormsApplication1
             string otherWord = "";
             bool forceOutput = false;
             bool absoluteMode = true;
+            bool G90_again = false;
             bool hasX = false;
             bool hasY = false;
             bool hasZ = false;
@@ -127,6 +129,9 @@ namespace WindowsFormsApplication1
                         start = pos;
                         pos = NCtext.IndexOf('\n', pos);
                         commentWord = "G28" + Mid_A(NCtext, start + 1, pos - start - 1);
+                        // In incremental mode the G28 line is written with G91 as given, and G90
+                        // is written again on the next line that names an axis.
+                        if (!absoluteMode) gWord = gWord.Replace("G90", "") + "G91";
                         break;
                     case "X":
                         start = pos;
@@ -436,6 +441,9 @@ namespace WindowsFormsApplication1
                         }
                         hasDecimal = 0;
                         hasR = true;
+                        // Outside arc mode R is not a radius, so its word is kept as written.
+                        if (motionMode < 2)
+                            otherWord = otherWord + "R" + numberText;
                         break;
                     case "G":
                         start = pos;
@@ -515,7 +523,7 @@ namespace WindowsFormsApplication1
                                 {
                                     // Incremental values are accumulated into absolute cmdX/Y/Z,
                                     // and output coordinates are always absolute. G91 is therefore
-                                    // written out as G90.
+                                    // written out as G90, except on a G28 line.
                                     absoluteMode = false;
                                     gCode = 90;
                                 }
@@ -748,8 +756,9 @@ namespace WindowsFormsApplication1
                             {
                                 // The arc centre is only carried through a rotation that stays in
                                 // the G17 plane (Z). An X or Y rotation would tilt the arc out of
-                                // its plane, so that line is reported as an error instead.
-                                if (rotX == 0 & rotY == 0)
+                                // its plane, and unequal X and Y factors would make it an ellipse, so
+                                // that line is reported as an error instead.
+                                if (rotX == 0 & rotY == 0 & scaleX == scaleY)
                                 {
                                     centerX = centerA;
                                     centerY = centerB;
@@ -778,7 +787,7 @@ namespace WindowsFormsApplication1
                                 {
                                     lines[lineIndex] = "(!!! ERROR !!!)";
                                     lineIndex += 1;
-                                    lines[lineIndex] = "(G17-G02,03-X軸,Y軸回転は出来ません。)";
+                                    lines[lineIndex] = "(G17-G02,03-X軸,Y軸回転,X,Y異倍率は出来ません。)";
                                     lineIndex += 1;
                                     endPos = pos;
                                 }
@@ -909,7 +918,7 @@ namespace WindowsFormsApplication1
                             {
                                 // In G18 only a Y rotation keeps the arc in its plane. centerA
                                 // holds Z and centerB holds X, so they are mapped back here.
-                                if (rotZ == 0 & rotX == 0)
+                                if (rotZ == 0 & rotX == 0 & scaleX == scaleZ)
                                 {
                                     centerX = centerB;
                                     centerY = cmdY;
@@ -933,7 +942,7 @@ namespace WindowsFormsApplication1
                                 {
                                     lines[lineIndex] = "(!!! ERROR !!!)";
                                     lineIndex += 1;
-                                    lines[lineIndex] = "(G18-G02,03-Z軸,X軸回転は出来ません。)";
+                                    lines[lineIndex] = "(G18-G02,03-Z軸,X軸回転,Z,X異倍率は出来ません。)";
                                     lineIndex += 1;
                                     endPos = pos;
                                 }
@@ -1063,7 +1072,7 @@ namespace WindowsFormsApplication1
                             {
                                 // In G19 only an X rotation keeps the arc in its plane. centerA is
                                 // Y and centerB is Z.
-                                if (rotY == 0 & rotZ == 0)
+                                if (rotY == 0 & rotZ == 0 & scaleY == scaleZ)
                                 {
                                     centerX = cmdX;
                                     centerY = centerA;
@@ -1087,7 +1096,7 @@ namespace WindowsFormsApplication1
                                 {
                                     lines[lineIndex] = "(!!! ERROR !!!)";
                                     lineIndex += 1;
-                                    lines[lineIndex] = "(G19-G02,03-Y軸,Z軸回転は出来ません。)";
+                                    lines[lineIndex] = "(G19-G02,03-Y軸,Z軸回転,Y,Z異倍率は出来ません。)";
                                     lineIndex += 1;
                                     endPos = pos;
                                 }
@@ -1123,6 +1132,7 @@ namespace WindowsFormsApplication1
                     {
                         // Word order in the output is fixed: O, G, X, Y, Z, I, J, K, other words,
                         // then the comment.
+                        gWord = G90_Again(ref G90_again, hasX || hasY || hasZ, gWord);
                         lines[lineIndex] = oWord + gWord + xWord + yWord + zWord + iWord + jWord + kWord + otherWord + commentWord;
                         oWord = "";
                         gWord = "";
@@ -1164,7 +1174,7 @@ namespace WindowsFormsApplication1
                     }
                 }
             }
-            result = string.Join("\n", lines);
+            result = string.Join("\n", lines, 0, Math.Max(lineCount, lineIndex));
             // When copies are joined, end codes that were bracketed in the earlier copies are
             // restored in the last copy only.
             if (this.F115checkBoxCopySEcomm.Checked && this.F115checkBoxCopy.Checked)
