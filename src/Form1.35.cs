@@ -4,6 +4,11 @@ namespace WindowsFormsApplication1
     {
         private void F115checkBoxPSxyz_CheckedChanged(object sender, System.EventArgs e)//倍率
         {
+            // Y and Z first take X's text, so unchecking leaves all three starting from the shared
+            // value and checking leaves the hidden boxes equal to X; the branches below then set
+            // any out-of-plane factor to "1.".
+            this.F115textBoxPSy.Text = this.F115textBoxPSx.Text;
+            this.F115textBoxPSz.Text = this.F115textBoxPSx.Text;
             if (F115checkBoxPSxyz.Checked)
             {
                 this.F115textBoxPSx.Enabled = true;
@@ -33,10 +38,12 @@ namespace WindowsFormsApplication1
                 {
                     this.F115textBoxPSy.Enabled = true;
                     this.F115textBoxPSz.Enabled = false;
+                    this.F115textBoxPSz.Text = "1.";
                 }
                 else if (F115radioButtonG18.Checked)
                 {
                     this.F115textBoxPSy.Enabled = false;
+                    this.F115textBoxPSy.Text = "1.";
                     this.F115textBoxPSz.Enabled = true;
                 }
                 else
@@ -44,14 +51,11 @@ namespace WindowsFormsApplication1
                     // This final branch covers the remaining plane, where X is not scaled, so X is
                     // disabled and only Y and Z stay editable.
                     this.F115textBoxPSx.Enabled = false;
+                    this.F115textBoxPSx.Text = "1.";
                     this.F115textBoxPSy.Enabled = true;
                     this.F115textBoxPSz.Enabled = true;
                 }
             }
-            // Y and Z always take X's text whichever branch ran, so unchecking leaves all three
-            // starting from the shared value and checking leaves the hidden boxes equal to X.
-            this.F115textBoxPSy.Text = this.F115textBoxPSx.Text;
-            this.F115textBoxPSz.Text = this.F115textBoxPSx.Text;
         }
         private void F115radioButton3D_CheckedChanged(object sender, System.EventArgs e)
         {
