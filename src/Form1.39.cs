@@ -19,9 +19,9 @@ namespace WindowsFormsApplication1
             NCtext = NCtext.Replace("\n\n\n", "\n");
             NCtext = NCtext.Replace("\n\n", "\n");
 
-            // The number of newlines after collapsing sets the size of the output line array. Each
+            // The number of newlines after collapsing, plus one, sets the size of the output line array. Each
             // output line, and each error marker line, consumes one slot.
-            int N_count_max = NCtext.Length - NCtext.Replace("\n", "").Length; //改行のカウント用変数を用意
+            int N_count_max = NCtext.Length - NCtext.Replace("\n", "").Length + 1; //改行のカウント用変数を用意
             int N_count = 0;            //改行数の変数を用意
             int XYZ_setumei = 0;        //数値に小数点が有れば1
             string[] N_array = new string[N_count_max];  //改行の数の配列数を確保
@@ -159,14 +159,14 @@ namespace WindowsFormsApplication1
                 {
                     rad = 180 + rad;
                 }
-                else if (rad > 180)
+                else if (rad >= 180)
                 {
                     rad = rad - 180;
                 }
                 //変換角度からX軸との交点座標を求める
                 if (rad != 0)
                 {
-                    if (P1y == 0)
+                    if (P1y == 0 || rad == 90)
                     {
                         selectComRad = P1x;
                     }
@@ -300,7 +300,7 @@ namespace WindowsFormsApplication1
             // The displayed intersection and angle are the values after normalization.
             label214.Text = string.Format("{0:0.000}", selectComRad);//X軸
             label213.Text = string.Format("{0:0.000}", rad) + "°";
-            // The progress bar counts output line slots, so its maximum is the newline count.
+            // The progress bar counts output line slots, so its maximum is the slot count.
             progressBar1.Maximum = N_count_max;
 
             // The loop scans one character at a time. It also ends early when an error sets
@@ -1384,10 +1384,11 @@ namespace WindowsFormsApplication1
                     }
                 }
             }
-            // All line slots are joined with newlines to form the result. Slots never written,
+            // The line slots, one a newline and any error line the last line adds, are joined with
+            // newlines to form the result. Slots never written,
             // such as those left behind when an error stops the loop, join as empty strings, so
             // they appear as blank lines.
-            NC_after = String.Join("\n", N_array);
+            NC_after = String.Join("\n", N_array, 0, Math.Max(N_count, N_count_max - 1));
             // Adjacent comments merge into one. For example "(O100)(PART)" becomes "(O100 -
             // PART)". This also joins the "(!!! ERROR !!!)" marker with the message that follows
             // it.
