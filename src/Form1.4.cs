@@ -96,12 +96,12 @@ namespace WindowsFormsApplication1
                         // A comment is copied from "(" up to its closing ")" without the ")"
                         // itself. Index is left on the ")", which the default case then appends.
                         // For "(ABC)", "(ABC" is added here and ")" on the next pass. An unclosed
-                        // "(" keeps the loop going past the end of the text.
+                        // "(" copies the rest of the text as the comment.
                         case "(":
                             idpt = Index;
                             Index = Index + 1;
                             v = Mid(value, Index + 1, 1);
-                            while (v != ")")
+                            while (v != ")" && Index < value.Length)
                             {
                                 Index = Index + 1;
                                 v = Mid(value, Index + 1, 1);
@@ -114,16 +114,20 @@ namespace WindowsFormsApplication1
                             GIndex = Index;
                             Index = Index + 1;
                             v = Mid(value, Index + 1, 1);
-                            // The G number takes digits only. A G with no digits gives an empty
-                            // string, and Convert.ToByte throws on that. A number above 255
-                            // overflows the byte.
+                            // The G number takes digits only. A G with no digits, or a number
+                            // above 255, is copied as read.
                             while (v == "0" | v == "1" | v == "2" | v == "3" | v == "4" | v == "5" | v == "6" | v == "7" | v == "8" | v == "9")
                             {
                                 Index = Index + 1;
                                 v = Mid(value, Index + 1, 1);
                             }
 
-                            V3 = Convert.ToByte( Mid(value, GIndex + 2, Index - GIndex - 1));
+                            if (!byte.TryParse(Mid(value, GIndex + 2, Index - GIndex - 1), out V3))
+                            {
+                                gNyu[i2] = gNyu[i2] + Mid(value, GIndex + 1, Index - GIndex);
+                                object234 = 1;
+                                break;
+                            }
                             // Only G90 and G91 change the mode. The mode persists across lines
                             // until the next G90 or G91 appears. Gvalue starts at 0, so text
                             // before any G91 is written as absolute.
@@ -437,7 +441,7 @@ namespace WindowsFormsApplication1
                             idpt = Index;
                             Index = Index + 1;
                             v = Mid(value, Index + 1, 1);
-                            while (v != ")")
+                            while (v != ")" && Index < value.Length)
                             {
                                 Index = Index + 1;
                                 v = Mid(value, Index + 1, 1);
@@ -686,7 +690,7 @@ namespace WindowsFormsApplication1
                             idpt = Index;
                             Index = Index + 1;
                             v = Mid(value, Index + 1, 1);
-                            while (v != ")")
+                            while (v != ")" && Index < value.Length)
                             {
                                 Index = Index + 1;
                                 v = Mid(value, Index + 1, 1);
