@@ -37,8 +37,9 @@ namespace WindowsFormsApplication1
             float find13 = 0;
             int find14 = 0;
             int find15 = 0;
-            // The diameter text must parse as a float, or this throws before any check runs.
-            float f_OpenClose3_boxenc = float.Parse(textBoxDiameter.Text) ;
+            // The diameter text is parsed as a float. Text that does not parse leaves 0.
+            float f_OpenClose3_boxenc;
+            float.TryParse(textBoxDiameter.Text, out f_OpenClose3_boxenc);
 
             float KyoriMin = 0;
             bool first_Line_select = false;
@@ -902,7 +903,7 @@ namespace WindowsFormsApplication1
 
                         // 線/円/弧 stand alone. Any other kind entered forward is the head of a chain
                         // stored in consecutive records. The walk goes up through 続/張 and then
-                        // into a closing 開/尾.
+                        // into a closing 開/尾/閉/尻.
                         if (NC_DetaKubun_Box[i_After_HenseiEline] == "線" || NC_DetaKubun_Box[i_After_HenseiEline] == "円" || NC_DetaKubun_Box[i_After_HenseiEline] == "弧")
                         {
                             str_Edit_line[i_DXFGyouCnt] = NC_string_Chenge(NC_DetaKubun_Box[i_After_HenseiEline], NC_DetaLine_Box[i_After_HenseiEline], ret_Point0X, ret_Point0Y, before_ret_pX, before_ret_pY, ret_court);
@@ -923,7 +924,7 @@ namespace WindowsFormsApplication1
                             {
                                 i_DXFGyouCnt = i_DXFGyouCnt + 1;
 
-                                if (NC_DetaKubun_Box[i_After_HenseiEline] == "開" || NC_DetaKubun_Box[i_After_HenseiEline] == "尾")
+                                if (NC_DetaKubun_Box[i_After_HenseiEline] == "開" || NC_DetaKubun_Box[i_After_HenseiEline] == "尾" || NC_DetaKubun_Box[i_After_HenseiEline] == "閉" || NC_DetaKubun_Box[i_After_HenseiEline] == "尻")
                                 {
                                     before_ret_pX = NC_DetaMozi4_Box[i_After_HenseiEline, 0];
                                     before_ret_pY = NC_DetaMozi4_Box[i_After_HenseiEline, 1];
@@ -950,7 +951,7 @@ namespace WindowsFormsApplication1
                                     // テキストラインの移行
                                     i_DXFGyouCnt = i_DXFGyouCnt + 1;
 
-                                    if (NC_DetaKubun_Box[i_After_HenseiEline] == "開" || NC_DetaKubun_Box[i_After_HenseiEline] == "尾")
+                                    if (NC_DetaKubun_Box[i_After_HenseiEline] == "開" || NC_DetaKubun_Box[i_After_HenseiEline] == "尾" || NC_DetaKubun_Box[i_After_HenseiEline] == "閉" || NC_DetaKubun_Box[i_After_HenseiEline] == "尻")
                                     {
                                         before_ret_pX = NC_DetaMozi4_Box[i_After_HenseiEline, 0];
                                         before_ret_pY = NC_DetaMozi4_Box[i_After_HenseiEline, 1];
