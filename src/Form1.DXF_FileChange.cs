@@ -200,12 +200,16 @@ namespace WindowsFormsApplication1
                             x1 = J;
                             J = J + 1;
                             word = Mid(TEXT_A, J + 1, 1);
-                            while (!(word == ")"))
+                            while (!(word == ")") & J < J_XYZ - 1)
                             {
                                 J = J + 1;
                                 word = Mid(TEXT_A, J + 1, 1);
                             }
                             TXT1 = Mid(TEXT_A, x1 + 2, J - x1 - 1);
+                            if (!(word == ")"))
+                            {
+                                J = J_XYZ;
+                            }
                             break;
                         case "絶":  // 絶対値
                             ma = 0;
@@ -228,9 +232,9 @@ namespace WindowsFormsApplication1
                             }
                             // The digits after G are parsed as a byte. Only 0 to 3 change G_Val,
                             // so other codes leave the last motion mode active (modal), and a
-                            // block with no G word reuses it. A code above 255 makes byte.Parse
-                            // throw.
-                            G_M_C = byte.Parse(Mid(TEXT_A, g1 + 2, J - g1 - 1));
+                            // block with no G word reuses it. A G with no digits or a code above
+                            // 255 leaves it as well.
+                            if (!byte.TryParse(Mid(TEXT_A, g1 + 2, J - g1 - 1), out G_M_C)) break;
                             if (G_M_C == 0)
                             {
                                 G_Val = 0;
