@@ -288,8 +288,8 @@ namespace WindowsFormsApplication1
                         }
                         else
                         {
-                            float oy = tool_r * 0.2f;//地点d,e
-                            float rt = tool_r * 0.2f;//加工開始XY原点
+                            float oy = System.Math.Min(tool_r * 0.2f, (ly - tool_r) * 0.5f);//地点d,e
+                            float rt = System.Math.Min(tool_r * 0.2f, (ly - tool_r) * 0.5f);//加工開始XY原点
                             float cc = rate * 0.01f;//回り込みピッチ
                             float dz = (lx - ly) * 0.5f + rt;//回り加工ダブり分とaとの差
 
@@ -358,7 +358,7 @@ namespace WindowsFormsApplication1
                         }
                         else
                         {
-                            float rt = tool_r * 0.2f;//加工開始XY原点
+                            float rt = System.Math.Min(tool_r * 0.2f, (lx - tool_r) * 0.5f);//加工開始XY原点
                             float XYtmp = rate * 0.01f;//回り込みピッチ
                             float Linkage = (ly - lx) * 0.5f + rt;//回り加工ダブり分とaとの差
 
