@@ -450,6 +450,7 @@ namespace WindowsFormsApplication1
 
             // テキストボックス内の選択を復活させる
             F2textBox1.Select(findPoint, T_Replace.Length);
+            findStartIndex = findPoint + T_Replace.Length;
             F2textBox1.ScrollToCaret();
             F2textBox1.Focus();
 
