@@ -339,14 +339,17 @@ namespace NCx2
 
 		private void NC_Replace(string NC_text, string T_Search, string T_Replace)
 		{
-			// Replace only acts on a selection left by a successful search, because it reuses
-			// findPoint from that search.
+			// Replace only acts on a selection that matches the search term, and works at the
+			// position of that selection.
 			if (F6textBox1.SelectedText != T_Search)
 				return;
+
+			findPoint = F6textBox1.SelectionStart;
 
 			NC_text = NC_text.Remove(findPoint, T_Search.Length);
 			F6textBox1.Text = NC_text.Insert(findPoint, T_Replace);
 			F6textBox1.Select(findPoint, T_Replace.Length);
+			findStartIndex = findPoint + T_Replace.Length;
 			F6textBox1.ScrollToCaret();
 			F6textBox1.Focus();
 		}
