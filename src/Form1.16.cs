@@ -1232,9 +1232,10 @@ namespace WindowsFormsApplication1
                             pos = pos + 1;
                             charChange = Mid(NCtext, pos + 1, 1);
 
-                            // The scan continues until a ')' is found, even across line ends, and
-                            // the ')' itself is written by the default case on the next pass.
-                            while (charChange != ")")
+                            // The scan continues until a ')' is found, even across line ends, or to
+                            // the end of the text, and the ')' itself is written by the default case
+                            // on the next pass.
+                            while (charChange != ")" && charChange != "")
                             {
                                 pos = pos + 1;
                                 charChange = Mid(NCtext, pos + 1, 1);

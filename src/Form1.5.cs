@@ -128,8 +128,9 @@ namespace WindowsFormsApplication1
                                 int T = x;
                                 x++;                //次の文字を読むYO
                                 output = Mid(a, (x + 1), 1);
-                                // This scan stops only at ")". A comment is expected to be closed.
-                                while (output != ")")
+                                // This scan stops at ")", or at the end of the text when a comment
+                                // is never closed.
+                                while (output != ")" && output != "")
                                 {
                                     x++;                
                                     output = Mid(a, (x + 1), 1);
@@ -1316,7 +1317,7 @@ namespace WindowsFormsApplication1
                                 int T = x;
                                 x++;                //次の文字を読むYO
                                 output = Mid(a, (x + 1), 1);
-                                while (output != ")")
+                                while (output != ")" && output != "")
                                 {
                                     x++;                
                                     output = Mid(a, (x + 1), 1);

@@ -95,9 +95,9 @@ namespace WindowsFormsApplication1
                             ff += 1;
                             st = Mid(strSRC, ff + 1, 1);
 
-                            // The search runs until a ")" turns up. Whatever Mid returns past the
-                            // end of the text decides what happens when a comment is never closed.
-                            while (st != ")")
+                            // The search runs until a ")" turns up, or to the end of the text when a
+                            // comment is never closed.
+                            while (st != ")" && st != "")
                             {//コメントスキップ
                                 ff += 1;
                                 st = Mid(strSRC, ff + 1, 1);
@@ -502,7 +502,7 @@ namespace WindowsFormsApplication1
                             num1 = ff;
                             ff += 1;
                             st = Mid(strSRC, ff + 1, 1);
-                            while (st != ")")
+                            while (st != ")" && st != "")
                             {//コメントスキップ
                                 ff += 1;
                                 st = Mid(strSRC, ff + 1, 1);
@@ -797,7 +797,7 @@ namespace WindowsFormsApplication1
                             ff += 1;
                             st = Mid(strSRC, ff + 1, 1);
 
-                            while (st != ")")
+                            while (st != ")" && st != "")
                             {//コメントスキップ
                                 ff += 1;
                                 st = Mid(strSRC, ff + 1, 1);
