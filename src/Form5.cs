@@ -238,6 +238,7 @@ public class Form5: Form {
       NC_text = NC_text.Remove(findPoint, T_Search.Length);
       F5textBox1.Text = NC_text.Insert(findPoint, T_Replace);
       F5textBox1.Select(findPoint, T_Replace.Length);
+      findStartIndex = findPoint + T_Replace.Length;
       F5textBox1.ScrollToCaret();
       F5textBox1.Focus();
      }
