@@ -164,5 +164,55 @@ namespace NCx2.Tests
             }
             Assert.Contains(expected, result);
         }
+
+        [Theory]
+        // 1: an unclosed comment runs to the end of the text, where each of these jobs hung
+        [InlineData("button6", "G90G00X1.Y2.\n(ABC\nX5.\n", "", "G90G00X1.Y2.\n(ABC")]
+        [InlineData("button8", "G90G00X1.Y2.\n(ABC\nX5.\n", "", "G91G00X1.Y2.\n(ABC")]
+        [InlineData("button9", "G90G00X1.Y2.\n(ABC\nX5.\n", "", "G90G00X1.Y2.\n(ABC")]
+        [InlineData("button10", "G90G00X1.Y2.\n(ABC\nX5.\n", "", "G90G00X1.Y2.\n(ABC")]
+        [InlineData("button11", "G90G00X1.Y2.\n(ABC\nX5.\n", "", "G90G00C-1.X4.\n(ABC")]
+        [InlineData("button12", "G90G00X1.Y2.\n(ABC\nX5.\n", "", "G90G01C-3.82Z-2.\n(ABC")]
+        [InlineData("button13", "G90G00X1.Y2.\n(ABC\nX5.\n", "", "G90G00Y-1.X2.\n(ABC")]
+        [InlineData("button14", "G90G00X1.Y2.\n(ABC\nX5.\n", "", "G90G00X1.Y2.\n(ABC")]
+        [InlineData("button15", "G90G00X1.Y2.\n(ABC\nX5.\n", "", "G90G00X1.Y2.\n(ABC")]
+        [InlineData("button23", "G90G00X1.Y2.\n(ABC\nX5.\n", "", "G90G00Z1.X4.\n(ABC")]
+        [InlineData("button24", "G90G00X1.Y2.\n(ABC\nX5.\n", "", "G90G00X1.Y2.\n(ABC")]
+        [InlineData("button26", "G90G00X1.Y2.\n(ABC\nX5.\n", "comboBoxABS=XYZ", "G90G00X1.Y2.\n(ABC")]
+        [InlineData("button30", "G90G00X1.Y2.\n(ABC\nX5.\n", "", "ENTITIES")]
+        [InlineData("button31", "G90G00X1.Y2.\n(ABC\nX5.\n", "", "G90G101X4.472C63.435\n(ABC")]
+        [InlineData("buttonYn", "G90G00X1.Y2.\n(ABC\nX5.\n", "", "G90G00X1.Y2.\n(ABC\nX5.")]
+        // 2: a G with no number, as in a macro's GOTO, is copied as read where the conversion stopped
+        [InlineData("button8", "G90G00X1.Y2.\nGOTO5\nX5.\n", "", "G91G00X1.Y2.\nGOTO5")]
+        [InlineData("button9", "G90G00X1.Y2.\nGOTO5\nX5.\n", "", "G90G00X1.Y2.\nGOTO5")]
+        [InlineData("button26", "G90G00X1.Y2.\nGOTO5\nX5.\n", "comboBoxABS=XYZ", "G90G00X1.Y2.\nGOTO5")]
+        [InlineData("button30", "G90G00X1.Y2.\nGOTO5\nX5.\n", "", "ENTITIES")]
+        [InlineData("button31", "G90G00X1.Y2.\nGOTO5\nX5.\n", "", "G90G101X4.472C63.435\nGOTO5")]
+        [InlineData("button35", "G90G00X1.Y2.\nGOTO5\nX5.\n", "", "G90G00X1.Y2.\nGO T O5")]
+        // 3: a closed comment on the last line with no line end is kept, and so is that line
+        [InlineData("button29", "G90G00X1.Y2.\n(ABC)", "", "G90G01Z-2.C356.18\n(ABC)")]
+        [InlineData("button47", "G90G00X1.Y2.\n(ABC)", "", "G90G01X1.Y2.\n(ABC)")]
+        // 4: a G01 Z line after a G00 Z line is fed, not rapid
+        [InlineData("button31", "G90G00X1.Y2.\nG00Z5.\nG01Z-1.F100\nM30\n", "", "G101Z5.F500\nG101Z-1.F100")]
+        // 5: affine: a G28 line under G91 keeps G91, and the next move carries G90; a drilling R stays;
+        // unequal X and Y factors refuse an arc
+        [InlineData("button42", "G91G00X10.Y0\nG28Z0\n(TOOL 2)\nX5.\nM30\n", "", "G91G28Z0\n(TOOL 2)\nG90X15.")]
+        [InlineData("button42", "G90G81X10.Y0Z-5.R2.F100\nM30\n", "", "G90G81X10.Y0Z-5.R2.F100")]
+        [InlineData("button42", "G90G00X10.Y0\nG02X20.Y0R5.\nM30\n", "F115checkBoxPSxyz=0;F115textBoxPSx=2.;F115textBoxPSy=1.", "(!!! ERROR !!!)")]
+        // 6: symmetry reports an arc error on the last line
+        [InlineData("button44", "G90G00X0Y0\nG02X10.Y0\n", "", "(!!! ERROR !!!)\n(RIJ")]
+        // 7: the rectangle pocket's first pass stays inside the pocket at a small cut rate
+        [InlineData("F19button_RegionCat", "", "tabControl6=3;F19textBox_SX=0;F19textBox_SY=0;F19textBox_AreaX=60;F19textBox_AreaY=13;F19textBox_ToolDiameter=10;F19textBox_WidthRate=10", "Y-1.5F20(10PERCENT)\nX-25.\nY1.5")]
+        // 8: wire EDM runs with the diameter box empty
+        [InlineData("buttonWEDMCAM", "R10,10,20,10", "textBoxDiameter=", "G41")]
+        public void MendedJobsGiveTheRightResult(string job, string input, string setup, string expected)
+        {
+            var test = System.Threading.Thread.CurrentThread;
+            string result = "(still running after 10 s)";
+            using (new System.Threading.Timer(_ => test.Abort(), null, 10000, System.Threading.Timeout.Infinite))
+                try { result = Convert(job, MakerSlipTests.Drawing(input), setup); }
+                catch (System.Threading.ThreadAbortException) { System.Threading.Thread.ResetAbort(); }
+            Assert.Contains(expected, result);
+        }
     }
 }
