@@ -77,7 +77,7 @@ namespace NCx2.Tests
         // 12: a two-line header read from the table file is replaced
         [InlineData("button19", "%\nO1000\nG90\nG00X0\nM30\n%\n",
             "PostData.csv=<HeaderA strat>\r\nO1000\r\nG90\r\n<HeaderA end>\r\n<HeaderB strat>\r\nO2000\r\n<HeaderB end>\r\n", "%\nO2000\nG00X0")]
-        public void FirstConversionsGiveTheRightProgram(string button, string input, string setup, string expected)
+        public void TextConversionsGiveTheRightProgram(string button, string input, string setup, string expected)
         {
             Assert.Contains(expected, Convert(button, input, setup));
         }
@@ -141,14 +141,14 @@ namespace NCx2.Tests
         [InlineData("F19button_RegionCat", "", "tabControl6=2;F19textBox_AreaY=40;F19textBox_ToolDiameter=10", "X7.F140\nG02I-7.F200\nG01X14.")]
         // 7: OSP CALL O10 runs O10, not the main program O1000
         [InlineData("F11buttonOtoF", "O1000\nCALL O10\nM02\nO10\nX5.\nRTS\n", "", "X5.")]
-        // Fourth round, 1: G90 again goes past a line that moves no axis to the next one that does
+        // 8: G90 again goes past a line that moves no axis to the next one that does
         [InlineData("button3", "N1 G91 G00 X10. Y10.\nN5 G91 G28 Z0\n(TOOL 2)\nN6 G00 X30. Y25.\nM30\n", "", "N5G91G28 Z0  \n(TOOL 2)\nN6G90X40.Y35.")]
         [InlineData("button26", "N1 G91 G00 X10. Y10.\nN5 G91 G28 Z0\n(TOOL 2)\nN6 G00 X30. Y25.\nM30\n", "comboBoxABS=XYZ", "N5 G91 G28 Z0\n(TOOL 2)\nN6 G90G00 X40. Y35.")]
         [InlineData("button44", "N1 G91 G00 X10. Y10.\nN5 G91 G28 Z0\n(TOOL 2)\nN6 G00 X30. Y25.\nM30\n", "", "G91N5  G28 Z0\n(TOOL 2)\nG90G00X35.Y40.N6")]
-        // Fourth round, 2: button21 keeps the G91 of a G28 line, under G90 and under G91
+        // 9: button21 keeps the G91 of a G28 line, under G90 and under G91
         [InlineData("button21", "N1 G90 G54 G00 X10. Y10. Z50.\nN4 G00 Z50.\nN5 G91 G28 Z0\nN6 G90 G00 X30. Y10.\nN7 M30\n", "", "N5G91G28 Z0  \nN6G90X30.")]
         [InlineData("button21", "N1 G90 G00 X10. Y20. Z50.\nN2 G91 Z-48.\nN5 G28 Z0\nN6 G00 X5. Y5.\nN7 X5.\nN8 M30\n", "", "N5G91G28 Z0 \nN6G90X15.Y25.   \nN7X20.")]
-        public void ThirdRoundJobsGiveTheRightResult(string job, string input, string setup, string expected)
+        public void PostMakerAndEditJobsGiveTheRightResult(string job, string input, string setup, string expected)
         {
             string result;
             if (job == "TextBox2")
