@@ -16,7 +16,8 @@ namespace NCx2.Tests
 
         static Form Form7(Form1 form)
         {
-            Click(form, "button5");
+            // A font path saved by an earlier run that no longer holds a font is reported at load.
+            Messages(() => Click(form, "button5"));
             return Application.OpenForms["Form7"];
         }
 
