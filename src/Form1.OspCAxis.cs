@@ -65,8 +65,9 @@ namespace WindowsFormsApplication1 {
                         // The comment runs to the line end when no ')' closes it on the same line.
                         // The line's own newline is kept so the check after the switch flushes the
                         // line.
-                        if (CAM_text.IndexOf(')', t) < 0 || CAM_text.IndexOf(')', t) > (CAM_text.IndexOf('\n', t) < 0 ? q : CAM_text.IndexOf('\n', t))) {
-                            t = CAM_text.IndexOf('\n', t) < 0 ? q : CAM_text.IndexOf('\n', t);
+                        int gyou_end = CAM_text.IndexOf('\n', t) < 0 ? q : CAM_text.IndexOf('\n', t);
+                        if (CAM_text.IndexOf(')', t) < 0 || CAM_text.IndexOf(')', t) > gyou_end) {
+                            t = gyou_end;
                             // The newline must not end up in the comment: the length stops one
                             // short, and a ')' is added.
                             comment_out = "(" + Mid_A(CAM_text, u + 1, t - u - 1) + ")";
@@ -607,8 +608,9 @@ namespace WindowsFormsApplication1 {
                 switch (m) {
                     case "(":
                         u = t;
-                        if (CAM_text.IndexOf(')', t) < 0 || CAM_text.IndexOf(')', t) > (CAM_text.IndexOf('\n', t) < 0 ? q : CAM_text.IndexOf('\n', t))) {
-                            t = CAM_text.IndexOf('\n', t) < 0 ? q : CAM_text.IndexOf('\n', t);
+                        int gyou_end = CAM_text.IndexOf('\n', t) < 0 ? q : CAM_text.IndexOf('\n', t);
+                        if (CAM_text.IndexOf(')', t) < 0 || CAM_text.IndexOf(')', t) > gyou_end) {
+                            t = gyou_end;
                             comment_out = "(" + Mid_A(CAM_text, u + 1, t - u - 1) + ")";
                         }
                         else {
