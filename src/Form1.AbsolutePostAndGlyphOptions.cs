@@ -516,8 +516,8 @@ namespace WindowsFormsApplication1
             bool G90_again = false;
             for (int k = 0; k < lines.Length; k++)
             {
-                if (G90_again && Regex.IsMatch(lines[k], "^[^(]*[XYZUVW]") && !Regex.IsMatch(lines[k], "G9[01]|G28|G30")) lines[k] = Regex.Replace(lines[k], @"^(N\d+ ?)?", "$1G90");
-                G90_again = lines[k].Contains("G91") || G90_again && !lines[k].Contains("G90");
+                string nWord = Regex.Match(lines[k], @"^(N\d+ ?)?").Value;
+                lines[k] = nWord + G90_Again(ref G90_again, Regex.IsMatch(lines[k], "^[^(]*[XYZUVW]") && !Regex.IsMatch(lines[k], "G28|G30"), lines[k].Substring(nWord.Length));
             }
             Result001_Sanitized = String.Join("\n", lines);
 
