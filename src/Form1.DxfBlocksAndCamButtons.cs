@@ -332,6 +332,21 @@ namespace WindowsFormsApplication1
             lngValCY = 0.5f * (ys + ye + D * (xe - xs));
         }
 
+        /// <summary>
+        /// The record an ARC gives, for a polyline's lone bulged segment. An ARC runs
+        /// counterclockwise from k to l, so a clockwise segment is written from its end.
+        /// </summary>
+        private string DXF_ArcRecord(float xs, float ys, float xe, float ye, float z, float b)
+        {
+            float cx = 0, cy = 0, r = 0;
+            if (b < 0) return DXF_ArcRecord(xe, ye, xs, ys, z, -b);
+            CENTER_XY_DXFPOLYLINE(xs, ys, xe, ye, b, ref cx, ref cy, ref r);
+            return "弧a" + numerical_check_DXF(1, xs.ToString()) + "b" + numerical_check_DXF(1, ys.ToString()) + "c" + numerical_check_DXF(1, z.ToString())
+                + "d" + numerical_check_DXF(1, xe.ToString()) + "e" + numerical_check_DXF(1, ye.ToString()) + "f" + numerical_check_DXF(1, z.ToString())
+                + "g" + numerical_check_DXF(1, cx.ToString()) + "h" + numerical_check_DXF(1, cy.ToString()) + "i" + numerical_check_DXF(1, z.ToString()) + "j" + numerical_check_DXF(1, r.ToString())
+                + "k" + numerical_check_DXF(1, ((float)(Math.Atan2(ys - cy, xs - cx) * 180 / Math.PI)).ToString()) + "l" + numerical_check_DXF(1, ((float)(Math.Atan2(ye - cy, xe - cx) * 180 / Math.PI)).ToString());
+        }
+
         #region 
 
         private void buttonMillCAM_Click(object sender, System.EventArgs e)

@@ -430,7 +430,38 @@ namespace WindowsFormsApplication1
                                         k = n + 1;
                                         n = CAM_text.IndexOf("\n", k);
                                         yy2 = float.Parse(Mid_A(CAM_text, k, n - k)) - y1;
-                                        if (flg42s == 0)
+                                        if (rrrr != 0)
+                                        {
+                                            // Closed: the segment to the second vertex heads the
+                                            // path, and the one back with the second vertex's
+                                            // bulge closes it.
+                                            k2 = n + 1;
+                                            n2 = CAM_text.IndexOf("\n", k2);
+                                            if (Mid_A(CAM_text, k2, n2 - k2) == " 42")
+                                            {
+                                                k2 = n2 + 1;
+                                                n2 = CAM_text.IndexOf("\n", k2);
+                                                flg42p = float.Parse(Mid_A(CAM_text, k2, n2 - k2));
+                                                n = n2;
+                                            }
+                                            if (flg42s == 0)
+                                                NCtext = NCtext + "連a" + numerical_check_DXF(1, xx1.ToString()) + "b" + numerical_check_DXF(1, yy1.ToString()) + "c0d" + numerical_check_DXF(1, xx2.ToString()) + "e" + numerical_check_DXF(1, yy2.ToString()) + "f0g0\n";
+                                            else
+                                            {
+                                                CENTER_XY_DXFPOLYLINE(xx1, yy1, xx2, yy2, flg42s, ref r_x, ref r_y, ref r_);
+                                                NCtext = NCtext + "膨a" + numerical_check_DXF(1, xx1.ToString()) + "b" + numerical_check_DXF(1, yy1.ToString()) + "c0d" + numerical_check_DXF(1, xx2.ToString()) + "e" + numerical_check_DXF(1, yy2.ToString()) + "f0g" + numerical_check_DXF(1, r_x.ToString()) + "h" + numerical_check_DXF(1, r_y.ToString()) + "j" + numerical_check_DXF(1, r_.ToString()) + "m" + numerical_check_DXF(1, flg42s.ToString()) + "\n";
+                                            }
+                                            if (flg42p == 0)
+                                                NCtext = NCtext + "閉a" + numerical_check_DXF(1, xx2.ToString()) + "b" + numerical_check_DXF(1, yy2.ToString()) + "c0d" + numerical_check_DXF(1, xx1.ToString()) + "e" + numerical_check_DXF(1, yy1.ToString()) + "f0g0";
+                                            else
+                                            {
+                                                CENTER_XY_DXFPOLYLINE(xx2, yy2, xx1, yy1, flg42p, ref r_x, ref r_y, ref r_);
+                                                NCtext = NCtext + "尻a" + numerical_check_DXF(1, xx2.ToString()) + "b" + numerical_check_DXF(1, yy2.ToString()) + "c0d" + numerical_check_DXF(1, xx1.ToString()) + "e" + numerical_check_DXF(1, yy1.ToString()) + "f0g" + numerical_check_DXF(1, r_x.ToString()) + "h" + numerical_check_DXF(1, r_y.ToString()) + "j" + numerical_check_DXF(1, r_.ToString()) + "m" + numerical_check_DXF(1, flg42p.ToString());
+                                            }
+                                            flg42p = 0;
+                                            index++;
+                                        }
+                                        else if (flg42s == 0)
                                         {
                                             NCtext = NCtext + "線a" + numerical_check_DXF(1, xx1.ToString()) + "b" + numerical_check_DXF(1, yy1.ToString()) + "c0d" + numerical_check_DXF(1, xx2.ToString()) + "e" + numerical_check_DXF(1, yy2.ToString()) + "f0g0";
                                         }
@@ -742,13 +773,16 @@ namespace WindowsFormsApplication1
                                         }
                                     }
 
-                                    // Open polyline: the last 続 or 張 record is turned into 開 or 尾
-                                    // by replacing that character, and its trailing newline is
-                                    // cut. index is decremented because, unlike the LWPOLYLINE
-                                    // path, this entity is also counted in the generic output
-                                    // step.
-                                    if (rrrr == 0)
+                                    // Open polyline (bit 1 of group 70 clear): its last record, 続 or
+                                    // 張, is turned into 開 or 尾 by replacing that character, and its
+                                    // trailing newline is cut. A lone first record (two vertices)
+                                    // becomes the 線 a LINE gives or the 弧 an ARC gives. index is
+                                    // decremented because, unlike the LWPOLYLINE path, this entity is
+                                    // also counted in the generic output step.
+                                    if ((rrrr & 1) == 0)
                                     {
+                                        int last = NCtext.LastIndexOf('\n', NCtext.Length - 2) + 1;
+                                        if (NCtext[last] == '膨') NCtext = Mid_A(NCtext, 0, last) + DXF_ArcRecord(xxx1, yyy1, xx1, yy1, zz1, flg42s) + "\n";
                                         xx1 = 0;
                                         yy1 = 0;
                                         zz1 = 0;
@@ -757,14 +791,12 @@ namespace WindowsFormsApplication1
                                         zz2 = 0;
                                         if (flg42s == 0)
                                         {
-                                            // If no 続 exists, LastIndexOf returns -1; what happens
-                                            // then depends on how Mid_A treats that value.
-                                            NCtext = Mid_A(NCtext, 0, NCtext.LastIndexOf("続")) + "開" + Mid_A(NCtext, NCtext.LastIndexOf("続") + 1, NCtext.Length);
+                                            NCtext = Mid_A(NCtext, 0, last) + "開線尾弧"["続連張弧".IndexOf(NCtext[last])] + Mid_A(NCtext, last + 1, NCtext.Length);
                                             NCtext = Mid_A(NCtext, 0, NCtext.Length - 1);    //開くと終わりの\nがいらない
                                         }
                                         else
                                         {
-                                            NCtext = Mid_A(NCtext, 0, NCtext.LastIndexOf("張")) + "尾" + Mid_A(NCtext, NCtext.LastIndexOf("張") + 1, NCtext.Length);
+                                            NCtext = Mid_A(NCtext, 0, last) + "開線尾弧"["続連張弧".IndexOf(NCtext[last])] + Mid_A(NCtext, last + 1, NCtext.Length);
                                             NCtext = Mid_A(NCtext, 0, NCtext.Length - 1);    //開くと終わりの\nがいらない
                                             flg42s = 0;
                                         }

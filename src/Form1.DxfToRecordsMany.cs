@@ -850,6 +850,33 @@ namespace WindowsFormsApplication1
 
                                             }
 
+                                            // Two vertices: an open polyline's lone first record
+                                            // becomes the 線 a LINE gives or the 弧 an ARC gives, and a
+                                            // closed one gets its closing segment, each with its
+                                            // newline and count, as the outer append skips them.
+                                            if (Lwkariflg && (polyFlag & 1) == 0)
+                                            {
+                                                int last = NChensyu.LastIndexOf('\n', NChensyu.Length - 2) + 1;
+                                                if (NChensyu[last] == '連') NChensyu = Mid_A(NChensyu, 0, last) + "線" + Mid_A(NChensyu, last + 1, NChensyu.Length);
+                                                else NChensyu = Mid_A(NChensyu, 0, last) + DXF_ArcRecord(X0_close, Y0_close, X0_sta, Y0_sta, 0, float.Parse(Mid_A(NChensyu, NChensyu.LastIndexOf('m') + 1, NChensyu.Length - NChensyu.LastIndexOf('m') - 2))) + "\n";
+                                            }
+                                            else if (Lwkariflg)
+                                            {
+                                                DXF_IntGyouCnt = DXF_IntGyouCnt + 1;
+                                                if (bulge == 0.0f)
+                                                    NChensyu = NChensyu + "閉" + "a" + numerical_check_DXF(1, X0_sta.ToString()) + "b" + numerical_check_DXF(1, Y0_sta.ToString()) + "c0"
+                                                        + "d" + numerical_check_DXF(1, X0_close.ToString()) + "e" + numerical_check_DXF(1, Y0_close.ToString()) + "f0" + "g0\n";
+                                                else
+                                                {
+                                                    CENTER_XY_DXFPOLYLINE(X0_sta, Y0_sta, X0_close, Y0_close, bulge, ref CenterX, ref CenterY, ref R0);
+                                                    NChensyu = NChensyu + "尻" + "a" + numerical_check_DXF(1, X0_sta.ToString()) + "b" + numerical_check_DXF(1, Y0_sta.ToString()) + "c0"
+                                                        + "d" + numerical_check_DXF(1, X0_close.ToString()) + "e" + numerical_check_DXF(1, Y0_close.ToString()) + "f0"
+                                                        + "g" + numerical_check_DXF(1, CenterX.ToString()) + "h" + numerical_check_DXF(1, CenterY.ToString())
+                                                        + "j" + numerical_check_DXF(1, R0.ToString()) + "m" + numerical_check_DXF(1, bulge.ToString()) + "\n";
+                                                    bulge = 0.0f;
+                                                }
+                                            }
+
                                             // The whole vertex list is consumed inside " 20", so
                                             // the next " 20" will not reach this case for the same
                                             // polyline.
@@ -1072,11 +1099,15 @@ namespace WindowsFormsApplication1
                                                 }
                                             }
 
-                                            // Open POLYLINE: every segment, the last included, was
-                                            // written as a continuation line with a newline. It is
-                                            // rewritten here instead of adding a closing line.
-                                            if (polyFlag == 0)
+                                            // Open POLYLINE (bit 1 of group 70 clear): every segment,
+                                            // the last included, was written with a newline. The last
+                                            // one is rewritten here instead of adding a closing line;
+                                            // a lone first one (two vertices) becomes the 線 a LINE
+                                            // gives or the 弧 an ARC gives.
+                                            if ((polyFlag & 1) == 0)
                                             {
+                                                int last = NChensyu.LastIndexOf('\n', NChensyu.Length - 2) + 1;
+                                                if (NChensyu[last] == '膨') NChensyu = Mid_A(NChensyu, 0, last) + DXF_ArcRecord(X0_close, Y0_close, X0_sta, Y0_sta, Z0, bulgeSave) + "\n";
                                                 X0_sta = 0.0f;
                                                 Y0_sta = 0.0f;
                                                 Z0 = 0.0f;
@@ -1084,23 +1115,21 @@ namespace WindowsFormsApplication1
                                                 Y0_end = 0.0f;
                                                 Z0_end = 0.0f;
 
-                                                // bulgeSave tells which marker the last segment got,
-                                                // 続 if straight or 張 if bulged, so the matching one
-                                                // is renamed.
+                                                // The last record's own marker is renamed: 続 to 開,
+                                                // 連 to 線, 張 to 尾, while a 弧 stays.
                                                 if (bulgeSave == 0.0f)
                                                 {
-                                                    // Replaces the last 続 with 開 to mark the path end.
                                                     // The line that follows drops the final newline,
                                                     // which the outer append puts back.
-                                                    NChensyu = Mid_A(NChensyu, 0, NChensyu.LastIndexOf("続"))
-                                                         + "開" + Mid_A(NChensyu, NChensyu.LastIndexOf("続") + 1, NChensyu.Length);
+                                                    NChensyu = Mid_A(NChensyu, 0, last)
+                                                         + "開線尾弧"["続連張弧".IndexOf(NChensyu[last])] + Mid_A(NChensyu, last + 1, NChensyu.Length);
 
                                                     NChensyu = Mid_A(NChensyu, 0, NChensyu.Length - 1);
                                                 }
                                                 else
                                                 {
-                                                    NChensyu = Mid_A(NChensyu, 0, NChensyu.LastIndexOf("張"))
-                                                         + "尾" + Mid_A(NChensyu, NChensyu.LastIndexOf("張") + 1, NChensyu.Length);
+                                                    NChensyu = Mid_A(NChensyu, 0, last)
+                                                         + "開線尾弧"["続連張弧".IndexOf(NChensyu[last])] + Mid_A(NChensyu, last + 1, NChensyu.Length);
                                                     NChensyu = Mid_A(NChensyu, 0, NChensyu.Length - 1);
                                                     bulgeSave = 0.0f;
                                                 }
