@@ -297,11 +297,10 @@ namespace WindowsFormsApplication1
 
                 if (F1t9_checkBox_CCW.Checked)
                 {
-                    // Corner passes repeat only while the offset exceeds (d/2 +
-                    // OverLength)·tan(π/8), about 0.414 of that half-width. Each pass first
-                    // subtracts OverCuttingL, so the last pass emitted can fall below that bound.
-                    // None run when the starting offset is already at or under it.
-                    while (ClearPositionX > (d / 2f + OverLength) * (float)Math.Tan((float)Math.PI / 8.0f))
+                    // Corner passes repeat only while the offset each pass uses, after it
+                    // subtracts OverCuttingL, exceeds (d/2 + OverLength)·tan(π/8), about 0.414
+                    // of that half-width. None run when the first one would be at or under it.
+                    while (ClearPositionX - OverCuttingL > (d / 2f + OverLength) * (float)Math.Tan((float)Math.PI / 8.0f))
                     {
                         ClearPositionX = ClearPositionX - OverCuttingL;
 
@@ -349,7 +348,7 @@ namespace WindowsFormsApplication1
                 }
                 else
                 {
-                    while (ClearPositionX > (d / 2f + OverLength) * (float)Math.Tan((float)Math.PI / 8.0f))
+                    while (ClearPositionX - OverCuttingL > (d / 2f + OverLength) * (float)Math.Tan((float)Math.PI / 8.0f))
                     {
                         //X増分減算
                         ClearPositionX = ClearPositionX - OverCuttingL;
