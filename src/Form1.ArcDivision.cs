@@ -21,12 +21,13 @@ namespace WindowsFormsApplication1 {
             NCtext = NCtext.Replace("\n\n\n\n", "\n");
             NCtext = NCtext.Replace("\n\n\n", "\n");
             NCtext = NCtext.Replace("\n\n", "\n");
-            // The number of newline characters is the number of output rows. It sizes kari and is
-            // the progress bar maximum. Text after the final newline gets no row of its own.
+            // The number of newline characters is the number of output rows. It sizes kari, with
+            // one more row for an arc error on the last line, and is the progress bar maximum.
+            // Text after the final newline gets no row of its own.
             int gyou = NCtext.Length - NCtext.Replace("\n", "").Length;
             int gyoucnt = 0;
             int mojiima = 0;
-            string[] kari = new string[gyou];
+            string[] kari = new string[gyou + 1];
             string moji;
             string yojiseisu = "";
             int moziRetNum;
@@ -1182,7 +1183,7 @@ namespace WindowsFormsApplication1 {
             }
             // Rows that were never filled, for example after an early stop, are null. string.Join
             // writes them as empty strings.
-            Numbercheckchartemp = string.Join("\n", kari);
+            Numbercheckchartemp = string.Join("\n", kari, 0, Math.Max(gyoucnt, gyou));
             progressBar1.Value = 0;
             return Numbercheckchartemp;
         }

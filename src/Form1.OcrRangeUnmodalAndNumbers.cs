@@ -1059,9 +1059,9 @@ namespace WindowsFormsApplication1
 
                             while (moji_now == "\n")
                             {
+                                pName[gyou_num] = "";
                                 gyou_num++;
                                 progressBar1.Value = gyou_num;
-                                pName[gyou_num] = "";
                                 gyou_start_B++;
                                 moji_now = Mid_A(NCtext, gyou_start_B, 1);
                             }
@@ -1263,9 +1263,9 @@ namespace WindowsFormsApplication1
                             moji_now = Mid_A(NCtext, gyou_start_B, 1);
                             while (moji_now == "\n")
                             {
+                                pName[gyou_num] = "";
                                 gyou_num++;
                                 progressBar1.Value = gyou_num;
-                                pName[gyou_num] = "";
                                 gyou_start_B++;
                                 moji_now = Mid_A(NCtext, gyou_start_B, 1);
                             }

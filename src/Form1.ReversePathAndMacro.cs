@@ -556,6 +556,9 @@ namespace WindowsFormsApplication1 {
                             currentG = Mid_A(CAM_text, retu + 2, convText - retu - 2);
                             milMosValueR = float.Parse(currentG);
                             feature_R_writeout = true;
+                            // Only an arc turns R into I/J; under G00 or G01, as in a drilling
+                            // cycle's R point, the word is kept.
+                            if (gofstlcl < 2) txtI = txtI + "R" + currentG;
                             break;
                         }
 
@@ -742,7 +745,7 @@ namespace WindowsFormsApplication1 {
                                             }
                                         }
                                     }
-                                    else {
+                                    else if (gofstlcl == 3) {
                                         if (plusMinus == 17) {
                                             Cos1 = Ametsu[0, 1] - Ametsu[0, 0];
                                             Cos2 = Ametsu[1, 1] - Ametsu[1, 0];

@@ -3272,6 +3272,10 @@ namespace NCx2
 
                     stackP--;
 
+                    // EMPTY, or a name missing from the table, counts as an empty 0, as x does
+                    // below.
+                    yval = 0.0F;
+                    yvalempty = true;
                     if (yaddr.name == "EMPTY")
                         yvalempty = true;
                     else if (yaddr.name != "値")
