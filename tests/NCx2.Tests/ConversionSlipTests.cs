@@ -214,5 +214,37 @@ namespace NCx2.Tests
                 catch (System.Threading.ThreadAbortException) { System.Threading.Thread.ResetAbort(); }
             Assert.Contains(expected, result);
         }
+
+        [Theory]
+        // 1, 6: an open POLYLINE (or, with several parts, LWPOLYLINE) of two vertices is cut as a line or an arc
+        [InlineData("buttonMillCAM", "L0,10,0,20;P10,0|30,0", "", "", "Y20.F300\nG00Z2.\nX10.Y0\nG01Z-0.3F100\nX30.")]
+        [InlineData("buttonMillCAM", "L0,10,0,20;P10,0,-1|30,0", "", "", "X10.Y0\nG01Z-0.3F100\nG02X30.I10.")]
+        [InlineData("buttonMillCAM", "C10,0,1.5;C110,0,1.5;P10,0|30,0;P110,0,1|130,0", "", "F121checkBoxMany=1", "G41G03X130.I10.F300D1")]
+        [InlineData("buttonMillCAM", "C10,0,1.5;C110,0,1.5;W10,0|30,0;W110,0,1|130,0", "", "F121checkBoxMany=1", "G41G03X130.I10.F300D1")]
+        // 18, 22: a 3D POLYLINE (group 70 is 8) is open
+        [InlineData("buttonMillCAM", "P10,0|30,0|30,10", "8", "", "X30.F300\nY10.\nG00Z50.")]
+        [InlineData("buttonMillCAM", "C10,0,1.5;C110,0,1.5;P10,0|30,0|30,10;P110,0|130,0|130,10", "8", "F121checkBoxMany=1", "Y10.\nG40X110.Y0")]
+        // 14: a closed LWPOLYLINE of two bulged vertices is a whole circle; single part, several parts
+        [InlineData("buttonMillCAM", "W0,0,1|20,0,1", "1", "checkBox_firstG00=0", "G02X20.I10.F300\nX0I-10.")]
+        [InlineData("buttonMillCAM", "C0,0,1.5;C100,0,1.5;W0,0,1|20,0,1;W100,0,1|120,0,1", "1", "F121checkBoxMany=1;checkBox_firstG00=0", "G41G02X20.I10.F300D1\nX0I-10.")]
+        // 5: reversing a compensated path keeps a drilling cycle's R
+        [InlineData("button46", "G90G00X0Y0\nG81X10.Y0Z-5.R2.F100\nM30\n", "", "", "G81X10.Z-5.R2.F100")]
+        // 17, 24: the circle contour's corner passes stay outside the circle, either way round
+        [InlineData("F19button_RegionCat", "", "", "tabControl6=4", "X-65.Y-39.343\nG00Y0\nG02I65.")]
+        [InlineData("F19button_RegionCat", "", "", "tabControl6=4;F1t9_checkBox_CCW=0", "X-39.343Y-65.\nG00X0\nG03J65.")]
+        // 19: arc division reports an arc error on the last line
+        [InlineData("button43", "G90G00X0Y0\nG02X10.Y0\n", "", "", "(!!! ERROR !!!)\n(RIJ")]
+        // 21: two blank lines in a row at the end
+        [InlineData("button49", "G01X1.\nX2.\n\n", "", "", "G01X1.\nX2.")]
+        [InlineData("button50", "N1G01X1.\nN2X2.\n\n", "", "", "(N2X2.)")]
+        // 25: an undefined variable on the right of an operator is an empty 0
+        [InlineData("F11buttonOtoF", "O1000\nVC1=2*3+VC9\nX=VC1\nM30\n", "", "", "X6.(X=VC1)")]
+        public void LastFindsGiveTheRightResult(string job, string input, string flag70, string setup, string expected)
+        {
+            string drawing = MakerSlipTests.Drawing(input);
+            string result = Convert(job, flag70 == "" ? drawing : drawing.Replace(" 70\n0\n", " 70\n" + flag70 + "\n"), setup);
+            if (job == "F11buttonOtoF") result = Get<TextBox>(Application.OpenForms["Form8"], "F8TextBoxAfter").Text;
+            Assert.Contains(expected, result);
+        }
     }
 }
