@@ -298,9 +298,10 @@ namespace WindowsFormsApplication1
                 if (F1t9_checkBox_CCW.Checked)
                 {
                     // Corner passes repeat only while the offset each pass uses, after it
-                    // subtracts OverCuttingL, exceeds (d/2 + OverLength)·tan(π/8), about 0.414
-                    // of that half-width. None run when the first one would be at or under it.
-                    while (ClearPositionX - OverCuttingL > (d / 2f + OverLength) * (float)Math.Tan((float)Math.PI / 8.0f))
+                    // subtracts OverCuttingL, exceeds (d + z)/2·√2 minus the clear position, so
+                    // the diagonal stays one tool radius outside the area. None run when the
+                    // first one would be at or under it.
+                    while (ClearPositionX - OverCuttingL > (d + z) * 0.5f * (float)Math.Sqrt(2f) - ClearPosition_delta)
                     {
                         ClearPositionX = ClearPositionX - OverCuttingL;
 
@@ -348,7 +349,7 @@ namespace WindowsFormsApplication1
                 }
                 else
                 {
-                    while (ClearPositionX - OverCuttingL > (d / 2f + OverLength) * (float)Math.Tan((float)Math.PI / 8.0f))
+                    while (ClearPositionX - OverCuttingL > (d + z) * 0.5f * (float)Math.Sqrt(2f) - ClearPosition_delta2)
                     {
                         //X増分減算
                         ClearPositionX = ClearPositionX - OverCuttingL;

@@ -232,6 +232,7 @@ namespace NCx2.Tests
         // 17, 24: the circle contour's corner passes stay outside the circle, either way round
         [InlineData("F19button_RegionCat", "", "", "tabControl6=4", "X-65.Y-39.343\nG00Y0\nG02I65.")]
         [InlineData("F19button_RegionCat", "", "", "tabControl6=4;F1t9_checkBox_CCW=0", "X-39.343Y-65.\nG00X0\nG03J65.")]
+        [InlineData("F19button_RegionCat", "", "", "tabControl6=4;F19textBox_ToolDiameter=80;F19textBox_WidthRate=40", "G01Z3.5F100\nG02I95.")]
         // 19: arc division reports an arc error on the last line
         [InlineData("button43", "G90G00X0Y0\nG02X10.Y0\n", "", "", "(!!! ERROR !!!)\n(RIJ")]
         // 21: two blank lines in a row at the end
