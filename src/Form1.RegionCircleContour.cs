@@ -283,7 +283,7 @@ namespace WindowsFormsApplication1
 
 
                 //XY方向
-                float WidthRate, clearDistance, OverCuttingL, ClearPositionX;
+                float WidthRate, clearDistance, OverCuttingL, ClearPositionX, CornerLimit;
                 WidthRate = (WidthR * 0.01f);
                 // clearDistance is z/2·(2 − √2), about 0.293·z. With z = 80 it is 80·0.5·0.586 ≈
                 // 23.4, and it pulls the first corner offset in from the outer clear position.
@@ -294,16 +294,20 @@ namespace WindowsFormsApplication1
                 // The start offset for corner passes is measured from X/Y. With d = 100, z = 80,
                 // OverLength = 5 it is 90 + 5 − 23.4 ≈ 71.6.
                 ClearPositionX = (d + z) * 0.5f + OverLength - clearDistance;
+                // A corner pass at CornerLimit runs its diagonal exactly one tool radius outside
+                // the area: (d + z)/2·√2 minus the clear position, ≈ 32.3 with the values above.
+                CornerLimit = (d + z) * 0.5f * (float)Math.Sqrt(2f) - ClearPosition_delta;
 
                 if (F1t9_checkBox_CCW.Checked)
                 {
-                    // Corner passes repeat only while the offset each pass uses, after it
-                    // subtracts OverCuttingL, exceeds (d + z)/2·√2 minus the clear position, so
-                    // the diagonal stays one tool radius outside the area. None run when the
-                    // first one would be at or under it.
-                    while (ClearPositionX - OverCuttingL > (d + z) * 0.5f * (float)Math.Sqrt(2f) - ClearPosition_delta)
+                    // Corner passes repeat while the offset exceeds CornerLimit. Each pass first
+                    // subtracts OverCuttingL and is clamped to CornerLimit, so the last one runs
+                    // at it and the exact equality ends the loop. The start is always above it,
+                    // so at least one pass runs and ends where the ring starts.
+                    while (ClearPositionX > CornerLimit)
                     {
                         ClearPositionX = ClearPositionX - OverCuttingL;
+                        if (ClearPositionX < CornerLimit) ClearPositionX = CornerLimit;
 
                         if (F1t9_checkBox_G00.Checked)
                         {
@@ -349,10 +353,11 @@ namespace WindowsFormsApplication1
                 }
                 else
                 {
-                    while (ClearPositionX - OverCuttingL > (d + z) * 0.5f * (float)Math.Sqrt(2f) - ClearPosition_delta2)
+                    while (ClearPositionX > CornerLimit)
                     {
                         //X増分減算
                         ClearPositionX = ClearPositionX - OverCuttingL;
+                        if (ClearPositionX < CornerLimit) ClearPositionX = CornerLimit;
 
                         if (F1t9_checkBox_G00.Checked)
                         {

@@ -229,10 +229,10 @@ namespace NCx2.Tests
         [InlineData("buttonMillCAM", "C0,0,1.5;C100,0,1.5;W0,0,1|20,0,1;W100,0,1|120,0,1", "1", "F121checkBoxMany=1;checkBox_firstG00=0", "G41G02X20.I10.F300D1\nX0I-10.")]
         // 5: reversing a compensated path keeps a drilling cycle's R
         [InlineData("button46", "G90G00X0Y0\nG81X10.Y0Z-5.R2.F100\nM30\n", "", "", "G81X10.Z-5.R2.F100")]
-        // 17, 24: the circle contour's corner passes stay outside the circle, either way round
-        [InlineData("F19button_RegionCat", "", "", "tabControl6=4", "X-65.Y-39.343\nG00Y0\nG02I65.")]
-        [InlineData("F19button_RegionCat", "", "", "tabControl6=4;F1t9_checkBox_CCW=0", "X-39.343Y-65.\nG00X0\nG03J65.")]
-        [InlineData("F19button_RegionCat", "", "", "tabControl6=4;F19textBox_ToolDiameter=80;F19textBox_WidthRate=40", "G01Z3.5F100\nG02I95.")]
+        // 17, 24: the circle contour's corner passes stay outside the circle, either way round, and the last one runs at the limit
+        [InlineData("F19button_RegionCat", "", "", "tabControl6=4", "X-65.Y-19.853\nG00Y0\nG02I65.")]
+        [InlineData("F19button_RegionCat", "", "", "tabControl6=4;F1t9_checkBox_CCW=0", "X-19.853Y-65.\nG00X0\nG03J65.")]
+        [InlineData("F19button_RegionCat", "", "", "tabControl6=4;F19textBox_ToolDiameter=80;F19textBox_WidthRate=40", "Y32.279\nG01X-32.279Y95.F200")]
         // 19: arc division reports an arc error on the last line
         [InlineData("button43", "G90G00X0Y0\nG02X10.Y0\n", "", "", "(!!! ERROR !!!)\n(RIJ")]
         // 21: two blank lines in a row at the end
