@@ -467,13 +467,9 @@ namespace WindowsFormsApplication1
                                         }
                                         else
                                         {
-                                            CENTER_XY_DXFPOLYLINE(xx1, yy1, xx2, yy2, flg42s, ref r_x, ref r_y, ref r_);
-                                            // Start and end angles, in degrees, are measured from
-                                            // the arc centre returned by CENTER_XY_DXFPOLYLINE for
-                                            // this bulge.
-                                            r1 = (float)(Math.Atan2(yy1 - r_y, xx1 - r_x) * 180 / Math.PI);
-                                            r2 = (float)(Math.Atan2(yy2 - r_y, xx2 - r_x) * 180 / Math.PI);
-                                            NCtext = NCtext + "弧a" + numerical_check_DXF(1, xx1.ToString()) + "b" + numerical_check_DXF(1, yy1.ToString()) + "c0d" + numerical_check_DXF(1, xx2.ToString()) + "e" + numerical_check_DXF(1, yy2.ToString()) + "f0g" + numerical_check_DXF(1, r_x.ToString()) + "h" + numerical_check_DXF(1, r_y.ToString()) + "i0j" + numerical_check_DXF(1, r_.ToString()) + "k" + numerical_check_DXF(1, r1.ToString()) + "l" + numerical_check_DXF(1, r2.ToString());
+                                            // The ARC record, written from the end for a
+                                            // clockwise bulge.
+                                            NCtext = NCtext + DXF_ArcRecord(xx1, yy1, xx2, yy2, 0, flg42s);
                                             r_x = 0;
                                             r_y = 0;
                                             r_ = 0;

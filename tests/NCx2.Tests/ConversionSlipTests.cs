@@ -219,6 +219,8 @@ namespace NCx2.Tests
         // 1, 6: an open POLYLINE (or, with several parts, LWPOLYLINE) of two vertices is cut as a line or an arc
         [InlineData("buttonMillCAM", "L0,10,0,20;P10,0|30,0", "", "", "Y20.F300\nG00Z2.\nX10.Y0\nG01Z-0.3F100\nX30.")]
         [InlineData("buttonMillCAM", "L0,10,0,20;P10,0,-1|30,0", "", "", "X10.Y0\nG01Z-0.3F100\nG02X30.I10.")]
+        // a clockwise LWPOLYLINE arc of two vertices turns clockwise
+        [InlineData("buttonMillCAM", "L0,10,0,20;W10,0,-1|30,0", "", "", "X10.Y0\nG01Z-0.3F100\nG02X30.I10.")]
         [InlineData("buttonMillCAM", "C10,0,1.5;C110,0,1.5;P10,0|30,0;P110,0,1|130,0", "", "F121checkBoxMany=1", "G41G03X130.I10.F300D1")]
         [InlineData("buttonMillCAM", "C10,0,1.5;C110,0,1.5;W10,0|30,0;W110,0,1|130,0", "", "F121checkBoxMany=1", "G41G03X130.I10.F300D1")]
         // 18, 22: a 3D POLYLINE (group 70 is 8) is open
