@@ -470,11 +470,6 @@ namespace WindowsFormsApplication1
                                             // The ARC record, written from the end for a
                                             // clockwise bulge.
                                             NCtext = NCtext + DXF_ArcRecord(xx1, yy1, xx2, yy2, 0, flg42s);
-                                            r_x = 0;
-                                            r_y = 0;
-                                            r_ = 0;
-                                            r1 = 0;
-                                            r2 = 0;
                                         }
                                         xx1 = 0;
                                         yy1 = 0;
@@ -785,17 +780,9 @@ namespace WindowsFormsApplication1
                                         xx2 = 0;
                                         yy2 = 0;
                                         zz2 = 0;
-                                        if (flg42s == 0)
-                                        {
-                                            NCtext = Mid_A(NCtext, 0, last) + "開線尾弧"["続連張弧".IndexOf(NCtext[last])] + Mid_A(NCtext, last + 1, NCtext.Length);
-                                            NCtext = Mid_A(NCtext, 0, NCtext.Length - 1);    //開くと終わりの\nがいらない
-                                        }
-                                        else
-                                        {
-                                            NCtext = Mid_A(NCtext, 0, last) + "開線尾弧"["続連張弧".IndexOf(NCtext[last])] + Mid_A(NCtext, last + 1, NCtext.Length);
-                                            NCtext = Mid_A(NCtext, 0, NCtext.Length - 1);    //開くと終わりの\nがいらない
-                                            flg42s = 0;
-                                        }
+                                        NCtext = Mid_A(NCtext, 0, last) + "開線尾弧"["続連張弧".IndexOf(NCtext[last])] + Mid_A(NCtext, last + 1, NCtext.Length);
+                                        NCtext = Mid_A(NCtext, 0, NCtext.Length - 1);    //開くと終わりの\nがいらない
+                                        flg42s = 0;
                                         index--;
                                     }
                                     else

@@ -1116,23 +1116,13 @@ namespace WindowsFormsApplication1
                                                 Z0_end = 0.0f;
 
                                                 // The last record's own marker is renamed: 続 to 開,
-                                                // 連 to 線, 張 to 尾, while a 弧 stays.
-                                                if (bulgeSave == 0.0f)
-                                                {
-                                                    // The line that follows drops the final newline,
-                                                    // which the outer append puts back.
-                                                    NChensyu = Mid_A(NChensyu, 0, last)
-                                                         + "開線尾弧"["続連張弧".IndexOf(NChensyu[last])] + Mid_A(NChensyu, last + 1, NChensyu.Length);
-
-                                                    NChensyu = Mid_A(NChensyu, 0, NChensyu.Length - 1);
-                                                }
-                                                else
-                                                {
-                                                    NChensyu = Mid_A(NChensyu, 0, last)
-                                                         + "開線尾弧"["続連張弧".IndexOf(NChensyu[last])] + Mid_A(NChensyu, last + 1, NChensyu.Length);
-                                                    NChensyu = Mid_A(NChensyu, 0, NChensyu.Length - 1);
-                                                    bulgeSave = 0.0f;
-                                                }
+                                                // 連 to 線, 張 to 尾, while a 弧 stays. The line that
+                                                // follows drops the final newline, which the outer
+                                                // append puts back.
+                                                NChensyu = Mid_A(NChensyu, 0, last)
+                                                     + "開線尾弧"["続連張弧".IndexOf(NChensyu[last])] + Mid_A(NChensyu, last + 1, NChensyu.Length);
+                                                NChensyu = Mid_A(NChensyu, 0, NChensyu.Length - 1);
+                                                bulgeSave = 0.0f;
                                                 // The outer append adds one to the count after this.
                                                 // Taking one away keeps the total equal to the lines
                                                 // actually written.
