@@ -932,11 +932,11 @@ namespace WindowsFormsApplication1
                             moziretu = Mid_A(Pre_text, Lflg, 1);
                             while (moziretu == "\n")
                             {
+                                SUB_DATA[n] = "";
                                 n++;
                                 // The progress bar counts output lines, so its maximum must be at
                                 // least the line count.
                                 progressBar1.Value = n;
-                                SUB_DATA[n] = "";
                                 Lflg++;
                                 moziretu = Mid_A(Pre_text, Lflg, 1);
                             }
@@ -1256,9 +1256,9 @@ namespace WindowsFormsApplication1
                             moziretu = Mid_A(CAM_text, Lflg, 1);
                             while (moziretu == "\n")
                             {
+                                SUB_DATA[n] = "";
                                 n++;
                                 progressBar1.Value = n;
-                                SUB_DATA[n] = "";
                                 Lflg++;
                                 moziretu = Mid_A(CAM_text, Lflg, 1);
                             }
