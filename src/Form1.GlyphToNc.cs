@@ -364,7 +364,7 @@ namespace WindowsFormsApplication1
             // newline, and the loop's first step moves past it. If the marker is missing, IndexOf
             // returns -1 and the scan starts near the front of the buffer.
             wActivePos = wActivePos + 8;
-            while (endOfFile == false)
+            while (endOfFile == false && wActivePos < buf.Length)
             {
                 // The scan moves one character per pass. Each case below also moves past the
                 // keyword it matched, so a later pass does not read the same keyword again.
@@ -384,13 +384,13 @@ namespace WindowsFormsApplication1
                         if (line1 == "X")
                         {
                             // The X value follows the " 10" group code line. The digit loop stops
-                            // at the first character that is not a digit, "." or "-", so exponent
-                            // notation such as "1E-05" is cut off at the "E".
+                            // at the first character that is not a digit, ".", "-" or the "E" of
+                            // exponent notation such as "1E-05".
                             wActivePos = buf.IndexOf(" 10\n", wActivePos);
                             wActivePos = wActivePos + 4;
                             line1 = Mid(buf, wActivePos + 1, 1);
                             startPos = wActivePos - 1;
-                            while (line1 == "0" | line1 == "1" | line1 == "2" | line1 == "3" | line1 == "4" | line1 == "5" | line1 == "6" | line1 == "7" | line1 == "8" | line1 == "9" | line1 == "." | line1 == "-")
+                            while (line1 == "0" | line1 == "1" | line1 == "2" | line1 == "3" | line1 == "4" | line1 == "5" | line1 == "6" | line1 == "7" | line1 == "8" | line1 == "9" | line1 == "." | line1 == "-" | line1 == "E")
                             {
                                 wActivePos = wActivePos + 1;
                                 line1 = Mid(buf, wActivePos + 1, 1);
@@ -407,7 +407,7 @@ namespace WindowsFormsApplication1
                             wActivePos = wActivePos + 4;
                             line1 = Mid(buf, wActivePos + 1, 1);
                             startPos = wActivePos - 1;
-                            while (line1 == "0" | line1 == "1" | line1 == "2" | line1 == "3" | line1 == "4" | line1 == "5" | line1 == "6" | line1 == "7" | line1 == "8" | line1 == "9" | line1 == "." | line1 == "-")
+                            while (line1 == "0" | line1 == "1" | line1 == "2" | line1 == "3" | line1 == "4" | line1 == "5" | line1 == "6" | line1 == "7" | line1 == "8" | line1 == "9" | line1 == "." | line1 == "-" | line1 == "E")
                             {
 
                                 wActivePos = wActivePos + 1;
@@ -493,7 +493,7 @@ namespace WindowsFormsApplication1
                                 wActivePos = wActivePos + 4;
                                 line1 = Mid(buf, wActivePos + 1, 1);
                                 startPos = wActivePos - 1;
-                                while (line1 == "0" | line1 == "1" | line1 == "2" | line1 == "3" | line1 == "4" | line1 == "5" | line1 == "6" | line1 == "7" | line1 == "8" | line1 == "9" | line1 == "." | line1 == "-")
+                                while (line1 == "0" | line1 == "1" | line1 == "2" | line1 == "3" | line1 == "4" | line1 == "5" | line1 == "6" | line1 == "7" | line1 == "8" | line1 == "9" | line1 == "." | line1 == "-" | line1 == "E")
                                 {
                                     wActivePos = wActivePos + 1;
                                     line1 = Mid(buf, wActivePos + 1, 1);
@@ -503,7 +503,7 @@ namespace WindowsFormsApplication1
                                 wActivePos = wActivePos + 4;
                                 line1 = Mid(buf, wActivePos + 1, 1);
                                 startPos = wActivePos - 1;
-                                while (line1 == "0" | line1 == "1" | line1 == "2" | line1 == "3" | line1 == "4" | line1 == "5" | line1 == "6" | line1 == "7" | line1 == "8" | line1 == "9" | line1 == "." | line1 == "-")
+                                while (line1 == "0" | line1 == "1" | line1 == "2" | line1 == "3" | line1 == "4" | line1 == "5" | line1 == "6" | line1 == "7" | line1 == "8" | line1 == "9" | line1 == "." | line1 == "-" | line1 == "E")
                                 {
 
                                     wActivePos = wActivePos + 1;
@@ -514,7 +514,7 @@ namespace WindowsFormsApplication1
                                 wActivePos = wActivePos + 4;
                                 line1 = Mid(buf, wActivePos + 1, 1);
                                 startPos = wActivePos - 1;
-                                while (line1 == "0" | line1 == "1" | line1 == "2" | line1 == "3" | line1 == "4" | line1 == "5" | line1 == "6" | line1 == "7" | line1 == "8" | line1 == "9" | line1 == "." | line1 == "-")
+                                while (line1 == "0" | line1 == "1" | line1 == "2" | line1 == "3" | line1 == "4" | line1 == "5" | line1 == "6" | line1 == "7" | line1 == "8" | line1 == "9" | line1 == "." | line1 == "-" | line1 == "E")
                                 {
                                     wActivePos = wActivePos + 1;
                                     line1 = Mid(buf, wActivePos + 1, 1);
@@ -528,7 +528,7 @@ namespace WindowsFormsApplication1
                                 wActivePos = wActivePos + 4;
                                 line1 = Mid(buf, wActivePos + 1, 1);
                                 startPos = wActivePos - 1;
-                                while (line1 == "0" | line1 == "1" | line1 == "2" | line1 == "3" | line1 == "4" | line1 == "5" | line1 == "6" | line1 == "7" | line1 == "8" | line1 == "9" | line1 == "." | line1 == "-")
+                                while (line1 == "0" | line1 == "1" | line1 == "2" | line1 == "3" | line1 == "4" | line1 == "5" | line1 == "6" | line1 == "7" | line1 == "8" | line1 == "9" | line1 == "." | line1 == "-" | line1 == "E")
                                 {
                                     wActivePos = wActivePos + 1;
                                     line1 = Mid(buf, wActivePos + 1, 1);
@@ -621,9 +621,8 @@ namespace WindowsFormsApplication1
                                     wActivePos = wActivePos + 1;
                                     line1 = Mid(buf, wActivePos + 1, 1);
                                 }
-                                // Only a flag value of exactly 1 marks the polyline as closed. Any
-                                // other value leaves it open.
-                                if (Single.Parse(Mid(buf, startPos + 2, wActivePos - startPos - 1)) == 1)
+                                // Bit 1 of the flag value marks the polyline as closed.
+                                if (((int)Single.Parse(Mid(buf, startPos + 2, wActivePos - startPos - 1)) & 1) == 1)
                                 {
                                     polyClosed = true;
                                 }
@@ -631,7 +630,7 @@ namespace WindowsFormsApplication1
                                 wActivePos = wActivePos + 4;
                                 line1 = Mid(buf, wActivePos + 1, 1);
                                 startPos = wActivePos - 1;
-                                while (line1 == "0" | line1 == "1" | line1 == "2" | line1 == "3" | line1 == "4" | line1 == "5" | line1 == "6" | line1 == "7" | line1 == "8" | line1 == "9" | line1 == "." | line1 == "-")
+                                while (line1 == "0" | line1 == "1" | line1 == "2" | line1 == "3" | line1 == "4" | line1 == "5" | line1 == "6" | line1 == "7" | line1 == "8" | line1 == "9" | line1 == "." | line1 == "-" | line1 == "E")
                                 {
                                     wActivePos = wActivePos + 1;
                                     line1 = Mid(buf, wActivePos + 1, 1);
@@ -642,7 +641,7 @@ namespace WindowsFormsApplication1
                                 wActivePos = wActivePos + 4;
                                 line1 = Mid(buf, wActivePos + 1, 1);
                                 startPos = wActivePos - 1;
-                                while (line1 == "0" | line1 == "1" | line1 == "2" | line1 == "3" | line1 == "4" | line1 == "5" | line1 == "6" | line1 == "7" | line1 == "8" | line1 == "9" | line1 == "." | line1 == "-")
+                                while (line1 == "0" | line1 == "1" | line1 == "2" | line1 == "3" | line1 == "4" | line1 == "5" | line1 == "6" | line1 == "7" | line1 == "8" | line1 == "9" | line1 == "." | line1 == "-" | line1 == "E")
                                 {
                                     wActivePos = wActivePos + 1;
                                     line1 = Mid(buf, wActivePos + 1, 1);
@@ -674,7 +673,7 @@ namespace WindowsFormsApplication1
                                     line1 = Mid(buf, wActivePos + 1, 1);
                                     startPos = wActivePos - 1;
 
-                                    while (line1 == "0" | line1 == "1" | line1 == "2" | line1 == "3" | line1 == "4" | line1 == "5" | line1 == "6" | line1 == "7" | line1 == "8" | line1 == "9" | line1 == "." | line1 == "-")
+                                    while (line1 == "0" | line1 == "1" | line1 == "2" | line1 == "3" | line1 == "4" | line1 == "5" | line1 == "6" | line1 == "7" | line1 == "8" | line1 == "9" | line1 == "." | line1 == "-" | line1 == "E")
                                     {
 
                                         wActivePos = wActivePos + 1;
@@ -685,7 +684,7 @@ namespace WindowsFormsApplication1
                                     wActivePos = wActivePos + 4;
                                     line1 = Mid(buf, wActivePos + 1, 1);
                                     startPos = wActivePos - 1;
-                                    while (line1 == "0" | line1 == "1" | line1 == "2" | line1 == "3" | line1 == "4" | line1 == "5" | line1 == "6" | line1 == "7" | line1 == "8" | line1 == "9" | line1 == "." | line1 == "-")
+                                    while (line1 == "0" | line1 == "1" | line1 == "2" | line1 == "3" | line1 == "4" | line1 == "5" | line1 == "6" | line1 == "7" | line1 == "8" | line1 == "9" | line1 == "." | line1 == "-" | line1 == "E")
                                     {
 
                                         wActivePos = wActivePos + 1;
@@ -924,8 +923,8 @@ namespace WindowsFormsApplication1
                     case "E":
                         wActivePos = wActivePos + 1;
                         line1 = Mid(buf, wActivePos + 1, 1);
-                        // Only "E", then "O", then "F" ends the scan. Any other "E" lets the scan
-                        // go on.
+                        // Only "E", then "O", then "F" ends the scan, or else the end of the
+                        // text. Any other "E" lets the scan go on.
                         if (line1 == "O")
                         {
 
@@ -945,9 +944,9 @@ namespace WindowsFormsApplication1
                 }
 
 
-                // The progress bar maximum is the buffer length. The position has to stay inside
-                // that range; a value beyond it makes the assignment throw.
-                progressBar1.Value = wActivePos;
+                // The progress bar maximum is the buffer length. A case can step past the end of
+                // a text with no end marker, so the value is held to that maximum.
+                progressBar1.Value = Math.Min(wActivePos, buf.Length);
 
             }
             //Ｐｏｌｙｌｉｎｅ処理部分終了
