@@ -55,10 +55,8 @@ namespace WindowsFormsApplication1 {
                             kGyouCount = sRetu;
                             sRetu += 1;
                             convText = Mid(mojimoji, sRetu + 1, 1);
-                            // This scan assumes a closing bracket exists. If there is none, Mid
-                            // keeps returning non-bracket text past the end and the loop does not
-                            // stop.
-                            while (!convText.Equals(")")) {
+                            // Without a closing bracket the comment runs to the end of the text.
+                            while (!convText.Equals(")") && convText != "") {
                                 sRetu += 1;
                                 convText = Mid(mojimoji, sRetu + 1, 1);
                             }
@@ -86,9 +84,14 @@ namespace WindowsFormsApplication1 {
                                 mojiCountP = 1;
                             }
 
-                            // byte.Parse throws when the G is followed by no digits or by a value
-                            // above 255. No try block covers it here.
-                            gValue = byte.Parse(Mid(mojimoji, milMos_G + 2, sRetu - milMos_G - 1));
+                            // A G with no digits, or a number above 255, is copied as read.
+                            if (!byte.TryParse(Mid(mojimoji, milMos_G + 2, sRetu - milMos_G - 1), out gValue)) {
+                                convLines[convGyouNum] = convLines[convGyouNum] + Mid(mojimoji, milMos_G + 1, sRetu - milMos_G);
+                                mojiCountP = 0;
+                                doubleDigit = 0;
+                                hyojimode = 1;
+                                break;
+                            }
 
                             // G90 and G91 only set how later X and Y are read. G28 and G30 mark
                             // the rest of the line as absolute and are reset at the next newline.
@@ -437,7 +440,7 @@ namespace WindowsFormsApplication1 {
                             // at the newline and closed with an added bracket, so a bracket is
                             // never read across lines.
                             if (CAM_text.IndexOf(')', convText) < 0 || CAM_text.IndexOf(')', convText) > CAM_text.IndexOf('\n', convText)) {
-                                convText = CAM_text.IndexOf('\n', convText);
+                                convText = CAM_text.IndexOf(" ⇒\n", convText);
                                 txtIs_G += Mid_A(CAM_text, closeBracket + 1, convText - closeBracket - 1) + ")";
                             }
                             else {
@@ -457,6 +460,7 @@ namespace WindowsFormsApplication1 {
                             // the next letter or newline.
                             convText = CAM_text.IndexOf(" ", retu);
                             currentG = Mid_A(CAM_text, retu + 2, convText - retu - 2);
+                            if (currentG == "") { System.Windows.Forms.MessageBox.Show(System.Convert.ToString(convGyouNum + 1) + "行目の　X　に数値がありません"); txtX = "X"; break; }
                             Ametsu[0, 1] = float.Parse(currentG);
                             // In G91 the value read is a delta. The reverse move is the negated
                             // delta, and the stored end point becomes absolute by adding the start
@@ -486,6 +490,7 @@ namespace WindowsFormsApplication1 {
                             retu = convText;
                             convText = CAM_text.IndexOf(" ", retu);
                             currentG = Mid_A(CAM_text, retu + 2, convText - retu - 2);
+                            if (currentG == "") { System.Windows.Forms.MessageBox.Show(System.Convert.ToString(convGyouNum + 1) + "行目の　Y　に数値がありません"); txtY = "Y"; break; }
                             Ametsu[1, 1] = float.Parse(currentG);
                             if (zenZaiHyouji == false) {
                                 if (!(Ametsu[1, 1] == 0f)) {
@@ -509,6 +514,7 @@ namespace WindowsFormsApplication1 {
                             retu = convText;
                             convText = CAM_text.IndexOf(" ", retu);
                             currentG = Mid_A(CAM_text, retu + 2, convText - retu - 2);
+                            if (currentG == "") { System.Windows.Forms.MessageBox.Show(System.Convert.ToString(convGyouNum + 1) + "行目の　Z　に数値がありません"); txtZ = "Z"; break; }
                             Ametsu[2, 1] = float.Parse(currentG);
                             if (zenZaiHyouji == false) {
                                 if (!(Ametsu[2, 1] == 0f)) {
@@ -532,6 +538,7 @@ namespace WindowsFormsApplication1 {
                             retu = convText;
                             convText = CAM_text.IndexOf(" ", retu);
                             currentG = Mid_A(CAM_text, retu + 2, convText - retu - 2);
+                            if (currentG == "") { System.Windows.Forms.MessageBox.Show(System.Convert.ToString(convGyouNum + 1) + "行目の　I　に数値がありません"); txtI = txtI + "I"; break; }
                             milMosValueI = float.Parse(currentG);
                             txtI = txtI + "I" + currentG;
                             feature_I_J_writeout = true;
@@ -543,6 +550,7 @@ namespace WindowsFormsApplication1 {
                             retu = convText;
                             convText = CAM_text.IndexOf(" ", retu);
                             currentG = Mid_A(CAM_text, retu + 2, convText - retu - 2);
+                            if (currentG == "") { System.Windows.Forms.MessageBox.Show(System.Convert.ToString(convGyouNum + 1) + "行目の　J　に数値がありません"); txtJ = txtJ + "J"; break; }
                             milMosValueJ = float.Parse(currentG);
                             txtJ = txtJ + "J" + currentG;
                             feature_I_J_writeout = true;
@@ -554,6 +562,7 @@ namespace WindowsFormsApplication1 {
                             retu = convText;
                             convText = CAM_text.IndexOf(" ", retu);
                             currentG = Mid_A(CAM_text, retu + 2, convText - retu - 2);
+                            if (currentG == "") { System.Windows.Forms.MessageBox.Show(System.Convert.ToString(convGyouNum + 1) + "行目の　R　に数値がありません"); txtI = txtI + "R"; break; }
                             milMosValueR = float.Parse(currentG);
                             feature_R_writeout = true;
                             // Only an arc turns R into I/J; under G00 or G01, as in a drilling
@@ -567,6 +576,8 @@ namespace WindowsFormsApplication1 {
                             retu = convText;
                             convText = CAM_text.IndexOf(" ", retu);
                             currentG = Mid_A(CAM_text, retu + 2, convText - retu - 2);
+                            // A G with no digits, as before a macro variable, is copied as read.
+                            if (currentG == "") { txtG_kihon += "G"; break; }
                             milMos_G = float.Parse(currentG);
                             // G91 and G90 switch how later X, Y and Z values are read: as deltas
                             // or as absolute positions.
@@ -893,10 +904,12 @@ namespace WindowsFormsApplication1 {
                                 outArray[convGyouNum] = txtN + txtG_kihon + txtX + txtY + txtZ + txtI + txtJ + txtS + txtF + txtT + txtA + txtM + txtIs_G;
                             }
 
-                            // A block-skip slash anywhere after the first character is moved to
-                            // the front of the line. A slash already at position 0 is left alone.
-                            if (outArray[convGyouNum].IndexOf("/", 0) > 0) {
-                                outArray[convGyouNum] = outArray[convGyouNum].Replace("/", "");
+                            // A block-skip slash after the first character, and before any comment,
+                            // is moved to the front of the line. A slash already at position 0 is
+                            // left alone, and one inside a comment stays where it is.
+                            int slash = outArray[convGyouNum].IndexOf("/", 0);
+                            if (slash > 0 && (outArray[convGyouNum].IndexOf("(") < 0 || slash < outArray[convGyouNum].IndexOf("("))) {
+                                outArray[convGyouNum] = outArray[convGyouNum].Remove(slash, 1);
                                 outArray[convGyouNum] = "/" + outArray[convGyouNum];
                             }
 
