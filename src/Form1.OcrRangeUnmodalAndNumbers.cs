@@ -958,9 +958,9 @@ namespace WindowsFormsApplication1
                             {
                                 X_kamo = "X" + moji_kosuu;
                             }
-                            // The last value seen is stored as it was parsed, even when it is not
-                            // written out.
-                            headPosiX = float.Parse(moji_kosuu);
+                            // The position is stored even when the value is not written out. In
+                            // incremental mode the value is added to it.
+                            headPosiX = g90set ? float.Parse(moji_kosuu) : headPosiX + float.Parse(moji_kosuu);
                         }
                         catch
                         {
@@ -994,7 +994,7 @@ namespace WindowsFormsApplication1
                             {
                                 Y_kamo = "Y" + moji_kosuu;
                             }
-                            headPosiY = float.Parse(moji_kosuu);
+                            headPosiY = g90set ? float.Parse(moji_kosuu) : headPosiY + float.Parse(moji_kosuu);
                         }
                         catch
                         {
@@ -1028,7 +1028,7 @@ namespace WindowsFormsApplication1
                             {
                                 Z_kamo = "Z" + moji_kosuu;
                             }
-                            headPosiZ = float.Parse(moji_kosuu);
+                            headPosiZ = g90set ? float.Parse(moji_kosuu) : headPosiZ + float.Parse(moji_kosuu);
                         }
                         catch
                         {
@@ -1085,9 +1085,10 @@ namespace WindowsFormsApplication1
                 var indexofLF = NCtext.IndexOf('\n', gyou_start_B);
                 if (indexofLF == gyou_start_B)
                 {
-                    // In G2 or G3, any axis left out of the line is filled in from the last known
-                    // position, so arc blocks always carry X, Y and Z.
-                    if (G00123 > 1)
+                    // In G2 or G3, any axis left out of an absolute arc line is filled in from the
+                    // last known position, so arc blocks always carry X, Y and Z. A line with no
+                    // axis word, such as a comment or an M code, is left as it is.
+                    if (G00123 > 1 && g90set && (bX || bY || bZ))
                     {
                         if (!bX)
                             X_kamo = "X" + numerical_check(1, headPosiX.ToString());
