@@ -1103,12 +1103,12 @@ namespace WindowsFormsApplication1
 
                         else if (flgReplace && !flgEach)
                         {
-                            // Each line here needs a comma. strAry[0] is the text to find and
-                            // strAry[1] is its replacement.
+                            // strAry[0] is the text to find and strAry[1] is its replacement. A
+                            // line without a comma, such as a blank one, is skipped.
                             strAry = strReadLine.Split(c);
 
 
-                            dataSet11.DataTable1.AddDataTable1Row(strAry[0], strAry[1]);
+                            if (strAry.Length > 1) dataSet11.DataTable1.AddDataTable1Row(strAry[0], strAry[1]);
 
 
                             

@@ -501,8 +501,8 @@ namespace WindowsFormsApplication1
                             //"," で分割して配列に格納する
                             values = str_buf.Split(',');
 
-                            //-----<datasetに格納>-----
-                            dataSet11.DataTable1.AddDataTable1Row(values[0], values[1]);
+                            //-----<datasetに格納>----- (a line without a comma is skipped)
+                            if (values.Length > 1) dataSet11.DataTable1.AddDataTable1Row(values[0], values[1]);
                         }
                         // This reset makes a marker skip only its own line. It runs on every pass,
                         // after all the block checks.
