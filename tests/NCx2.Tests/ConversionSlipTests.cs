@@ -107,7 +107,7 @@ namespace NCx2.Tests
         [InlineData("button49", "N10G91G28Z0\nG90G02X10.Y10.R10.\n", "", "", "G91G28Z0N10\nG90G02X10.Y10.Z0R10.")]
         // 11: the last line without a line end
         [InlineData("button48", "G00X0Y0\nX100.", "", "", "X min: 0\n     max: 100.")]
-        [InlineData("button49", "G02X10.Y10.R10.\nM30", "", "", "Z0M30")]
+        [InlineData("button49", "G02X10.Y10.R10.\nM30", "", "", "Z0R10.\nM30")]
         // 12: with 繰返 ticked the right text is read
         [InlineData("OCR", "G0O X1O.\n", "checkBox1=1", "G1O\n", "G1O")]
         [InlineData("button48", "G00X0Y0\n", "checkBox1=1", "G00X0Y0\nX100.\n", "max: 100.")]
@@ -207,12 +207,17 @@ namespace NCx2.Tests
         [InlineData("buttonWEDMCAM", "R10,10,20,10", "textBoxDiameter=", "G41")]
         public void MendedJobsGiveTheRightResult(string job, string input, string setup, string expected)
         {
+            Assert.Contains(expected, ConvertInTime(job, MakerSlipTests.Drawing(input), setup));
+        }
+
+        /// <summary>Convert, stopped after 10 s so that a hanging job fails.</summary>
+        string ConvertInTime(string job, string input, string setup)
+        {
             var test = System.Threading.Thread.CurrentThread;
-            string result = "(still running after 10 s)";
             using (new System.Threading.Timer(_ => test.Abort(), null, 10000, System.Threading.Timeout.Infinite))
-                try { result = Convert(job, MakerSlipTests.Drawing(input), setup); }
+                try { return Convert(job, input, setup); }
                 catch (System.Threading.ThreadAbortException) { System.Threading.Thread.ResetAbort(); }
-            Assert.Contains(expected, result);
+            return "(still running after 10 s)";
         }
 
         [Theory]
@@ -247,6 +252,33 @@ namespace NCx2.Tests
             string drawing = MakerSlipTests.Drawing(input);
             string result = Convert(job, flag70 == "" ? drawing : drawing.Replace(" 70\n0\n", " 70\n" + flag70 + "\n"), setup);
             if (job == "F11buttonOtoF") result = Get<TextBox>(Application.OpenForms["Form8"], "F8TextBoxAfter").Text;
+            Assert.Contains(expected, result);
+        }
+
+        [Theory]
+        // 26: two blank lines in a row at the end
+        [InlineData("button17", "G01X1.\nX2.\n\n", "", "", "G01X1.\nX2.")]
+        // 28: a coordinate in exponent notation; 34: a drawing with no end-of-file marker; a closed LWPOLYLINE with flag 129
+        [InlineData("getglyph_button", "P0,1E-05|10,0|10,10", "", "checkBoxGLB=1", "X16.Y0\nG01Z-0.3F200\nX0F250")]
+        [InlineData("getglyph_button", "W10,10|20,10|20,20|10,20", "  0\nEOF\n|", "checkBoxGLB=1", "X0F250\nY16.")]
+        [InlineData("getglyph_button", "W10,10|20,10|20,20|10,20", " 70\n0\n| 70\n129\n", "checkBoxGLB=1", "Y16.\nX16.\nY0")]
+        // 36: a comment without its bracket; 40: a macro variable after an axis letter; 45: a slash in a comment
+        [InlineData("button46", "G90G00X0Y0\n(ABC\nG01X10.\nM30\n", "", "", "(ABC)\nG01X10.")]
+        [InlineData("button46", "G90G00X0Y0\nG01X#1\nM30\n", "", "", "X#1")]
+        [InlineData("button46", "G90G00X0Y0\nG01X10.(2026/12/17)\nM30\n", "", "", "(2026/12/17)")]
+        // 42: a G with no digits in the second, absolute pass
+        [InlineData("button46", "G90G00X0Y0\nG#1\nM30\n", "", "SecondAbsCheckBox=1", "G#1")]
+        // 37: no coordinates on an M code line in G02 mode, nor repeated increments; 41: an absolute X equal to the last increment
+        [InlineData("button49", "G90G02X10.Y0I5.\nM05\n", "", "", "\nM05")]
+        [InlineData("button49", "G91G02X10.Y10.I10.\nY-10.J-10.\n", "", "", "\nY-10.J-10.")]
+        [InlineData("button49", "G90G01X10.\nG91X5.\nG90X5.\n", "", "", "G90X5.")]
+        // 38: a blank line among the replacement words of a template
+        [InlineData("button19", "G0 X10.\nG0 Z50.\nM5\n", "", "F19checkBoxG01=0;PostData.csv=<Words start>\r\nG00 Z50.,G00 Z100.\r\n\r\n<Words end>\r\n", "G00 Z100.")]
+        public void SecondListFindsGiveTheRightResult(string job, string input, string replace, string setup, string expected)
+        {
+            string drawing = MakerSlipTests.Drawing(input);
+            if (replace != "") drawing = drawing.Replace(replace.Split('|')[0], replace.Split('|')[1]);
+            string result = ConvertInTime(job, drawing, setup);
             Assert.Contains(expected, result);
         }
     }
