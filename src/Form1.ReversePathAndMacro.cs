@@ -460,7 +460,9 @@ namespace WindowsFormsApplication1 {
                             // the next letter or newline.
                             convText = CAM_text.IndexOf(" ", retu);
                             currentG = Mid_A(CAM_text, retu + 2, convText - retu - 2);
-                            if (currentG == "") { System.Windows.Forms.MessageBox.Show(System.Convert.ToString(convGyouNum + 1) + "行目の　X　に数値がありません"); txtX = "X"; break; }
+                            // A letter with no number, as before a macro variable, is kept as
+                            // written; Modality_B reports the line afterwards.
+                            if (currentG == "") { txtX = "X"; break; }
                             Ametsu[0, 1] = float.Parse(currentG);
                             // In G91 the value read is a delta. The reverse move is the negated
                             // delta, and the stored end point becomes absolute by adding the start
@@ -490,7 +492,7 @@ namespace WindowsFormsApplication1 {
                             retu = convText;
                             convText = CAM_text.IndexOf(" ", retu);
                             currentG = Mid_A(CAM_text, retu + 2, convText - retu - 2);
-                            if (currentG == "") { System.Windows.Forms.MessageBox.Show(System.Convert.ToString(convGyouNum + 1) + "行目の　Y　に数値がありません"); txtY = "Y"; break; }
+                            if (currentG == "") { txtY = "Y"; break; }
                             Ametsu[1, 1] = float.Parse(currentG);
                             if (zenZaiHyouji == false) {
                                 if (!(Ametsu[1, 1] == 0f)) {
@@ -514,7 +516,7 @@ namespace WindowsFormsApplication1 {
                             retu = convText;
                             convText = CAM_text.IndexOf(" ", retu);
                             currentG = Mid_A(CAM_text, retu + 2, convText - retu - 2);
-                            if (currentG == "") { System.Windows.Forms.MessageBox.Show(System.Convert.ToString(convGyouNum + 1) + "行目の　Z　に数値がありません"); txtZ = "Z"; break; }
+                            if (currentG == "") { txtZ = "Z"; break; }
                             Ametsu[2, 1] = float.Parse(currentG);
                             if (zenZaiHyouji == false) {
                                 if (!(Ametsu[2, 1] == 0f)) {
@@ -538,7 +540,7 @@ namespace WindowsFormsApplication1 {
                             retu = convText;
                             convText = CAM_text.IndexOf(" ", retu);
                             currentG = Mid_A(CAM_text, retu + 2, convText - retu - 2);
-                            if (currentG == "") { System.Windows.Forms.MessageBox.Show(System.Convert.ToString(convGyouNum + 1) + "行目の　I　に数値がありません"); txtI = txtI + "I"; break; }
+                            if (currentG == "") { txtI = txtI + "I"; break; }
                             milMosValueI = float.Parse(currentG);
                             txtI = txtI + "I" + currentG;
                             feature_I_J_writeout = true;
@@ -550,7 +552,7 @@ namespace WindowsFormsApplication1 {
                             retu = convText;
                             convText = CAM_text.IndexOf(" ", retu);
                             currentG = Mid_A(CAM_text, retu + 2, convText - retu - 2);
-                            if (currentG == "") { System.Windows.Forms.MessageBox.Show(System.Convert.ToString(convGyouNum + 1) + "行目の　J　に数値がありません"); txtJ = txtJ + "J"; break; }
+                            if (currentG == "") { txtJ = txtJ + "J"; break; }
                             milMosValueJ = float.Parse(currentG);
                             txtJ = txtJ + "J" + currentG;
                             feature_I_J_writeout = true;
@@ -562,7 +564,7 @@ namespace WindowsFormsApplication1 {
                             retu = convText;
                             convText = CAM_text.IndexOf(" ", retu);
                             currentG = Mid_A(CAM_text, retu + 2, convText - retu - 2);
-                            if (currentG == "") { System.Windows.Forms.MessageBox.Show(System.Convert.ToString(convGyouNum + 1) + "行目の　R　に数値がありません"); txtI = txtI + "R"; break; }
+                            if (currentG == "") { txtI = txtI + "R"; break; }
                             milMosValueR = float.Parse(currentG);
                             feature_R_writeout = true;
                             // Only an arc turns R into I/J; under G00 or G01, as in a drilling
