@@ -501,9 +501,10 @@ namespace WindowsFormsApplication1
                                 SUB_DATA00 = "X" + moziretu;
                                 x_f = true;
                             }
-                            // The last value is stored even when the word is dropped, so later
-                            // comparisons use the real position.
-                            x = float.Parse(moziretu);
+                            // The position is stored even when the word is dropped, so later
+                            // comparisons use the real position. In incremental mode the value is
+                            // added to it.
+                            x = absolute ? float.Parse(moziretu) : x + float.Parse(moziretu);
                         }
                         catch
                         {
@@ -534,7 +535,7 @@ namespace WindowsFormsApplication1
                                 SUB_DATA01 = "Y" + moziretu;
                                 y_f = true;
                             }
-                            y = float.Parse(moziretu);
+                            y = absolute ? float.Parse(moziretu) : y + float.Parse(moziretu);
                         }
                         catch
                         {
@@ -565,7 +566,7 @@ namespace WindowsFormsApplication1
                                 SUB_DATA02 = "Z" + moziretu;
                                 z_f = true;
                             }
-                            z = float.Parse(moziretu);
+                            z = absolute ? float.Parse(moziretu) : z + float.Parse(moziretu);
                         }
                         catch
                         {
@@ -694,7 +695,7 @@ namespace WindowsFormsApplication1
                                 SUB_DATA09 = "C" + moziretu;
                                 s_f = true;
                             }
-                            c = float.Parse(moziretu);
+                            c = absolute ? float.Parse(moziretu) : c + float.Parse(moziretu);
                         }
                         catch
                         {
@@ -1136,7 +1137,7 @@ namespace WindowsFormsApplication1
                                 SUB_DATA00 = SUB_DATA00 + "X" + moziretu;
                                 x_f = true;
                             }
-                            x = float.Parse(moziretu);
+                            x = absolute ? float.Parse(moziretu) : x + float.Parse(moziretu);
                         }
                         catch
                         {
@@ -1170,7 +1171,7 @@ namespace WindowsFormsApplication1
                                 SUB_DATA02 = SUB_DATA02 + "Y" + moziretu;
                                 y_f = true;
                             }
-                            y = float.Parse(moziretu);
+                            y = absolute ? float.Parse(moziretu) : y + float.Parse(moziretu);
                         }
                         catch
                         {

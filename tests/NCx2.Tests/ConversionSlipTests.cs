@@ -272,6 +272,7 @@ namespace NCx2.Tests
         [InlineData("button49", "G90G02X10.Y0I5.\nM05\n", "", "", "\nM05")]
         [InlineData("button49", "G91G02X10.Y10.I10.\nY-10.J-10.\n", "", "", "\nY-10.J-10.")]
         [InlineData("button49", "G90G01X10.\nG91X5.\nG90X5.\n", "", "", "G90X5.")]
+        [InlineData("button17", "G90G01X10.\nG91X5.\nG90X5.\n", "", "", "G90X5.")]
         // 38: a blank line among the replacement words of a template
         [InlineData("button19", "G0 X10.\nG0 Z50.\nM5\n", "", "F19checkBoxG01=0;PostData.csv=<Words start>\r\nG00 Z50.,G00 Z100.\r\n\r\n<Words end>\r\n", "G00 Z100.")]
         public void SecondListFindsGiveTheRightResult(string job, string input, string replace, string setup, string expected)
