@@ -499,6 +499,7 @@ namespace WindowsFormsApplication1
                                     line1 = Mid(buf, wActivePos + 1, 1);
                                 }
                                 posX = Single.Parse(Mid(buf, startPos + 2, wActivePos - startPos - 1));
+                                if (Math.Abs(posX) <= 0.0001) posX = 0f;
                                 wActivePos = buf.IndexOf(" 20\n", wActivePos);
                                 wActivePos = wActivePos + 4;
                                 line1 = Mid(buf, wActivePos + 1, 1);
@@ -510,6 +511,7 @@ namespace WindowsFormsApplication1
                                     line1 = Mid(buf, wActivePos + 1, 1);
                                 }
                                 posY = Single.Parse(Mid(buf, startPos + 2, wActivePos - startPos - 1));
+                                if (Math.Abs(posY) <= 0.0001) posY = 0f;
                                 wActivePos = buf.IndexOf(" 11\n", wActivePos);
                                 wActivePos = wActivePos + 4;
                                 line1 = Mid(buf, wActivePos + 1, 1);
@@ -524,6 +526,7 @@ namespace WindowsFormsApplication1
                                 // ended.
                                 prevLineEndX = lineEndX;
                                 lineEndX = Single.Parse(Mid(buf, startPos + 2, wActivePos - startPos - 1));
+                                if (Math.Abs(lineEndX) <= 0.0001) lineEndX = 0f;
                                 wActivePos = buf.IndexOf(" 21\n", wActivePos);
                                 wActivePos = wActivePos + 4;
                                 line1 = Mid(buf, wActivePos + 1, 1);
@@ -535,6 +538,7 @@ namespace WindowsFormsApplication1
                                 }
                                 prevLineEndY = lineEndY;
                                 lineEndY = Single.Parse(Mid(buf, startPos + 2, wActivePos - startPos - 1));
+                                if (Math.Abs(lineEndY) <= 0.0001) lineEndY = 0f;
 
                                 if (lineStarted == false)
                                 {
@@ -636,6 +640,7 @@ namespace WindowsFormsApplication1
                                     line1 = Mid(buf, wActivePos + 1, 1);
                                 }
                                 posX = Single.Parse(Mid(buf, startPos + 2, wActivePos - startPos - 1));
+                                if (Math.Abs(posX) <= 0.0001) posX = 0f;
                                 polyStartX = posX;
                                 wActivePos = buf.IndexOf(" 20\n", wActivePos);
                                 wActivePos = wActivePos + 4;
@@ -647,6 +652,7 @@ namespace WindowsFormsApplication1
                                     line1 = Mid(buf, wActivePos + 1, 1);
                                 }
                                 posY = Single.Parse(Mid(buf, startPos + 2, wActivePos - startPos - 1));
+                                if (Math.Abs(posY) <= 0.0001) posY = 0f;
                                 polyStartY = posY;
 
                                 ncCode = ncCode + "G00X" + posX.ToString() + "Y" + posY.ToString() + "\n"
@@ -680,6 +686,7 @@ namespace WindowsFormsApplication1
                                         line1 = Mid(buf, wActivePos + 1, 1);
                                     }
                                     posX = Single.Parse(Mid(buf, startPos + 2, wActivePos - startPos - 1));
+                                    if (Math.Abs(posX) <= 0.0001) posX = 0f;
                                     wActivePos = buf.IndexOf(" 20\n", wActivePos);
                                     wActivePos = wActivePos + 4;
                                     line1 = Mid(buf, wActivePos + 1, 1);
@@ -691,6 +698,7 @@ namespace WindowsFormsApplication1
                                         line1 = Mid(buf, wActivePos + 1, 1);
                                     }
                                     posY = Single.Parse(Mid(buf, startPos + 2, wActivePos - startPos - 1));
+                                    if (Math.Abs(posY) <= 0.0001) posY = 0f;
 
                                     ncCode = ncCode + "G01X" + posX.ToString() + "Y" + posY.ToString() + "F" + textBoxSideV2.Text + "\n";
 

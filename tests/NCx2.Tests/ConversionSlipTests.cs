@@ -260,6 +260,7 @@ namespace NCx2.Tests
         [InlineData("button17", "G01X1.\nX2.\n\n", "", "", "G01X1.\nX2.")]
         // 28: a coordinate in exponent notation; 34: a drawing with no end-of-file marker; a closed LWPOLYLINE with flag 129
         [InlineData("getglyph_button", "P0,1E-05|10,0|10,10", "", "checkBoxGLB=1", "X16.Y0\nG01Z-0.3F200\nX0F250")]
+        [InlineData("getglyph_button", "W0,1E-05|10,0|10,10", "", "checkBoxGLB=1", "X16.Y0\nG01Z-0.3F200\nX0F250")]
         [InlineData("getglyph_button", "W10,10|20,10|20,20|10,20", "  0\nEOF\n|", "checkBoxGLB=1", "X0F250\nY16.")]
         [InlineData("getglyph_button", "W10,10|20,10|20,20|10,20", " 70\n0\n| 70\n129\n", "checkBoxGLB=1", "Y16.\nX16.\nY0")]
         // 36: a comment without its bracket; 40: a macro variable after an axis letter; 45: a slash in a comment
