@@ -515,8 +515,7 @@ namespace WindowsFormsApplication1
             }
             catch
             {
-                // Any exception inside the read loop ends up here, including a Words row that has
-                // fewer than two comma-separated fields.
+                // Any exception inside the read loop ends up here.
                 MessageBox.Show("ファイルにアクセスできません。他のソフトで使用中？");
                 return;
             }

@@ -276,12 +276,22 @@ namespace NCx2.Tests
         [InlineData("button17", "G90G01X10.\nG91X5.\nG90X5.\n", "", "", "G90X5.")]
         // 38: a blank line among the replacement words of a template
         [InlineData("button19", "G0 X10.\nG0 Z50.\nM5\n", "", "F19checkBoxG01=0;PostData.csv=<Words start>\r\nG00 Z50.,G00 Z100.\r\n\r\n<Words end>\r\n", "G00 Z100.")]
+        [InlineData("button18", "<HeaderA strat>\r\nO1000\r\n<HeaderA end>\r\n<Words start>\r\nG54,G55\r\n\r\n<Words end>\r\n", "", "", "O1000")]
         public void SecondListFindsGiveTheRightResult(string job, string input, string replace, string setup, string expected)
         {
             string drawing = MakerSlipTests.Drawing(input);
             if (replace != "") drawing = drawing.Replace(replace.Split('|')[0], replace.Split('|')[1]);
-            string result = ConvertInTime(job, drawing, setup);
-            Assert.Contains(expected, result);
+            if (job != "button18")
+            {
+                Assert.Contains(expected, ConvertInTime(job, drawing, setup));
+                return;
+            }
+            // The template loader: the left text is written to a file and opened through the dialog.
+            string template = Path.Combine(Path.GetTempPath(), "ncx2-template-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(template, input, Encoding.GetEncoding(932));
+            Messages(() => FileDialog(template, () => Click(form, job)));
+            File.Delete(template);
+            Assert.Equal(expected, Get<TextBox>(form, "textBoxPHA").Text);
         }
     }
 }
