@@ -269,7 +269,7 @@ namespace NCx2.Tests
         [InlineData("button46", "G90G00X0Y0\nG01X10.(2026/12/17)\nM30\n", "", "", "(2026/12/17)")]
         // 42: a G with no digits in the second, absolute pass
         [InlineData("button46", "G90G00X0Y0\nG#1\nM30\n", "", "SecondAbsCheckBox=1", "G#1")]
-        // 37: no coordinates on an M code line in G02 mode, nor repeated increments; 41: an absolute X equal to the last increment
+        // 37: no coordinates on an M code line in G02 mode, nor repeated increments; 41: an absolute X equal to the last increment, here and in the modality job
         [InlineData("button49", "G90G02X10.Y0I5.\nM05\n", "", "", "\nM05")]
         [InlineData("button49", "G91G02X10.Y10.I10.\nY-10.J-10.\n", "", "", "\nY-10.J-10.")]
         [InlineData("button49", "G90G01X10.\nG91X5.\nG90X5.\n", "", "", "G90X5.")]
