@@ -452,9 +452,11 @@ namespace WindowsFormsApplication1
                             {
                                 // The rest of a G28 or G30 line, reference return, is copied
                                 // unchanged after the words already read on that line. Its axis
-                                // words are not filtered, and modal state is not updated from them.
+                                // words are not filtered. The position after it is not known, so
+                                // the next word of each axis is written again.
                                 if (flamo == 28 || flamo == 30)
                                 {
+                                    x_f = y_f = z_f = s_f = false;
                                     Lflg = Pre_text.IndexOf('\n', Lflg);
                                     SUB_DATA06 = SUB_DATA06 + Mid_A(Pre_text, Kakko1, Lflg - Kakko1);
                                 }
@@ -1088,6 +1090,7 @@ namespace WindowsFormsApplication1
                             {
                                 if (flamo == 28 || flamo == 30)
                                 {
+                                    x_f = y_f = false;
                                     Lflg = CAM_text.IndexOf('\n', Lflg);
                                     SUB_DATA[n] = Mid_A(CAM_text, Kakko1, Lflg - Kakko1);
                                     n++;

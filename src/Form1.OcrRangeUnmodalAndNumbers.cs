@@ -910,7 +910,9 @@ namespace WindowsFormsApplication1
                             {
                                 // A G28 or G30 line is copied from the G onward as it stands, after
                                 // the words already read on that line, and the scan jumps past its
-                                // newline, so coordinates on that line are not filtered.
+                                // newline, so coordinates on that line are not filtered. The position
+                                // after it is not known, so the next word of each axis is written.
+                                msetX = msetY = msetZ = false;
                                 gyou_start_B = NCtext.IndexOf('\n', gyou_start_B);
                                 pName[gyou_num] = gbh + gg + Mid_A(NCtext, Xnum_end, gyou_start_B - Xnum_end) + ggh;
                                 gbh = ""; gg = ""; ggh = "";

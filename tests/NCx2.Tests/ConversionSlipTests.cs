@@ -274,6 +274,9 @@ namespace NCx2.Tests
         [InlineData("button49", "G91G02X10.Y10.I10.\nY-10.J-10.\n", "", "", "\nY-10.J-10.")]
         [InlineData("button49", "G90G01X10.\nG91X5.\nG90X5.\n", "", "", "G90X5.")]
         [InlineData("button17", "G90G01X10.\nG91X5.\nG90X5.\n", "", "", "G90X5.")]
+        // the word after a reference return is kept, as the position there is not known
+        [InlineData("button17", "G90G00Z50.\nG91G28Z0\nG90G00Z50.\n", "", "", "G90Z50.")]
+        [InlineData("button49", "G90G00Z50.\nG91G28Z0\nG90G00Z50.\n", "", "", "G90Z50.")]
         // 38: a blank line among the replacement words of a template
         [InlineData("button19", "G0 X10.\nG0 Z50.\nM5\n", "", "F19checkBoxG01=0;PostData.csv=<Words start>\r\nG00 Z50.,G00 Z100.\r\n\r\n<Words end>\r\n", "G00 Z100.")]
         [InlineData("button18", "<HeaderA strat>\r\nO1000\r\n<HeaderA end>\r\n<Words start>\r\nG54,G55\r\n\r\n<Words end>\r\n", "", "", "O1000")]
