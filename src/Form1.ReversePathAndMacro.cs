@@ -910,7 +910,7 @@ namespace WindowsFormsApplication1 {
                             // is moved to the front of the line. A slash already at position 0 is
                             // left alone, and one inside a comment stays where it is.
                             int slash = outArray[convGyouNum].IndexOf("/", 0);
-                            if (slash > 0 && (outArray[convGyouNum].IndexOf("(") < 0 || slash < outArray[convGyouNum].IndexOf("("))) {
+                            if (slash > 0 && outArray[convGyouNum].IndexOf("(", 0, slash) < 0) {
                                 outArray[convGyouNum] = outArray[convGyouNum].Remove(slash, 1);
                                 outArray[convGyouNum] = "/" + outArray[convGyouNum];
                             }
