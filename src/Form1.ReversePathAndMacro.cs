@@ -466,9 +466,10 @@ namespace WindowsFormsApplication1 {
                             Ametsu[0, 1] = float.Parse(currentG);
                             // In G91 the value read is a delta. The reverse move is the negated
                             // delta, and the stored end point becomes absolute by adding the start
-                            // point. A zero delta emits nothing for this axis.
+                            // point. A zero delta emits nothing for this axis, except on a G28 or
+                            // G30 line, where the word names the axis that returns.
                             if (zenZaiHyouji == false) {
-                                if (!(Ametsu[0, 1] == 0f)) {
+                                if (!(Ametsu[0, 1] == 0f) || txtG_kihon.Contains("G28") || txtG_kihon.Contains("G30")) {
                                     txtX_G = "X" + numerical_check(1, ((-1) * Ametsu[0, 1]).ToString());
                                     txtX = "X" + numerical_check(1, Ametsu[0, 1].ToString());
                                 }
@@ -495,7 +496,7 @@ namespace WindowsFormsApplication1 {
                             if (currentG == "") { txtY = "Y"; break; }
                             Ametsu[1, 1] = float.Parse(currentG);
                             if (zenZaiHyouji == false) {
-                                if (!(Ametsu[1, 1] == 0f)) {
+                                if (!(Ametsu[1, 1] == 0f) || txtG_kihon.Contains("G28") || txtG_kihon.Contains("G30")) {
                                     txtY_G = "Y" + numerical_check(1, ((-1) * Ametsu[1, 1]).ToString());
                                     txtY = "Y" + numerical_check(1, Ametsu[1, 1].ToString());
                                 }
@@ -519,7 +520,7 @@ namespace WindowsFormsApplication1 {
                             if (currentG == "") { txtZ = "Z"; break; }
                             Ametsu[2, 1] = float.Parse(currentG);
                             if (zenZaiHyouji == false) {
-                                if (!(Ametsu[2, 1] == 0f)) {
+                                if (!(Ametsu[2, 1] == 0f) || txtG_kihon.Contains("G28") || txtG_kihon.Contains("G30")) {
                                     txtZ_G = "Z" + numerical_check(1, ((-1) * Ametsu[2, 1]).ToString());
                                     txtZ = "Z" + numerical_check(1, Ametsu[2, 1].ToString());
                                 }

@@ -267,6 +267,8 @@ namespace NCx2.Tests
         [InlineData("button46", "G90G00X0Y0\n(ABC\nG01X10.\nM30\n", "", "", "(ABC)\nG01X10.")]
         [InlineData("button46", "G90G00X0Y0\nG01X#1\nM30\n", "", "", "X#1")]
         [InlineData("button46", "G90G00X0Y0\nG01X10.(2026/12/17)\nM30\n", "", "", "(2026/12/17)")]
+        // the zero word of a reference return names the axis that returns, so it is kept
+        [InlineData("button46", "G90G00X0Y0\nG01X10.\nG91G28Z0\nM30\n", "", "", "G91G28Z0")]
         // 42: a G with no digits in the second, absolute pass
         [InlineData("button46", "G90G00X0Y0\nG#1\nM30\n", "", "SecondAbsCheckBox=1", "G#1")]
         // 37: no coordinates on an M code line in G02 mode, nor repeated increments; 41: an absolute X equal to the last increment, here and in the modality job
